@@ -129,6 +129,7 @@ namespace VIEW
             taille = this.Size;
             Module1.LargeurGra = (ushort)(taille.Width);
             Module1.HauteurGra = (ushort)(taille.Height);
+            Module1.SAUVE_GEOMETRIE();
 
 
         }
@@ -456,7 +457,7 @@ namespace VIEW
 
         }
 
-        public void CONCATENATION()
+        public unsafe void CONCATENATION()
         {
 
             // The header's file handle is closed first so the segments can be rewritten. Errors

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace VIEW
+{
+    public partial class FiltreFichier
+    {
+        public void CEST_OK() { }
+    }
+}

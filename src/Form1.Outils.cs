@@ -1,0 +1,12 @@
+using System;
+using System.Windows.Forms;
+
+namespace VIEW
+{
+    public partial class Form1
+    {
+        public void AJOUT_MATH() { }
+        public void OUVRE_COMPAR() { }
+        public void APPEL_CHM() { }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace VIEW
+{
+    public partial class HelpForm : Form
+    {
+    }
+}

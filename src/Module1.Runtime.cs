@@ -1,0 +1,424 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using Microsoft.Win32;
+
+/// <summary>
+/// Module1's shared state, the small C runtime the pointer code calls, and the module startup
+/// plumbing that Module1.cs drives.
+/// </summary>
+internal unsafe partial class Module1
+{
+	// ---- shared state ----
+	internal static byte Langue; // 0 French, 1 English, 2 German, 3 Italian
+	internal static byte AffSansUnite = 1;
+	internal static int CompteurGraphique;
+	internal static byte DemandeExport;
+	internal static int PosGraX, PosGraY;
+	internal static ushort LargeurGra, HauteurGra;
+	internal static ushort PosAnnotX, PosAnnotY;
+	internal static float Math_Rms_Cycle;
+	internal static int NombreAnnotEnPlus;
+	internal static short NombreDePageImprimante = 1;
+	internal static int NombreVoieCurseurTotal, NombreVoieCurseurVisu;
+	internal static short VoieCurseurDebut;
+	internal static byte NumeroFonction, NumeroNewFonction;
+	internal static short PremiereFonctionAjoutee = -1;
+	internal static int ValiditeAngelScript = (int)VIEW.tModeCour.Arreter;
+	internal static byte folder_export;
+	internal static byte lvj;
+	internal static int mfm;
+	internal static bool sousEchantillonageEnabled;
+	internal static uint underSamplingRatio = 2;
+	internal static bool CSVSeparatorAutoDetect;
+	internal static double* TableauTravail;
+	// Set by VALID_INIT_RET: the reticule bands must be rebuilt for this screen mode before the next drawing.
+	internal static byte InitRetValide, InitRetNombreEcran;
+
+	/// <summary>Window origin [0] and duration [1] as fractions of the recording, allocated once.</summary>
+	internal static double* Setup = NEW_SETUP();
+
+	private static double* NEW_SETUP()
+	{
+		double* s = (double*)Marshal.AllocHGlobal(16);
+		s[0] = 0.0;
+		s[1] = 1.0;
+		return s;
+	}
+
+	/// <summary>Duration in (0,1] (else 1), origin >= 0 and origin+duration <= 1.</summary>
+	internal static void COHER_SETUP()
+	{
+		if (!(Setup[1] > 0.0 && Setup[1] <= 1.0)) Setup[1] = 1.0;
+		if (Setup[0] + Setup[1] > 1.0) Setup[0] = 1.0 - Setup[1];
+		if (!(Setup[0] >= 0.0)) Setup[0] = 0.0;
+	}
+
+	/// <summary>
+	/// Writes Valeur into Message. With AffSansUnite 0 the value is scaled by 1000s and followed by
+	/// a space and its prefix, ready for the caller to append the unit: 0.01234 gives "12.3 m",
+	/// 4.5 gives "4.50 ", 12345 gives "12.3 k". Otherwise the plain number is written with four
+	/// significant digits ("0.01234"). Decimales, when not 0, fixes the number of decimals.
+	/// </summary>
+	internal static void CALCUL_MESSAGE(byte* Message, float Valeur, byte Entree, byte Decimales)
+	{
+		const string prefixes = "pnum kMGT";
+		double v = Valeur;
+		int p = 4;
+		string s;
+		if (AffSansUnite == 0)
+		{
+			// Rounded to three significant digits first, so 999.9 shows as "1.00 k", not "1000 ".
+			if (Decimales == 0 && isfinite(v)) v = double.Parse(v.ToString("G3", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+			while (v != 0.0 && Math.Abs(v) < 1.0 && p > 0) { v *= 1000.0; p--; }
+			while (Math.Abs(v) >= 1000.0 && p < 8 && isfinite(v)) { v /= 1000.0; p++; }
+			double a = Math.Abs(v);
+			s = v.ToString("F" + (Decimales != 0 ? Decimales : (a < 10.0 ? 2 : a < 100.0 ? 1 : 0)), CultureInfo.InvariantCulture);
+			s += (p == 4) ? " " : " " + prefixes[p];
+		}
+		else
+		{
+			s = Decimales != 0 ? v.ToString("F" + Decimales, CultureInfo.InvariantCulture) : v.ToString("G4", CultureInfo.InvariantCulture);
+		}
+		CONVERT_STRING_CHAR(s, Message);
+	}
+
+	/// <summary>Colour picked in a dialog, stored opaque so Color.FromArgb gives it back.</summary>
+	internal static int CALCUL_COULEUR(int Argb)
+	{
+		return Argb | unchecked((int)0xFF000000);
+	}
+
+	/// <summary>Copies a string into a zero-terminated byte field (system code page).</summary>
+	internal static void CONVERT_STRING_CHAR(string Texte, byte* Dest)
+	{
+		byte[] b = Encoding.Default.GetBytes(Texte ?? "");
+		for (int i = 0; i < b.Length; i++) Dest[i] = b[i];
+		Dest[b.Length] = 0;
+	}
+
+	private const string CLE = "Software\\VIEW";
+
+	/// <summary>Stores a string value under HKEY_CURRENT_USER\Software\VIEW.</summary>
+	internal static void SAUVE_CLE(string Cle, string Valeur)
+	{
+		using (RegistryKey k = Registry.CurrentUser.CreateSubKey(CLE))
+		{
+			k.SetValue(Cle, Valeur ?? "");
+		}
+	}
+
+	/// <summary>Reads back a value SAUVE_CLE stored, or null.</summary>
+	internal static string LIRE_CLE(string Cle)
+	{
+		using (RegistryKey k = Registry.CurrentUser.OpenSubKey(CLE))
+		{
+			return (k == null) ? null : k.GetValue(Cle) as string;
+		}
+	}
+
+	internal static void VALID_INIT_RET(byte NombreEcran, byte Valide)
+	{
+		InitRetNombreEcran = NombreEcran;
+		InitRetValide = Valide;
+	}
+
+	// ---- channel bit sets: channel n is bit n%8 of byte n/8 ----
+	internal static byte TST_B_ONOFF(VIEW.tOn_Off_240 OnOff, byte Voie)
+	{
+		if (Voie / 8 >= sizeof(VIEW.tOn_Off_240)) return 0;
+		return (byte)((((byte*)&OnOff)[Voie / 8] >> (Voie % 8)) & 1);
+	}
+
+	internal static void AJOUT_ONOFF(VIEW.tOn_Off_240* OnOff, byte Voie)
+	{
+		if (Voie / 8 < sizeof(VIEW.tOn_Off_240)) ((byte*)OnOff)[Voie / 8] |= (byte)(1 << (Voie % 8));
+	}
+
+	internal static void ENLEVE_ONOFF(VIEW.tOn_Off_240* OnOff, byte Voie)
+	{
+		if (Voie / 8 < sizeof(VIEW.tOn_Off_240)) ((byte*)OnOff)[Voie / 8] &= (byte)~(1 << (Voie % 8));
+	}
+
+	/// <summary>Number of channels switched on.</summary>
+	internal static byte VRAI_NB_ONOFF_TOTAL(VIEW.tOn_Off_240 OnOff)
+	{
+		int n = 0;
+		for (int i = 0; i < sizeof(VIEW.tOn_Off_240) * 8; i++) n += (((byte*)&OnOff)[i / 8] >> (i % 8)) & 1;
+		return (byte)n;
+	}
+
+	internal static bool FLOAT_EGAL(float a, float b)
+	{
+		return Math.Abs(a - b) <= 1e-6f * Math.Max(1f, Math.Max(Math.Abs(a), Math.Abs(b)));
+	}
+
+	/// <summary>
+	/// Runs the math scripts of a recording on TableauTravail. The script engine stand-in hooks in
+	/// here; without it nothing runs and -1 is returned.
+	/// </summary>
+	internal static int ahga(VIEW.MathScript* Script)
+	{
+		return (Script == null || TableauTravail == null) ? -1 : 0;
+	}
+
+	/// <summary>Loads the CSV option that SAUVE_CLE("CSVSeparatorAutoDetect", "1" or "0") stores.</summary>
+	internal static void loadFileData()
+	{
+		CSVSeparatorAutoDetect = LIRE_CLE("CSVSeparatorAutoDetect") == "1";
+	}
+
+	/// <summary>Entry n of a block of zero-terminated entries ("A\0B\0C\0", 2 gives "C").</summary>
+	internal static byte* POS_MESS_N(byte* chaine, byte n)
+	{
+		for (; n != 0; n--)
+		{
+			while (*chaine != 0) chaine++;
+			chaine++;
+		}
+		return chaine;
+	}
+
+	// ---- C runtime ----
+	internal static uint strlen(byte* s)
+	{
+		uint n = 0;
+		while (s[n] != 0) n++;
+		return n;
+	}
+
+	internal static byte* strcpy(byte* d, byte* s)
+	{
+		uint i = 0;
+		do d[i] = s[i]; while (s[i++] != 0);
+		return d;
+	}
+
+	internal static byte* strcat(byte* d, byte* s)
+	{
+		strcpy(d + strlen(d), s);
+		return d;
+	}
+
+	/// <summary>Copies at most n bytes and pads with zeros up to n, like C.</summary>
+	internal static byte* strncpy(byte* d, byte* s, uint n)
+	{
+		uint i = 0;
+		for (; i < n && s[i] != 0; i++) d[i] = s[i];
+		for (; i < n; i++) d[i] = 0;
+		return d;
+	}
+
+	/// <summary>Copies min(count, strlen) bytes and a terminator; 34 (ERANGE) and an empty dest if they do not fit.</summary>
+	internal static int strncpy_s(byte* dest, uint destSize, byte* src, uint count)
+	{
+		if (dest == null || src == null || destSize == 0) return 22;
+		uint n = 0;
+		while (n < count && src[n] != 0) n++;
+		if (n >= destSize) { dest[0] = 0; return 34; }
+		for (uint i = 0; i < n; i++) dest[i] = src[i];
+		dest[n] = 0;
+		return 0;
+	}
+
+	internal static int strcpy_s(byte* dest, uint destSize, byte* src)
+	{
+		return strncpy_s(dest, destSize, src, uint.MaxValue);
+	}
+
+	/// <summary>strstr: first occurrence of sub in s, or null.</summary>
+	internal static byte* ajvg(byte* s, byte* sub)
+	{
+		for (; ; s++)
+		{
+			uint i = 0;
+			while (sub[i] != 0 && s[i] == sub[i]) i++;
+			if (sub[i] == 0) return s;
+			if (*s == 0) return null;
+		}
+	}
+
+	internal static void* memset(void* d, int c, uint n)
+	{
+		for (uint i = 0; i < n; i++) ((byte*)d)[i] = (byte)c;
+		return d;
+	}
+
+	internal static void* malloc(uint n) { return Marshal.AllocHGlobal((IntPtr)n).ToPointer(); }
+	internal static void free(void* p) { if (p != null) Marshal.FreeHGlobal((IntPtr)p); }
+	internal static void* @new(uint n) { return malloc(n); }
+	internal static void delete(void* p) { free(p); }
+	internal static double exp(double x) { return Math.Exp(x); }
+	internal static double log(double x) { return Math.Log(x); }
+	internal static double sqrt(double x) { return Math.Sqrt(x); }
+	internal static double fabs(double x) { return Math.Abs(x); }
+	internal static int abs(int x) { return (x < 0) ? -x : x; }
+
+	// ---- low-level files: handles from 3 up, 0 is "no file" ----
+	private static readonly Dictionary<int, FileStream> Fichiers = new Dictionary<int, FileStream>();
+	private static int ProchainHandle = 3;
+	private static readonly int* Errno = (int*)Marshal.AllocHGlobal(4);
+
+	internal static int* _errno() { return Errno; }
+
+	/// <summary>
+	/// Opens a file with the C flags: low bits 0 read, 1 write, 2 read/write; 0x100 create,
+	/// 0x200 truncate, 0x400 exclusive, 8 append. Returns the handle, or -1 with errno set.
+	/// </summary>
+	internal static int _open(string NomFichier, int oflag)
+	{
+		FileAccess acces = (oflag & 3) == 0 ? FileAccess.Read : (oflag & 3) == 1 ? FileAccess.Write : FileAccess.ReadWrite;
+		FileMode mode = (oflag & 0x500) == 0x500 ? FileMode.CreateNew : (oflag & 0x300) == 0x300 ? FileMode.Create
+			: (oflag & 0x100) != 0 ? FileMode.OpenOrCreate : (oflag & 0x200) != 0 ? FileMode.Truncate : FileMode.Open;
+		try
+		{
+			FileStream f = new FileStream(NomFichier, mode, acces, FileShare.ReadWrite);
+			if ((oflag & 8) != 0) f.Seek(0, SeekOrigin.End);
+			Fichiers[ProchainHandle] = f;
+			return ProchainHandle++;
+		}
+		catch (FileNotFoundException) { *Errno = 2; }
+		catch (DirectoryNotFoundException) { *Errno = 2; }
+		catch (UnauthorizedAccessException) { *Errno = 13; }
+		catch (IOException) { *Errno = (mode == FileMode.CreateNew) ? 17 : 5; }
+		catch (ArgumentException) { *Errno = 22; }
+		return -1;
+	}
+
+	/// <summary>Moves to offset from the start (0), current position (1) or end (2); returns the new position or -1.</summary>
+	internal static long _lseeki64(int fd, long offset, int origin)
+	{
+		FileStream f;
+		if (!Fichiers.TryGetValue(fd, out f)) { *Errno = 9; return -1; }
+		if (origin < 0 || origin > 2 || (origin == 0 ? 0 : origin == 1 ? f.Position : f.Length) + offset < 0) { *Errno = 22; return -1; }
+		return f.Seek(offset, (SeekOrigin)origin);
+	}
+
+	internal static int _read(int fd, void* buf, uint len)
+	{
+		FileStream f;
+		if (!Fichiers.TryGetValue(fd, out f)) { *Errno = 9; return -1; }
+		byte[] b = new byte[len];
+		int n;
+		try { n = f.Read(b, 0, (int)len); }
+		catch (Exception) { *Errno = 5; return -1; }
+		Marshal.Copy(b, 0, (IntPtr)buf, n);
+		return n;
+	}
+
+	internal static int _close(int fd)
+	{
+		FileStream f;
+		if (!Fichiers.TryGetValue(fd, out f)) { *Errno = 9; return -1; }
+		Fichiers.Remove(fd);
+		f.Dispose();
+		return 0;
+	}
+
+	// ---- module startup plumbing ----
+	internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }
+	internal static __enative_startup_state __native_startup_state;
+	internal static uint __native_dllmain_reason = uint.MaxValue;
+	internal static uint __native_vcclrit_reason = uint.MaxValue;
+	// Exit lists hold delegate*<void> entries; typed void* because Mono cannot load function-pointer field types.
+	internal static void* __onexitbegin_app_domain, __onexitend_app_domain;
+	internal static uint __exit_list_size_app_domain;
+	internal static void* qo, qp;            // process exit list (begin, end) and its capacity qn
+	internal static uint qn;
+	internal static void* qq;                // GCHandle of the global lock object
+	internal static int qr;                  // lock reference count
+	internal static int pq, pg, qb;          // module initialized, unload seen, domains using it
+	internal static bool py, qa, pz, qj, pl; // per-process done, native done, entered, native done here, default domain
+	internal static g.Progress.State pt, po, pw, pj;
+
+	/// <summary>The module has per-process state only in the default domain.</summary>
+	internal static bool ahcw() { return AppDomain.CurrentDomain.IsDefaultAppDomain(); }
+
+	/// <summary>Native startup may run only outside the loader lock.</summary>
+	internal static bool ahcx() { return !NativeDll_IsInDllMain(); }
+
+	/// <summary>Initializes the default domain once: process exit list, native state.</summary>
+	internal static void ahda()
+	{
+		if (ahcw() && !py) { _initatexit_m(); py = true; }
+		if (ahcx() && !qa && __native_startup_state == __enative_startup_state.__uninitialized)
+		{
+			__native_startup_state = __enative_startup_state.__initialized;
+			qa = true;
+			qj = true;
+		}
+		pz = true;
+	}
+
+	/// <summary>Module load: default domain if needed, this domain's exit list, unload handlers.</summary>
+	internal static void ahdo(g.LanguageSupport* support)
+	{
+		pl = AppDomain.CurrentDomain.IsDefaultAppDomain();
+		if (DefaultDomain_NeedsInitialization()) LanguageSupport_InitializeDefaultAppDomain(support);
+		_initatexit_app_domain();
+		LanguageSupport_InitializeUninitializer(support);
+		pq = 1;
+	}
+
+	internal static void ahdr()
+	{
+		if (DefaultDomain_NeedsUninitialization())
+		{
+			DefaultDomain_Uninitialize(null);
+			pz = false;
+		}
+	}
+
+	internal static void ahed(object value) { qq = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer(); }
+	internal static object ahee() { return (qq == null) ? null : GCHandle.FromIntPtr((IntPtr)qq).Target; }
+	internal static void ahef()
+	{
+		if (qq != null) GCHandle.FromIntPtr((IntPtr)qq).Free();
+		qq = null;
+	}
+
+	internal static void ajuk(string message, Exception inner) { throw new TypeLoadException(message, inner); }
+
+	internal static void ajum(Exception inner, Exception nested)
+	{
+		List<Exception> l = new List<Exception>();
+		if (inner != null) l.Add(inner);
+		if (nested != null) l.Add(nested);
+		throw new AggregateException("Cleanup failed after the module failed to load.\n", l);
+	}
+
+	internal static void ajun(EventHandler handler)
+	{
+		AppDomain.CurrentDomain.DomainUnload += handler;
+		AppDomain.CurrentDomain.ProcessExit += handler;
+	}
+
+	internal static void* _encode_pointer(void* p) { return p; }
+
+	/// <summary>Calls the registered functions last first, then frees the list.</summary>
+	private static void RUN_EXIT_LIST(ref void* debut, ref void* fin)
+	{
+		if (debut == null) return;
+		for (void** p = (void**)fin; p > (void**)debut; )
+		{
+			void* f = *--p;
+			if (f != null) ((delegate*<void>)f)();
+		}
+		Marshal.FreeHGlobal((IntPtr)debut);
+		debut = fin = null;
+		GlobalLock_RemoveRef();
+	}
+
+	internal static void _app_exit_callback() { RUN_EXIT_LIST(ref __onexitbegin_app_domain, ref __onexitend_app_domain); }
+	internal static void _exit_callback() { RUN_EXIT_LIST(ref qo, ref qp); }
+
+	/// <summary>Closes every file still open through _open.</summary>
+	internal static void _cexit()
+	{
+		foreach (FileStream f in Fichiers.Values) f.Dispose();
+		Fichiers.Clear();
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Copies a block of zero-separated messages into unmanaged memory, ended by a double zero, so
+	/// POS_MESS_C can walk it. The text is stored in the encoding that new string(sbyte*) reads.
+	/// </summary>
+	internal unsafe static byte* CONVERT_TEXTE(string Texte)
+	{
+		byte[] octets = Encoding.Default.GetBytes(Texte + "\0\0");
+		byte* bloc = (byte*)Marshal.AllocHGlobal(octets.Length);
+		Marshal.Copy(octets, 0, (IntPtr)bloc, octets.Length);
+		return bloc;
+	}
+
+	/// <summary>
+	/// Reads back the window geometry and language that SAUVE_GEOMETRIE stored; a missing key
+	/// leaves the field as it is, and PremiereInit corrects sizes out of range.
+	/// </summary>
+	internal static void LIRE_GEOMETRIE()
+	{
+		int v;
+		if (int.TryParse(LIRE_CLE("PosGraX"), out v)) PosGraX = (ushort)v;
+		if (int.TryParse(LIRE_CLE("PosGraY"), out v)) PosGraY = (ushort)v;
+		if (int.TryParse(LIRE_CLE("LargeurGra"), out v)) LargeurGra = (ushort)v;
+		if (int.TryParse(LIRE_CLE("HauteurGra"), out v)) HauteurGra = (ushort)v;
+		if (int.TryParse(LIRE_CLE("PosAnnotX"), out v)) PosAnnotX = (ushort)v;
+		if (int.TryParse(LIRE_CLE("PosAnnotY"), out v)) PosAnnotY = (ushort)v;
+		if (int.TryParse(LIRE_CLE("Langue"), out v)) Langue = (byte)v;
+	}
+
+	internal static void SAUVE_GEOMETRIE()
+	{
+		SAUVE_CLE("PosGraX", PosGraX.ToString());
+		SAUVE_CLE("PosGraY", PosGraY.ToString());
+		SAUVE_CLE("LargeurGra", LargeurGra.ToString());
+		SAUVE_CLE("HauteurGra", HauteurGra.ToString());
+		SAUVE_CLE("PosAnnotX", PosAnnotX.ToString());
+		SAUVE_CLE("PosAnnotY", PosAnnotY.ToString());
+		SAUVE_CLE("Langue", Langue.ToString());
+	}
+}
