@@ -12,6 +12,5 @@ namespace VIEW
         public void CHANGE_DATE() { }
         public void MODIF_VALEUR(byte Choix) { }
         public void CHANGER_NOM_VOIE() { }
-        public void OUVRE_SCRIPT() { }
     }
 }

@@ -6,7 +6,5 @@ namespace VIEW
     public partial class Form1
     {
         public void AJOUT_MATH() { }
-        public void OUVRE_COMPAR() { }
-        public void APPEL_CHM() { }
     }
 }
