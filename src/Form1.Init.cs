@@ -85,6 +85,7 @@ namespace VIEW
                 Elements[i].Text = TEXTE_FORM1(i);
             }
             pageToolStripMenuItem.Text += " : " + Module1.NombreDePageImprimante;
+            INIT_MENU_ANNOT();
 
             ToolStripItem[] Boutons = { toolStripOuvrir, toolStripCurseur, toolStripButtonXY, toolStripButtonZoomOff,
                 toolStripEntreCurseur, toolStripButtonZoomOn, toolStripButtonPleinePage, toolStripCurseurY,
@@ -94,6 +95,7 @@ namespace VIEW
             {
                 Boutons[i].ToolTipText = TEXTE_FORM1(NumBouton[i]);
             }
+            toolStripButtonAjoutAnnot.Text = TEXTE_FORM1(35);
             toolTip1.SetToolTip(hScrollBarFT, TEXTE_FORM1(15));
             toolTip1.SetToolTip(vScrollBarCurseur, TEXTE_FORM1(26));
 

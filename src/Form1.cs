@@ -492,6 +492,8 @@ namespace VIEW
 
 
             }
+            else if (FichierOuvert == 1) // nothing joined: the file closed above is read again
+                EnteteFichier->F1 = Module1._open(OuvrirRecord.VraiNomFichier, 0);
 
 
         }
@@ -1207,6 +1209,7 @@ namespace VIEW
 
         private void hScrollBarFT_Scroll(object sender, ScrollEventArgs e)
         {
+            hScrollBarFT.Value = e.NewValue;
             CHANGEMENT_SCROLL();
         }
 

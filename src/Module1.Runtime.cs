@@ -35,8 +35,8 @@ internal unsafe partial class Module1
 	internal static uint underSamplingRatio = 2;
 	internal static bool CSVSeparatorAutoDetect;
 	internal static double* TableauTravail;
-	// Set by VALID_INIT_RET: the reticule bands must be rebuilt for this screen mode before the next drawing.
-	internal static byte InitRetValide, InitRetNombreEcran;
+	// Display configuration in use (the graph's SavConf), the one VALID_INIT_RET lays out.
+	internal static VIEW.tConfig* SavConf;
 
 	/// <summary>Window origin [0] and duration [1] as fractions of the recording, allocated once.</summary>
 	internal static double* Setup = NEW_SETUP();
@@ -120,10 +120,40 @@ internal unsafe partial class Module1
 		}
 	}
 
+	/// <summary>
+	/// Lays out the screens of SavConf->retEcran again. Valide 1 keeps the count NbReticules; Valide 0
+	/// takes it from the file's screen code NombreEcran (1 one screen per channel shown, 2 one screen,
+	/// 0 keeps the previous layout as it is). The screens share 0..200 in equal bands, less the logic
+	/// band of VL_Hauteur at the top (VL_position 0) or bottom (1) when the logic channels are drawn
+	/// outside them (Position_Rappel 1); the channels shown are dealt over the screens in order, a
+	/// channel switched off goes with the channel before it.
+	/// </summary>
 	internal static void VALID_INIT_RET(byte NombreEcran, byte Valide)
 	{
-		InitRetNombreEcran = NombreEcran;
-		InitRetValide = Valide;
+		if (SavConf == null) return;
+		VIEW.tConfig* c = SavConf;
+		tReticEcran* r = &c->retEcran;
+		int nv = Math.Max(1, (int)VRAI_NB_ONOFF_TOTAL(c->OnOff240));
+		if (Valide == 0)
+		{
+			if (NombreEcran == 0) { COHER_RETIC_(r); return; }
+			r->NbReticules = (byte)Math.Min(NombreEcran == 2 ? 1 : nv, 244);
+		}
+		int n = Math.Max(1, (int)r->NbReticules), Haut = 0, Bas = 200, k = 0;
+		if (c->gParamsReticules.Position_Rappel == 1 && c->NombreVoieLogigue != 0)
+		{
+			int h = Math.Max(0, Math.Min((int)(byte)c->VL_Hauteur, 200 - 2 * n));
+			if (c->VL_position == 0) Haut = h; else Bas = 200 - h;
+		}
+		for (int i = 0; i < n && i < 244; i++)
+		{
+			r->Ecran_BorGauche[i] = (byte)(Haut + (Bas - Haut) * i / n);
+			r->Ecran_BorDroite[i] = (byte)(Haut + (Bas - Haut) * (i + 1) / n);
+		}
+		sbyte e = 1;
+		for (byte v = 0; v < 245; v++)
+			r->MarkerVoie[v] = (TST_B_ONOFF(c->OnOff240, v) != 0) ? e = (sbyte)(k++ * n / nv + 1) : e;
+		COHER_RETIC_(r);
 	}
 
 	// ---- channel bit sets: channel n is bit n%8 of byte n/8 ----
@@ -157,12 +187,18 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Runs the math scripts of a recording on TableauTravail. The script engine stand-in hooks in
-	/// here; without it nothing runs and -1 is returned.
+	/// Runs the math scripts of a recording (compiled by COMPILE_SCRIPTS) on TableauTravail; -1
+	/// when there is nothing to run.
 	/// </summary>
 	internal static int ahga(VIEW.MathScript* Script)
 	{
-		return (Script == null || TableauTravail == null) ? -1 : 0;
+		AngelScript.asIScriptModule Module = null;
+		lock (ModulesScript)
+			if (Script != null) ModulesScript.TryGetValue((IntPtr)Script, out Module);
+		if (Module == null || TableauTravail == null)
+			return -1;
+		Module.Execute();
+		return 0;
 	}
 
 	/// <summary>Loads the CSV option that SAUVE_CLE("CSVSeparatorAutoDetect", "1" or "0") stores.</summary>

@@ -375,12 +375,12 @@ namespace VIEW
             byte vNumero;
             byte NO_voie = 255;
             vNumero = 255;
-            // Same position-to-channel scan as VRAI_NUMERO, but over OnOff240 and stopping at 244
+            // Same position-to-channel scan as VRAI_NUMERO, but stopping at 244
             // with no fallback, so an unmatched position leaves vNumero at 244.
             do
             {
                 vNumero++;
-                if (Module1.TST_B_ONOFF(this.SavConf->OnOff240, (byte)vNumero) != 0)
+                if (Module1.TST_B_ONOFF(this.SavConf->OnOff240Fichier, (byte)vNumero) != 0)
                     NO_voie += 1;
             }
             while ((NO_voie != this.NumeroVoie) && (vNumero < 244));

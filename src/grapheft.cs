@@ -204,7 +204,7 @@ public partial class grapheft : IDisposable
                     debCalcul = *((byte*)EnteteFichier + 40);
             }
             else
-                debCalcul = *((byte*)EnteteFichier + 40);
+                debCalcul = (short)((Module1.ValiditeAngelScript == (int)tModeCour.EnMarche) ? Module1.PremiereFonctionAjoutee : *((byte*)EnteteFichier + 40)); // scripts running: the added functions only
             for (short j = debCalcul; j < *((byte*)EnteteFichier + 41); j++)// je commence apres la derniere DLL !
             {
                 byte entree, entree1;
@@ -451,6 +451,7 @@ public partial class grapheft : IDisposable
         this.DernPenteGraphe = new byte[245];
         this.AvantDernPenteGraphe = new byte[245];
         this.DoublePenteGraphe = new byte[245];
+        CONF_DEFAUT();
     }
     //******************************************************************************
     //******************************************************************************
@@ -472,6 +473,7 @@ public partial class grapheft : IDisposable
         CalculTerminer = 1;
         VraiPageFichier = -1;
         DEMARRAGE_GRAPH();
+        Module1.mfm = (int)Module1.underSamplingRatio; // the first sample is read even when under-sampling
         Checksum = 0;
         NbValLu = 0;
         PointeurCyclique = 0;

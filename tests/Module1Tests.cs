@@ -2,6 +2,8 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace VIEW.Tests
 {
     public unsafe class Module1Tests
