@@ -66,21 +66,23 @@ namespace VIEW
         }
 
         /// <summary>
-        /// Reads a display configuration that SAUVE_CONF wrote, with the channel scales when the file
-        /// holds them; the channels of the open file are kept.
+        /// Reads a display configuration that SAUVE_CONF wrote (NomConf, else chosen in a dialog), with
+        /// the channel scales when the file holds them; the channels of the open file are kept.
         /// </summary>
-        public unsafe void OUVRIR_CONF()
+        public unsafe void OUVRIR_CONF(string NomConf = null)
         {
             OpenFileDialog Dialogue = new OpenFileDialog();
             Dialogue.Filter = TEXTE_CONF(0);
             Dialogue.Title = TEXTE_FORM1(4);
-            if (Dialogue.ShowDialog(this) != DialogResult.OK)
+            if (NomConf == null && Dialogue.ShowDialog(this) == DialogResult.OK)
+                NomConf = Dialogue.FileName;
+            if (NomConf == null)
                 return;
-            byte[] Octets = File.Exists(Dialogue.FileName) ? File.ReadAllBytes(Dialogue.FileName) : new byte[0];
+            byte[] Octets = File.Exists(NomConf) ? File.ReadAllBytes(NomConf) : new byte[0];
             int Taille = sizeof(tConfig), Echelles = 2 * 245 * sizeof(float);
             if (Octets.Length != Taille && Octets.Length != Taille + Echelles)
             {
-                MessageBox.Show(TEXTE_CONF(1) + "\n" + Dialogue.FileName, "VIEW", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(TEXTE_CONF(1) + "\n" + NomConf, "VIEW", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             tConfig* C = grapheFT.SavConf;
@@ -97,22 +99,24 @@ namespace VIEW
         }
 
         /// <summary>
-        /// Writes the display configuration to a file chosen in a dialog: tConfig as it is in memory,
+        /// Writes the display configuration to NomConf, else a file chosen in a dialog: tConfig as it is,
         /// then the scales of the 245 channels (TabCalculMin, then TabCalculMax).
         /// </summary>
-        public unsafe void SAUVE_CONF()
+        public unsafe void SAUVE_CONF(string NomConf = null)
         {
             SaveFileDialog Dialogue = new SaveFileDialog();
             Dialogue.Filter = TEXTE_CONF(0);
             Dialogue.Title = TEXTE_FORM1(5);
-            if (Dialogue.ShowDialog(this) != DialogResult.OK)
+            if (NomConf == null && Dialogue.ShowDialog(this) == DialogResult.OK)
+                NomConf = Dialogue.FileName;
+            if (NomConf == null)
                 return;
             int Taille = sizeof(tConfig), Echelles = 245 * sizeof(float);
             byte[] Octets = new byte[Taille + 2 * Echelles];
             Marshal.Copy((IntPtr)grapheFT.SavConf, Octets, 0, Taille);
             Buffer.BlockCopy(grapheFT.TabCalculMin, 0, Octets, Taille, Echelles);
             Buffer.BlockCopy(grapheFT.TabCalculMax, 0, Octets, Taille + Echelles, Echelles);
-            File.WriteAllBytes(Dialogue.FileName, Octets);
+            File.WriteAllBytes(NomConf, Octets);
         }
 
         /// <summary>

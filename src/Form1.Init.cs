@@ -55,57 +55,19 @@ namespace VIEW
         /// </summary>
         public unsafe void Init_New()
         {
-            EnteteFichier = (t_EnteteREC_GlobalTotal*)Module1.@new((uint)sizeof(t_EnteteREC_GlobalTotal));
-            Module1.memset((byte*)EnteteFichier, 0, (uint)sizeof(t_EnteteREC_GlobalTotal));
-            EnteteCompare = (t_EnteteREC_GlobalTotal*)Module1.@new((uint)sizeof(t_EnteteREC_GlobalTotal));
-            Module1.memset((byte*)EnteteCompare, 0, (uint)sizeof(t_EnteteREC_GlobalTotal));
-
-            Fichier1 = Module1.LIRE_CLE("V1");
-            Fichier2 = Module1.LIRE_CLE("V2");
-            Fichier3 = Module1.LIRE_CLE("V3");
-            Fichier4 = Module1.LIRE_CLE("V4");
-            Module1.LIRE_GEOMETRIE();
+            EnteteFichier = grapheft.ENTETE_VIDE();
+            EnteteCompare = grapheft.ENTETE_VIDE();
+            grapheft.LIRE_RECENTS(out Fichier1, out Fichier2, out Fichier3, out Fichier4);
         }
 
         /// <summary>
         /// Menu, tool button and tooltip texts in the language Module1.Langue, and the recent-file
-        /// items, which show only when they hold a name.
+        /// items, which show only when they hold a name (grapheft.TEXTES_MENUS).
         /// </summary>
         public void Init_Form()
         {
-            ToolStripItem[] Elements = { fichierToolStripMenuItem, ouvrirToolStripMenuItem, sauverFichierAvecAnnotationToolStripMenuItem,
-                concatenationToolStripMenuItem, ouvConfToolStripMenuItem, sauveConfToolStripMenuItem, initConfToolStripMenuItem,
-                ExportbitmapToolStripMenuItem, ExportexcellToolStripMenuItem, ExportCSVToolStripMenuItem, ExporttexteToolStripMenuItem,
-                dossierCSVToolStripMenuItem, impressionToolStripMenuItem, pageToolStripMenuItem, quitToolStripMenuItem,
-                graphiqueToolStripMenuItem, reticuleToolStripMenuItem, comparaToolStripMenuItem, optionToolStripMenuItem,
-                langueToolStripMenuItem, delimiteurCSVToolStripMenuItem, aideToolStripMenuItem, aideDétailléToolStripMenuItem,
-                aProposToolStripMenuItem, créeUneAnnotattionToolStripMenuItem };
-            for (byte i = 0; i < Elements.Length; i++)
-            {
-                Elements[i].Text = TEXTE_FORM1(i);
-            }
-            pageToolStripMenuItem.Text += " : " + Module1.NombreDePageImprimante;
-            INIT_MENU_ANNOT();
-
-            ToolStripItem[] Boutons = { toolStripOuvrir, toolStripCurseur, toolStripButtonXY, toolStripButtonZoomOff,
-                toolStripEntreCurseur, toolStripButtonZoomOn, toolStripButtonPleinePage, toolStripCurseurY,
-                toolStripButtonPopriete, toolStripButtonAdd, toolStripButtonAide, toolStripButtonAjoutAnnot, toolStripMinMax };
-            byte[] NumBouton = { 25, 26, 27, 28, 29, 30, 31, 32, 33, 34, 21, 35, 36 };
-            for (int i = 0; i < Boutons.Length; i++)
-            {
-                Boutons[i].ToolTipText = TEXTE_FORM1(NumBouton[i]);
-            }
-            toolStripButtonAjoutAnnot.Text = TEXTE_FORM1(35);
-            toolTip1.SetToolTip(hScrollBarFT, TEXTE_FORM1(15));
-            toolTip1.SetToolTip(vScrollBarCurseur, TEXTE_FORM1(26));
-
-            ToolStripMenuItem[] Recents = { val1ToolStripMenuItem, val2ToolStripMenuItem, val3ToolStripMenuItem, val4ToolStripMenuItem };
-            string[] Noms = { Fichier1, Fichier2, Fichier3, Fichier4 };
-            for (int i = 0; i < 4; i++)
-            {
-                Recents[i].Text = Noms[i];
-                Recents[i].Visible = !string.IsNullOrEmpty(Noms[i]);
-            }
+            grapheft.TEXTES_MENUS(new ToolStrip[] { menuStrip1, toolStrip1, contextMenuStrip1 }, pictureBoxCurs, toolTip1, hScrollBarFT,
+                vScrollBarCurseur, new[] { Fichier1, Fichier2, Fichier3, Fichier4 });
         }
     }
 }

@@ -537,51 +537,8 @@ namespace VIEW
 
             this.NomFichier = NomFichier;
 
-            // Order matters. The reader is reset before the names are set, and concatenation runs
-            // before OUVRIR_REC so the reader opens the joined file.
-            OuvrirRecord.Reset(); // Effacement de ce qui a déjà été éventuellement ouvert
-            OuvrirRecord.FicCompar = 0;
-
-            Modification();
-
-            SAUVE_NOM_FICHIER(NomFichier);
-
-            OuvrirRecord.NomFichier = NomFichier;
-            OuvrirRecord.VraiNomFichier = Ficorigine;
-
-            Concat(NomFichier); // concatenation automatique ...
-
-            byte ret = OuvrirRecord.OUVRIR_REC(type);
-            grapheFT.Scripts = OuvrirRecord.Scripts;
-
-            // The 40 bytes from offset 4 of Scripts are scanned. Any byte equal to 1 shows
-            // ErreurScript for that block, and the block is then zeroed so the same errors are not
-            // shown again.
-            if (Module1.ValiditeAngelScript == 1)
-            {
-                byte i;
-                i = 0;
-                while (i < 40)
-                {
-                    if (*((byte*)grapheFT.Scripts + 4 + i) == 1)
-                    {
-                        ErreurScript ErreurForm = null;
-                        ErreurForm = new ErreurScript((byte*)grapheFT.Scripts + 4);
-                        ErreurForm.ShowDialog();
-                        Module1.memset((byte*)grapheFT.Scripts + 4, 0, 40);
-                        break;
-                    }
-
-                    i++;
-                }
-            }
-
-
-
-
-
             // The display is set up only when OUVRIR_REC returns 0.
-            if (ret == 0)
+            if (grapheFT.APPEL_FICHIER(OuvrirRecord, NomFichier, Ficorigine, type, Modification, SAUVE_NOM_FICHIER, Concat) == 0)
             {
                 FICHIER_OUVERT_OK();
             }

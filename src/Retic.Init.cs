@@ -121,12 +121,13 @@ namespace VIEW
             comboBoxVoieLog.Items.Clear();
             for (int i = 0; i < 16; i++)
             {
-                Log[i].Text = TEXTE_RETIC(57) + (i + 1);
+                Log[i].Text = TEXTE_RETIC(57) + i;
                 comboBoxVoieLog.Items.Add(Log[i].Text);
             }
             comboBoxVoieLog.SelectedIndex = 0;
             dateTimePickerDepart.CustomFormat = dateTimePickerArrivee.CustomFormat = "dd/MM/yyyy  HH:mm:ss";
             textBoxNomVoie.MaxLength = 32;
+            ClientSize = new Size(ClientSize.Width, Math.Max(ClientSize.Height, button_exit.Bottom + 6));   // scaled fonts
             NombreEcran = maForm1.EnteteFichier->NombreEcran;
             NumeroEcran = Math.Max(NumeroEcran, (byte)1);
             INIT_NOM();

@@ -236,10 +236,7 @@ namespace VIEW
             Pen PenDiv = new Pen(Color.FromArgb(C->CouleurRetic)) { DashStyle = DashStyle.Dot };
             SB = new SolidBrush(Color.FromArgb(C->CouleurRetic));
             Rectangle Zone = new Rectangle(DebutScrollX, DebutScrollY, ScrollX, ScrollY);
-            string Perso = new string((sbyte*)C->retReticuleFile);
-            if (C->retUseRetiReticule && File.Exists(Perso))
-                using (Image Im = Image.FromFile(Perso))
-                    gp.DrawImage(Im, Zone);
+            AFF_RETIC_PERSO(Zone);
             // screens, their divisions and the time divisions
             for (int k = 0; k < C->retEcran.NbReticules; k++)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 
 namespace VIEW
 {
@@ -16,6 +17,24 @@ namespace VIEW
                 return TEXTE_VALEUR(Valeur, Entree, Unite);
             string Texte = Valeur.ToString(Format == 1 ? "F3" : "0.00E+0", CultureInfo.InvariantCulture) + " ";
             return (Unite == null) ? Texte : Texte + new string((sbyte*)Unite);
+        }
+
+        string RetPersoCharge;  // file of the image held in Retectperso_XY
+
+        // Custom reticule: the bitmap retReticuleFile (read once, none if it cannot be read) over Zone
+        unsafe void AFF_RETIC_PERSO(Rectangle Zone)
+        {
+            string Nom = new string((sbyte*)SavConf->retReticuleFile);
+            if (!SavConf->retUseRetiReticule)
+                return;
+            if (Nom != RetPersoCharge)
+            {
+                RetPersoCharge = Nom;
+                try { Retectperso_XY = File.Exists(Nom) ? Image.FromFile(Nom) : null; }
+                catch (Exception) { Retectperso_XY = null; }
+            }
+            if (Retectperso_XY != null)
+                gp.DrawImage(Retectperso_XY, Zone);
         }
 
         // XY mode with a valid X channel (x_or__temps)

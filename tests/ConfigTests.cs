@@ -1,0 +1,159 @@
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VIEW.Tests
+{
+    public unsafe class ConfigTests
+    {
+        static tConfig* Config()
+        {
+            tConfig* c = (tConfig*)Marshal.AllocHGlobal(sizeof(tConfig));
+            Module1.memset(c, 0, (uint)sizeof(tConfig));
+            return c;
+        }
+
+        static byte[] Octets(tConfig* c)
+        {
+            byte[] b = new byte[sizeof(tConfig)];
+            Marshal.Copy((System.IntPtr)c, b, 0, b.Length);
+            return b;
+        }
+
+        static T Controle<T>(Retic r, string Nom)
+        {
+            return (T)typeof(Retic).GetField(Nom, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(r);
+        }
+
+        [Fact]
+        public void On_off_bits_are_set_cleared_tested_and_counted()
+        {
+            tOn_Off_240 o = new tOn_Off_240();
+            Module1.AJOUT_ONOFF(&o, 0);
+            Module1.AJOUT_ONOFF(&o, 9);
+            Module1.AJOUT_ONOFF(&o, 255);
+            Assert.Equal(0x02, o.Octet[1]);
+            Assert.Equal(0x80, o.Octet[31]);
+            Assert.Equal(1, Module1.TST_B_ONOFF(o, 9));
+            Assert.Equal(0, Module1.TST_B_ONOFF(o, 8));
+            Assert.Equal(3, Module1.VRAI_NB_ONOFF_TOTAL(o));
+            Module1.ENLEVE_ONOFF(&o, 9);
+            Module1.ENLEVE_ONOFF(&o, 10);
+            Assert.Equal(0, Module1.TST_B_ONOFF(o, 9));
+            Assert.Equal(2, Module1.VRAI_NB_ONOFF_TOTAL(o));
+        }
+
+        [Fact]
+        public void VALID_INIT_RET_lays_out_the_screens_and_deals_the_channels()
+        {
+            tConfig* c = Module1.SavConf = Config();
+            Module1.AJOUT_ONOFF(&c->OnOff240, 0);
+            Module1.AJOUT_ONOFF(&c->OnOff240, 2);
+            Module1.AJOUT_ONOFF(&c->OnOff240, 3);
+            Module1.VALID_INIT_RET(1, 0);              // one screen per channel shown
+            tReticEcran* r = &c->retEcran;
+            Assert.Equal(3, r->NbReticules);
+            Assert.Equal(new byte[] { 0, 66, 133, 66, 133, 200 }, new[] { r->Ecran_BorGauche[0], r->Ecran_BorGauche[1],
+                r->Ecran_BorGauche[2], r->Ecran_BorDroite[0], r->Ecran_BorDroite[1], r->Ecran_BorDroite[2] });
+            Assert.Equal(new sbyte[] { 1, 1, 2, 3, 3 }, new[] { r->MarkerVoie[0], r->MarkerVoie[1], r->MarkerVoie[2], r->MarkerVoie[3], r->MarkerVoie[4] });
+            r->Ecran_BorDroite[0] = 50;
+            Module1.VALID_INIT_RET(0, 0);              // previous layout kept
+            Assert.Equal(50, r->Ecran_BorDroite[0]);
+            r->NbReticules = 2;                        // count kept, logic band of 40 outside at the bottom
+            c->NombreVoieLogigue = 2;
+            c->gParamsReticules.Position_Rappel = 1;
+            c->VL_Hauteur = 40;
+            c->VL_position = 1;
+            Module1.VALID_INIT_RET(1, 1);
+            Assert.Equal(new byte[] { 0, 80, 80, 160 }, new[] { r->Ecran_BorGauche[0], r->Ecran_BorDroite[0], r->Ecran_BorGauche[1], r->Ecran_BorDroite[1] });
+            Assert.Equal(new sbyte[] { 1, 1, 1, 2 }, new[] { r->MarkerVoie[0], r->MarkerVoie[1], r->MarkerVoie[2], r->MarkerVoie[3] });
+            Module1.VALID_INIT_RET(2, 0);              // one screen
+            Assert.Equal(1, r->NbReticules);
+            Assert.Equal(1, r->MarkerVoie[3]);
+        }
+
+        [Fact]
+        public void A_configuration_written_and_read_back_is_the_same()
+        {
+            Form1 f = new Form1();
+            tConfig* c = f.grapheFT.SavConf;
+            c->CouleurFond = unchecked((int)0xFF123456);
+            c->retEcran.EcartBorneVoie[0] = 7;
+            c->TempsRelatif = 1;
+            f.grapheFT.TabCalculMax[1] = 2.5f;
+            byte[] Avant = Octets(c);
+            string Nom = Path.GetTempFileName();
+            f.SAUVE_CONF(Nom);
+            f.RESET_CONF_SPT();
+            f.grapheFT.TabCalculMax[1] = 0;
+            Assert.NotEqual(Avant, Octets(c));
+            f.OUVRIR_CONF(Nom);
+            Assert.Equal(Avant, Octets(c));
+            Assert.Equal(2.5f, f.grapheFT.TabCalculMax[1]);
+        }
+
+        [Fact]
+        public void A_file_that_is_not_a_configuration_is_refused()
+        {
+            Form1 f = new Form1();
+            byte[] Avant = Octets(f.grapheFT.SavConf);
+            string Nom = Path.GetTempFileName();
+            File.WriteAllText(Nom, "pas une configuration");
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.GetType().Name.Contains("MessageBox")) { m.Close(); break; } };
+            t.Start();
+            f.OUVRIR_CONF(Nom);
+            t.Stop();
+            Assert.Equal(Avant, Octets(f.grapheFT.SavConf));
+        }
+
+        // Opens the dialog on a form with a file said open, changes the logic band height, leaves by Bouton.
+        static byte Reglage(Form1 f, string Bouton)
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms)
+                    if (m is Retic r)
+                    {
+                        t.Stop();
+                        Controle<NumericUpDown>(r, "numericUpDownHaut_VL").Value = 100;
+                        Controle<Button>(r, Bouton).PerformClick();
+                        break;
+                    }
+            };
+            t.Start();
+            f.APPEL_RETICULE(0, 0);
+            return (byte)f.grapheFT.SavConf->VL_Hauteur;
+        }
+
+        [Fact]
+        public void The_settings_dialog_keeps_its_changes_with_OK_and_puts_them_back_with_Exit()
+        {
+            Form1 f = new Form1();
+            f.FichierOuvert = 1;
+            Assert.Equal(40, Reglage(f, "button_quit"));
+            Assert.Equal(100, Reglage(f, "button_exit"));
+        }
+
+        [Fact]
+        public void Screen_bounds_set_in_the_dialog_stay_ordered_within_0_200()
+        {
+            Form1 f = new Form1();
+            f.FichierOuvert = 1;
+            tReticEcran* r = &f.grapheFT.SavConf->retEcran;
+            r->NbReticules = 2;
+            r->Ecran_BorDroite[0] = r->Ecran_BorGauche[1] = 100;
+            r->Ecran_BorDroite[1] = 200;
+            Retic d = new Retic { maForm1 = f, SavConf = f.grapheFT.SavConf };
+            d.PremiereInit();
+            Controle<NumericUpDown>(d, "numericUpDown_maxecran").Value = 250;     // screen 1's bottom
+            Assert.Equal(new byte[] { 198, 198, 200 }, new[] { r->Ecran_BorDroite[0], r->Ecran_BorGauche[1], r->Ecran_BorDroite[1] });
+            Controle<NumericUpDown>(d, "numericUpDown_minecran").Value = 197;     // screen 1's top
+            Assert.Equal(new byte[] { 196, 198 }, new[] { r->Ecran_BorGauche[0], r->Ecran_BorDroite[0] });
+            Assert.Equal(196, Controle<NumericUpDown>(d, "numericUpDown_minecran").Value);
+        }
+    }
+}
