@@ -121,26 +121,13 @@ namespace VIEW
 
         /// <summary>
         /// Back to the configuration of the first start (grapheft.CONF_DEFAUT), with what
-        /// FICHIER_OUVERT_OK sets for the open file: channels chosen, XY, screen layout, scales.
+        /// FICHIER_OUVERT_OK sets for the open file (grapheft.CONF_VOIES): channels, XY, screens, scales.
         /// </summary>
         public unsafe void RESET_CONF_SPT()
         {
             grapheFT.CONF_DEFAUT();
-            tConfig* C = grapheFT.SavConf;
-            if (FichierOuvert == 0)
-            {
-                RESIZE_FORM();
-                return;
-            }
-            for (byte i = 0; i < 245; i++)
-                if (Module1.TST_B_ONOFF(OuvrirRecord.VoiesChoisies, i) == 0)
-                    Module1.ENLEVE_ONOFF(&C->OnOff240, i);
-            C->XY_Actif = OuvrirRecord.XY;
-            C->NombreVoieLogigue = 0;
-            for (int b = 0; b < 16 && EnteteFichier->VoieLogique != 0; b++)
-                C->NombreVoieLogigue += (byte)((C->LogShowit >> b) & 1);
-            Module1.VALID_INIT_RET(EnteteFichier->NombreEcran, 0);
-            grapheFT.CalibreAFaire = 1;
+            if (FichierOuvert == 1)
+                grapheFT.CONF_VOIES(OuvrirRecord);
             RESIZE_FORM();
         }
     }

@@ -138,6 +138,51 @@ namespace VIEW.Tests
             Assert.Equal(100, Reglage(f, "button_exit"));
         }
 
+        // A dialog on a form said to hold 3 channels of 5000 samples over 1 s, channel 0 switched off
+        static Retic Dialogue(out Form1 f)
+        {
+            f = new Form1();
+            f.FichierOuvert = 1;
+            f.EnteteFichier->NombreVoie = f.EnteteFichier->NombreVoieTotal = 3;
+            f.EnteteFichier->NombreEchantillon = 5000;
+            f.EnteteFichier->Duree = 1;
+            f.grapheFT.CONF_DEFAUT();
+            Module1.ENLEVE_ONOFF(&f.grapheFT.SavConf->OnOff240, 0);
+            Retic d = new Retic { maForm1 = f, SavConf = f.grapheFT.SavConf, NumeroVoie = 1 };
+            d.PremiereInit();
+            return d;
+        }
+
+        [Fact]
+        public void A_screen_arrow_moves_the_channel_selected_even_after_one_switched_off()
+        {
+            Form1 f;
+            Retic d = Dialogue(out f);
+            f.grapheFT.SavConf->retEcran.NbReticules = 2;
+            f.grapheFT.SavConf->retEcran.MarkerVoie[1] = f.grapheFT.SavConf->retEcran.MarkerVoie[2] = 2;
+            d.CHANGE_VOIE_ECRAN(255);
+            Assert.Equal(1, f.grapheFT.SavConf->retEcran.MarkerVoie[1]);
+            Assert.Equal(2, f.grapheFT.SavConf->retEcran.MarkerVoie[2]);
+        }
+
+        [Fact]
+        public void The_dialog_sets_a_channel_scale_and_the_time_window()
+        {
+            Form1 f;
+            Retic d = Dialogue(out f);
+            Controle<TextBox>(d, "textBoxMin").Text = "-1,5";
+            Controle<TextBox>(d, "textBoxMax").Text = "2.5";
+            d.MODIF_VALEUR(3);
+            Assert.Equal(new[] { -1.5f, 2.5f }, new[] { f.grapheFT.TabCalculMin[1], f.grapheFT.TabCalculMax[1] });
+            Controle<TextBox>(d, "textBoxMax").Text = "-2";                     // not above the min: refused
+            d.MODIF_VALEUR(0);
+            Assert.Equal(2.5f, f.grapheFT.TabCalculMax[1]);
+            Controle<NumericUpDown>(d, "numericUpDownArrTime").Value = 0.6m;
+            Controle<NumericUpDown>(d, "numericUpDownDepart").Value = 0.2m;
+            Assert.Equal(0.2, Module1.Setup[0], 6);
+            Assert.Equal(0.4, Module1.Setup[1], 6);
+        }
+
         [Fact]
         public void Screen_bounds_set_in_the_dialog_stay_ordered_within_0_200()
         {

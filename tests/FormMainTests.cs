@@ -11,6 +11,7 @@ namespace VIEW.Tests
         [Fact]
         public void Form_main_opens_computes_and_draws_a_recording()
         {
+            string[] Recents = { Module1.LIRE_CLE("V1"), Module1.LIRE_CLE("V2"), Module1.LIRE_CLE("V3"), Module1.LIRE_CLE("V4") };
             Form_main f = new Form_main();
             f.Show();
             string Rec = Enregistrement.Standard(Path.GetTempFileName());
@@ -26,6 +27,8 @@ namespace VIEW.Tests
             Assert.Equal(g.NewBitmap.Size, f.BitmapCurseur.Size);
             f.OuvrirRecord.Reset();
             f.Close();
+            for (int i = 0; i < 4; i++)
+                Module1.SAUVE_CLE("V" + (i + 1), Recents[i]);
         }
     }
 }
