@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 
 namespace VIEW
 {
@@ -9,17 +8,9 @@ namespace VIEW
         public void AJOUT_MATH()
         {
             if (FormCalculOuvert == 1 && FormCalcul != null)
-            {
                 FormCalcul.Close();
-                return;
-            }
-            FormCalcul = new Form_Calcul();
-            FormCalcul.maForm1 = this;
-            FormCalcul.Init();
-            FormCalculOuvert = 1;
-            FormCalcul.StartPosition = FormStartPosition.Manual;
-            FormCalcul.Location = new System.Drawing.Point(Math.Max(0, Right - FormCalcul.Width - 20), Top + 80);
-            FormCalcul.Show(this);
+            else
+                FormCalculOuvert = grapheft.OUVRE_CALCUL(FormCalcul = new Form_Calcul { maForm1 = this }, this);
         }
     }
 }

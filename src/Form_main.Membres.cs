@@ -155,15 +155,61 @@ namespace VIEW
                 grapheft.BOUTONS_ANNOT(sauverFichierAvecAnnotationToolStripMenuItem, FormAnnot, FormAnnotOuvert, false);
         }
 
-        // To do (Form1's still being written): Config, Math, Export
-        public void APPEL_RETICULE(byte Page, byte Voie) { }
-        public void OUVRIR_CONF() { }
-        public void SAUVE_CONF() { }
-        public void RESET_CONF_SPT() { }
-        public void IMPRESSION(System.Drawing.Printing.PrintPageEventArgs e) { }
-        public void EXPORT(byte A) { }
-        public void CALCUL_NOM_EXPORT(byte A) { }
-        public void FAIRE_BITMAP() { }
-        public void AJOUT_MATH() { }
+        public void AJOUT_MATH()
+        {
+            if (FormCalculOuvert == 1 && FormCalcul != null)
+                FormCalcul.Close();
+            else
+                FormCalculOuvert = grapheft.OUVRE_CALCUL(FormCalcul = new Form_Calcul(), this);
+        }
+
+        public void SAUVE_CONF(string NomConf = null)
+        {
+            grapheFT.ECRIRE_CONF(this, NomConf);
+        }
+
+        public void EXPORT(byte A)
+        {
+            if (FichierOuvert != 0)
+                grapheft.EXPORT(this, saveFileDialog1, NomFichier, A);
+        }
+
+        public unsafe void APPEL_RETICULE(byte Page, byte Voie)
+        {
+            if (FichierOuvert == 0 || grapheFT.SavConf == null) return;
+            if (grapheFT.RETICULE(new Retic(), this, NomFichier, Page, Voie, ref MessageEntete, ref MessageTitreEntete) != 0) RECALCUL_FORM();
+            RESIZE_FORM();
+        }
+
+        public void FAIRE_BITMAP()
+        {
+            if (FichierOuvert != 0)
+                grapheFT.FAIRE_BITMAP(saveFileDialog1, NomFichier, pictureBoxFT.Size, BitmapCurseur, BitmapCurseury);
+        }
+
+        public void OUVRIR_CONF(string NomConf = null)
+        {
+            if (grapheFT.LIRE_CONF(this, NomConf) != 0)
+                RESIZE_FORM();
+        }
+
+        public void IMPRESSION(System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            if (!grapheFT.IMPRESSION(e, SaveOrigine_Fenetre, SaveDuree_Fenetre, ref NumeroDeLaPage, NombreDePageTotal))
+                RECALCUL_FORM();
+        }
+
+        public unsafe void RESET_CONF_SPT()
+        {
+            grapheFT.CONF_DEFAUT();
+            if (FichierOuvert == 1)
+                grapheFT.CONF_VOIES(OuvrirRecord);
+            RESIZE_FORM();
+        }
+
+        public void CALCUL_NOM_EXPORT(byte A)
+        {
+            grapheft.NOM_EXPORT(saveFileDialog1, NomFichier, A);
+        }
     }
 }

@@ -561,6 +561,7 @@ namespace VIEW
             Module1.PosGraY = (ushort)Location.Y;
             Module1.LargeurGra = (ushort)Size.Width;
             Module1.HauteurGra = (ushort)Size.Height;
+            Module1.SAUVE_GEOMETRIE();
             GC.KeepAlive(this);
         }
 
@@ -1743,6 +1744,7 @@ namespace VIEW
 
         private void hScrollBarFT_Scroll(object sender, ScrollEventArgs e)
         {
+            hScrollBarFT.Value = e.NewValue;
             CHANGEMENT_SCROLL();
         }
 

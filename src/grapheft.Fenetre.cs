@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -19,7 +21,10 @@ namespace VIEW
             "Enregistrement à comparer\0Recording to compare\0Zu vergleichende Aufzeichnung\0Registrazione da confrontare\0" +
             "Ouvrez d'abord un enregistrement\0Open a recording first\0Öffnen Sie zuerst eine Aufzeichnung\0Aprire prima una registrazione\0" +
             "L'aide n'a pas pu être ouverte. Le fichier d'aide est :\0Help could not be opened. The help file is:\0" +
-            "Die Hilfe konnte nicht geöffnet werden. Die Hilfedatei ist:\0Impossibile aprire la guida. Il file della guida è:\0");
+            "Die Hilfe konnte nicht geöffnet werden. Die Hilfedatei ist:\0Impossibile aprire la guida. Il file della guida è:\0" +
+            "Configurations (*.cfg)|*.cfg\0Configurations (*.cfg)|*.cfg\0Konfigurationen (*.cfg)|*.cfg\0Configurazioni (*.cfg)|*.cfg\0" +
+            "Ce fichier n'est pas une configuration\0This file is not a configuration\0Diese Datei ist keine Konfiguration\0" +
+            "Questo file non è una configurazione\0");
 
         static unsafe string TEXTE_FENETRE(byte NumMess)
         {
@@ -452,6 +457,192 @@ namespace VIEW
             {
                 MessageBox.Show(TEXTE_FENETRE(4) + "\n" + Aide, Form1.TEXTE_FORM1(22), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+        }
+
+        /// <summary>
+        /// APPEL_RETICULE: the settings dialog Reglages on the page and channel given. Its changes show at
+        /// once; OK keeps them, Exit puts back the configuration, the header's channel entries (names,
+        /// functions), the scales and the titles as they were; 1 when the time window must be put back too.
+        /// </summary>
+        public unsafe byte RETICULE(Retic Reglages, Form Proprio, string NomFichier, byte Page, byte Voie, ref string MessageEntete, ref string MessageTitreEntete)
+        {
+            tConfig* C = SavConf;
+            Module1.SavConf = C;
+            int Taille = sizeof(tConfig), TailleEntete = sizeof(t_EnteteREC_GlobalTotal) - 104;
+            byte* Copie = (byte*)Module1.@new((uint)(Taille + TailleEntete));
+            Buffer.MemoryCopy(C, Copie, Taille, Taille);
+            Buffer.MemoryCopy((byte*)EnteteFichier + 104, Copie + Taille, TailleEntete, TailleEntete);
+            float[] Min = (float[])TabCalculMin.Clone(), Max = (float[])TabCalculMax.Clone();
+            string Entete = MessageEntete, Titre = MessageTitreEntete;
+            double Origine = Module1.Setup[0], Duree = Module1.Setup[1];
+            byte Recalcul = 0;
+
+            Reglages.SavConf = C;
+            Reglages.FontBase = FontBaseDetemps;
+            Reglages.NomFichier = NomFichier;
+            Reglages.PageAAfficher = Page;
+            Reglages.NumeroVoie = Voie;
+            Reglages.PremiereInit();
+            Reglages.ShowDialog(Proprio);
+
+            if (Reglages.OnAModifierLaConfig != 1)
+            {
+                Buffer.MemoryCopy(Copie, C, Taille, Taille);
+                Buffer.MemoryCopy(Copie + Taille, (byte*)EnteteFichier + 104, TailleEntete, TailleEntete);
+                TabCalculMin = Min;
+                TabCalculMax = Max;
+                MessageEntete = Entete;
+                MessageTitreEntete = Titre;
+                if (Origine != Module1.Setup[0] || Duree != Module1.Setup[1])
+                {
+                    Module1.Setup[0] = Origine;
+                    Module1.Setup[1] = Duree;
+                    Recalcul = 1;
+                }
+            }
+            Module1.free(Copie);
+            return Recalcul;
+        }
+
+        // A configuration file: NomConf, else the one chosen in D (titled Form1.TEXTE_FORM1(Titre)), null when cancelled
+        static string NOM_CONF(FileDialog D, Form Proprio, string NomConf, byte Titre)
+        {
+            D.Filter = TEXTE_FENETRE(5);
+            D.Title = Form1.TEXTE_FORM1(Titre);
+            if (NomConf == null && D.ShowDialog(Proprio) == DialogResult.OK)
+                NomConf = D.FileName;
+            return NomConf;
+        }
+
+        /// <summary>
+        /// OUVRIR_CONF: a display configuration that ECRIRE_CONF wrote (NomConf, else chosen in a dialog),
+        /// with the channel scales when the file holds them; the channels of the open file are kept. 1 when read.
+        /// </summary>
+        public unsafe byte LIRE_CONF(Form Proprio, string NomConf)
+        {
+            NomConf = NOM_CONF(new OpenFileDialog(), Proprio, NomConf, 4);
+            if (NomConf == null)
+                return 0;
+            byte[] Octets = File.Exists(NomConf) ? File.ReadAllBytes(NomConf) : new byte[0];
+            int Taille = sizeof(tConfig), Echelles = 2 * 245 * sizeof(float);
+            if (Octets.Length != Taille && Octets.Length != Taille + Echelles)
+            {
+                MessageBox.Show(TEXTE_FENETRE(6) + "\n" + NomConf, "VIEW", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return 0;
+            }
+            tConfig* C = SavConf;
+            tOn_Off_240 Fichier = C->OnOff240Fichier;
+            Marshal.Copy(Octets, 0, (IntPtr)C, Taille);
+            C->OnOff240Fichier = Fichier;
+            if (Octets.Length > Taille)
+            {
+                Buffer.BlockCopy(Octets, Taille, TabCalculMin, 0, Echelles / 2);
+                Buffer.BlockCopy(Octets, Taille + Echelles / 2, TabCalculMax, 0, Echelles / 2);
+            }
+            Module1.COHER_RETIC_(&C->retEcran);
+            return 1;
+        }
+
+        /// <summary>
+        /// SAUVE_CONF: the display configuration written to NomConf, else a file chosen in a dialog:
+        /// tConfig as it is, then the scales of the 245 channels (TabCalculMin, then TabCalculMax).
+        /// </summary>
+        public unsafe void ECRIRE_CONF(Form Proprio, string NomConf)
+        {
+            NomConf = NOM_CONF(new SaveFileDialog(), Proprio, NomConf, 5);
+            if (NomConf == null)
+                return;
+            int Taille = sizeof(tConfig), Echelles = 245 * sizeof(float);
+            byte[] Octets = new byte[Taille + 2 * Echelles];
+            Marshal.Copy((IntPtr)SavConf, Octets, 0, Taille);
+            Buffer.BlockCopy(TabCalculMin, 0, Octets, Taille, Echelles);
+            Buffer.BlockCopy(TabCalculMax, 0, Octets, Taille + Echelles, Echelles);
+            File.WriteAllBytes(NomConf, Octets);
+        }
+
+        // AJOUT_MATH: the measurement window F opened beside the graph of Proprio; 1 (FormCalculOuvert)
+        public static byte OUVRE_CALCUL(Form_Calcul F, Form Proprio)
+        {
+            F.Init();
+            F.StartPosition = FormStartPosition.Manual;
+            F.Location = new Point(Math.Max(0, Proprio.Right - F.Width - 20), Proprio.Top + 80);
+            F.Show(Proprio);
+            return 1;
+        }
+
+        /// <summary>
+        /// EXPORT: Excel 0, text 1, CSV 2 of the recording NomFichier to a file chosen in D, then the
+        /// Export window (its Owner the main window) offers Total or one sample out of n, and the annotations.
+        /// </summary>
+        public static void EXPORT(Form Proprio, SaveFileDialog D, string NomFichier, byte A)
+        {
+            NOM_EXPORT(D, NomFichier, A);
+            if (D.ShowDialog() != DialogResult.OK) return;
+            Export MonExport = new Export();
+            MonExport.Owner = Proprio;
+            MonExport.FichierExport = D.FileName;
+            MonExport.TypeFichier = A;
+            MonExport.TypeInterface = 1;
+            MonExport.INIT();
+            MonExport.ShowDialog();
+            MonExport.Dispose();
+        }
+
+        /// <summary>CALCUL_NOM_EXPORT: D proposes the recording's folder and name with the extension of the
+        /// export: Excel 0 (.xls), text 1 (.txt), CSV 2 (.csv), bitmap 3 (.bmp, .png or .jpg).</summary>
+        public static void NOM_EXPORT(SaveFileDialog D, string NomFichier, byte A)
+        {
+            string[] Filtres = { "Excel (*.xls)|*.xls", "Texte (*.txt)|*.txt", "CSV (*.csv)|*.csv",
+                "Bitmap (*.bmp)|*.bmp|PNG (*.png)|*.png|JPEG (*.jpg)|*.jpg" };
+            string[] Extensions = { "xls", "txt", "csv", "bmp" };
+            D.Filter = Filtres[A];
+            D.FilterIndex = 1;
+            D.DefaultExt = Extensions[A];
+            D.InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(NomFichier));
+            D.FileName = Path.GetFileNameWithoutExtension(NomFichier) + "." + Extensions[A];
+        }
+
+        // FAIRE_BITMAP: the graph with its cursor layers as shown (Taille), saved as a bmp, png or jpg file chosen in D
+        public void FAIRE_BITMAP(SaveFileDialog D, string NomFichier, Size Taille, Bitmap Calque, Bitmap CalqueY)
+        {
+            NOM_EXPORT(D, NomFichier, 3);
+            if (D.ShowDialog() != DialogResult.OK) return;
+            Bitmap Image = new Bitmap(Taille.Width, Taille.Height);
+            using (Graphics g = Graphics.FromImage(Image))
+            {
+                g.DrawImage(NewBitmap, 0, 0, Image.Width, Image.Height);
+                g.DrawImage(Calque, 0, 0, Image.Width, Image.Height);
+                g.DrawImage(CalqueY, 0, 0, Image.Width, Image.Height);
+            }
+            string Ext = Path.GetExtension(D.FileName).ToLowerInvariant();
+            Image.Save(D.FileName, Ext == ".png" ? ImageFormat.Png : (Ext == ".jpg" || Ext == ".jpeg") ? ImageFormat.Jpeg : ImageFormat.Bmp);
+            Image.Dispose();
+        }
+
+        /// <summary>
+        /// IMPRESSION: page Numero of Total: that part of the window Origine, Duree (kept by
+        /// APPEL_IMPRESSION) is computed and drawn on the page; after the last one the window is put
+        /// back and false returned (the window is to be computed again).
+        /// </summary>
+        public unsafe bool IMPRESSION(System.Drawing.Printing.PrintPageEventArgs e, double Origine, double Duree, ref short Numero, short Total)
+        {
+            Module1.Setup[0] = Origine + Numero * (Duree / Total);
+            Module1.Setup[1] = Duree / Total;
+            ARRET_CALCUL();
+            ArretDemander = 0;
+            CALCUL_GRAPH_FT_MEM();
+            RECUP_AVEC_FONCTION();
+            TRACER_GRAPHE();
+            Rectangle Page = e.MarginBounds;
+            float k = Math.Min((float)Page.Width / NewBitmap.Width, (float)Page.Height / NewBitmap.Height);
+            e.Graphics.DrawImage(NewBitmap, Page.X, Page.Y, NewBitmap.Width * k, NewBitmap.Height * k);
+            Numero++;
+            e.HasMorePages = Numero < Total;
+            if (e.HasMorePages)
+                return true;
+            Module1.Setup[0] = Origine;
+            Module1.Setup[1] = Duree;
+            return false;
         }
     }
 }
