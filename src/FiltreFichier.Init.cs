@@ -22,7 +22,8 @@ namespace VIEW
             "Un seul écran\0One screen\0Ein Bildschirm\0Uno schermo\0" +
             "Un écran par voie\0One screen per channel\0Ein Bildschirm pro Kanal\0Uno schermo per canale\0" +
             "Annuler\0Cancel\0Abbrechen\0Annulla\0" +
-            "Sous-échantillonnage\0Under-sampling\0Unterabtastung\0Sottocampionamento\0");
+            "Sous-échantillonnage\0Under-sampling\0Unterabtastung\0Sottocampionamento\0" +
+            "Calibre\0Range\0Messbereich\0Portata\0");
 
         static unsafe string TEXTE_FILTRE(byte NumMess)
         {
@@ -54,6 +55,7 @@ namespace VIEW
             NombreVoieFonc = EnteteFichier->NombreVoieTotal;
             for (int i = 0; i < NombreVoieFonc; i++)
                 listBox1.SetSelected(i, true);
+            groupBoxCalibre.Text = TEXTE_FILTRE(11);
             radioButtonCalibre1.Text = TEXTE_FILTRE(3);
             radioButtonCalibre2.Text = TEXTE_FILTRE(4);
             (TypeCalibre == 0 ? radioButtonCalibre1 : radioButtonCalibre2).Checked = true;

@@ -13,6 +13,7 @@ namespace VIEW
     public unsafe partial class Form_Calcul : Form
     {
         public Form1 maForm1;
+        public Form_main maForm_main = null;
         public string[] Resultats = new string[14];
         public ComboBox comboBoxVoie = new ComboBox { Location = new Point(12, 12), Width = 220, DropDownStyle = ComboBoxStyle.DropDownList };
         public CheckBox checkBoxCurseurs = new CheckBox { Location = new Point(12, 40), AutoSize = true };
@@ -52,14 +53,14 @@ namespace VIEW
             ShowInTaskbar = false;
             timer1.Tick += (s, e) => { LISTE_VOIES(); if (ETAT() != Etat) CALCUL_MESURES(); };
             timer1.Start();
-            FormClosed += (s, e) => { timer1.Stop(); maForm1.FormCalculOuvert = 0; maForm1.FormCalcul = null; };
+            FormClosed += (s, e) => { timer1.Stop(); if (maForm1 != null) { maForm1.FormCalculOuvert = 0; maForm1.FormCalcul = null; } else { maForm_main.FormCalculOuvert = 0; maForm_main.FormCalcul = null; } };
             CALCUL_MESURES();
         }
 
         /// <summary>The recorded channels of the header, listed again when another recording is open.</summary>
         void LISTE_VOIES()
         {
-            t_EnteteREC_GlobalTotal* E = maForm1.EnteteFichier;
+            t_EnteteREC_GlobalTotal* E = GRAPHE().EnteteFichier;
             string[] Noms = new string[E->NombreVoie];
             for (byte i = 0; i < E->NombreVoie; i++)
                 Noms[i] = new string((sbyte*)E->NFonction[i].Nom);
@@ -73,17 +74,22 @@ namespace VIEW
                 comboBoxVoie.SelectedIndex = 0;
         }
 
+        // The graph and cursors of the main window that opened this one (Form1, else Form_main)
+        grapheft GRAPHE() { return (maForm1 != null) ? maForm1.grapheFT : maForm_main.grapheFT; }
+
+        double CURSEUR(byte n) { return (maForm1 != null) ? (n == 1 ? maForm1.CursSouris1 : maForm1.CursSouris2) : (n == 1 ? maForm_main.CursSouris1 : maForm_main.CursSouris2); }
+
         string ETAT()
         {
-            grapheft G = maForm1.grapheFT;
-            return comboBoxVoie.SelectedIndex + " " + checkBoxCurseurs.Checked + " " + G.PointeurCyclique + " " + maForm1.CursSouris1 + " "
-                + maForm1.CursSouris2 + " " + Module1.Setup[0] + " " + Module1.Setup[1];
+            grapheft G = GRAPHE();
+            return comboBoxVoie.SelectedIndex + " " + checkBoxCurseurs.Checked + " " + G.PointeurCyclique + " " + CURSEUR(1) + " "
+                + CURSEUR(2) + " " + Module1.Setup[0] + " " + Module1.Setup[1];
         }
 
         /// <summary>Fills Resultats (one line per measurement; "---" when not found) and shows them.</summary>
         public void CALCUL_MESURES()
         {
-            grapheft G = maForm1.grapheFT;
+            grapheft G = GRAPHE();
             Etat = ETAT();
             labelValeurs.Text = "";
             if (G.PointeurCyclique == 0 || comboBoxVoie.SelectedIndex < 0)
@@ -97,8 +103,8 @@ namespace VIEW
             Array.Clear(G.Abscisse_Centre_D, 0, 1024);
             if (checkBoxCurseurs.Checked)
             {
-                G.Abscisse_Dep = (int)(Math.Min(maForm1.CursSouris1, maForm1.CursSouris2) * G.PointeurCyclique);
-                G.Abscisse_Fin = (int)(Math.Max(maForm1.CursSouris1, maForm1.CursSouris2) * G.PointeurCyclique);
+                G.Abscisse_Dep = (int)(Math.Min(CURSEUR(1), CURSEUR(2)) * G.PointeurCyclique);
+                G.Abscisse_Fin = (int)(Math.Max(CURSEUR(1), CURSEUR(2)) * G.PointeurCyclique);
             }
             try
             {

@@ -160,7 +160,7 @@ namespace VIEW
             if (FormCalculOuvert == 1 && FormCalcul != null)
                 FormCalcul.Close();
             else
-                FormCalculOuvert = grapheft.OUVRE_CALCUL(FormCalcul = new Form_Calcul(), this);
+                FormCalculOuvert = grapheft.OUVRE_CALCUL(FormCalcul = new Form_Calcul { maForm_main = this }, this);
         }
 
         public void SAUVE_CONF(string NomConf = null)

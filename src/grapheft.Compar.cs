@@ -58,16 +58,21 @@ namespace VIEW
         }
 
         //******************************************************************************
-        // Comparison recording (Form1.OUVRE_COMPAR) drawn dashed over the channels of the same
-        // number, in their colour, screen and scale, with its file name at the top
+        // Comparison recording (OUVRE_COMPAR of Form1 or Form_main) drawn dashed over the channels of
+        // the same number, in their colour, screen and scale, with its file name at the top
         //******************************************************************************
         public unsafe void AFF_COMPAR()
         {
-            if (maForm1 == null || maForm1.OuvrirRecord == null || maForm1.OuvrirRecord.FicCompar != 1 || maForm1.EnteteCompare->F1 <= 0)
+            bool F1 = maForm1 != null;
+            OuvreREC O = F1 ? maForm1.OuvrirRecord : maForm_main?.OuvrirRecord, Compar = F1 ? maForm1.OuvreCompar : maForm_main?.OuvreCompar;
+            if (O == null || O.FicCompar != 1)
+                return;
+            t_EnteteREC_GlobalTotal* E = F1 ? maForm1.EnteteCompare : maForm_main.EnteteCompare;
+            if (E->F1 <= 0)
                 return;
             tConfig* C = SavConf;
-            CALCUL_COMPAR(maForm1.EnteteCompare, ScrollX);
-            for (byte e = 0; e < Math.Min(maForm1.EnteteCompare->NombreVoie, EnteteFichier->NombreVoie); e++)
+            CALCUL_COMPAR(E, ScrollX);
+            for (byte e = 0; e < Math.Min(E->NombreVoie, EnteteFichier->NombreVoie); e++)
             {
                 if (!VOIE_AFFICHEE(e))
                     continue;
@@ -98,7 +103,7 @@ namespace VIEW
                 }
                 gp.ResetClip();
             }
-            gp.DrawString("- - " + Path.GetFileName(maForm1.OuvreCompar.NomFichier), FontBaseDetemps,
+            gp.DrawString("- - " + Path.GetFileName(Compar.NomFichier), FontBaseDetemps,
                 new SolidBrush(Color.FromArgb(C->CouleurFontNomFichier)), DebutScrollX + ScrollX / 2, 4);
         }
     }

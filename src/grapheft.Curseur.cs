@@ -80,6 +80,21 @@ namespace VIEW
                         gp.FillRectangle(new SolidBrush(Color.FromArgb(SavConf->CouleurFond)), X, Y, gp.MeasureString(Texte, FontBaseDetemps).Width, Ligne);
                         gp.DrawString(Texte, FontBaseDetemps, new SolidBrush(Coul), X, Y);
                     }
+            // Boite des curseurs : min, max et ecart (max - min) des voies listees, en haut de leur ecran
+            Array.Clear(TabPositionCalculEcran, 0, TabPositionCalculEcran.Length);
+            byte* Message = stackalloc byte[400];
+            if (*((byte*)SavConf + 6906) == 1)
+                for (int i = 0; i < Visu * 3; i++)
+                {
+                    byte Entree = Liste[Module1.VoieCurseurDebut + i / 3];
+                    Module1.strcpy(Message, (byte*)EnteteFichier + 18260 + Entree * 131);
+                    Module1.CONVERT_STRING_CHAR(new[] { " Min ", " Max ", " Max-Min " }[i % 3], Message + Module1.strlen(Message));
+                    byte* Valeur = Message + Module1.strlen(Message);
+                    if (i % 3 == 0) CALCUL_MIN(Entree, Valeur);
+                    else if (i % 3 == 1) CALCUL_MAX(Entree, Valeur);
+                    else CALCUL_DELTA(Entree, Valeur);
+                    AFF_POSITION_Y(Entree, Message);
+                }
             // Valeur qui suit le curseur : la voie choisie, au point de sa courbe
             byte Suit = (byte)SavConf->Curs_Voie_Suit_Valeur;
             if (SavConf->Curs_Suit_Valeur && Type == 1 && Suit < *((byte*)EnteteFichier + 41))

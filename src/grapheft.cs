@@ -541,8 +541,8 @@ public partial class grapheft : IDisposable
     public unsafe void CALCUL_DELTA(byte Entree, byte* Message)
     {
         float MinLuS;
-        float MaxLuS = CALCUL_MINMAX(Entree, 0);
-        MinLuS = CALCUL_MINMAX(Entree, 1);
+        float MaxLuS = CALCUL_MINMAX(Entree, 1);
+        MinLuS = CALCUL_MINMAX(Entree, 0);
         Module1.AffSansUnite = 0;
         Module1.CALCUL_MESSAGE(Message, (float)(MaxLuS - MinLuS), Entree, 0);
         Module1.strcat(Message, (byte*)(EnteteFichier) + 18260 + Entree * (131) + 100);

@@ -30,6 +30,9 @@ namespace VIEW.Tests
             Assert.Equal(new[] { "CH1", "250 mV", "750 mV", "\u0394 = 500 mV" }, g.TexteCurseur[1]);
             Assert.Equal(new[] { "CH2", "1.00 A", "0.00 A", "\u0394 = -1.00 A" }, g.TexteCurseur[2]);
             Assert.Equal(new[] { "CH3", "2.00 bar", "2.00 bar", "\u0394 = 0.00 bar" }, g.TexteCurseur[3]);
+            byte* m = stackalloc byte[100];
+            g.CALCUL_DELTA(0, m);
+            Assert.Equal("999 mV", new string((sbyte*)m));
         }
 
         [Fact]
