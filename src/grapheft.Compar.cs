@@ -76,11 +76,9 @@ namespace VIEW
             {
                 if (!VOIE_AFFICHEE(e))
                     continue;
-                int Ecran = C->retEcran.MarkerVoie[e] - 1;
-                if (Ecran < 0 || Ecran >= C->retEcran.NbReticules)
-                    Ecran = 0;
-                int Haut = DebutScrollY + C->retEcran.Ecran_BorGauche[Ecran] * ScrollY / 200;
-                int Bas = DebutScrollY + C->retEcran.Ecran_BorDroite[Ecran] * ScrollY / 200;
+                float H, B;
+                BORNES_ECRAN(e, out H, out B);
+                int Haut = (int)H, Bas = (int)B;
                 Pen Crayon = new Pen(Color.FromArgb(C->CouleurEntree[e]), Math.Max((byte)1, C->EpaisseurVoie[e])) { DashPattern = new float[] { 6, 4 } };
                 gp.SetClip(new Rectangle(DebutScrollX, Haut, ScrollX + 1, Bas - Haut + 1));
                 System.Collections.Generic.List<PointF> Points = new System.Collections.Generic.List<PointF>();

@@ -35,17 +35,25 @@ namespace VIEW
             return (Indice < PagePointeur) ? *((ushort*)BaseMemoireFichier + Indice) : (ushort)0;
         }
 
+        // Screen (MarkerVoie) of channel Entree, with its top and bottom pixels
+        public unsafe int BORNES_ECRAN(byte Entree, out float Haut, out float Bas)
+        {
+            int Ecran = SavConf->retEcran.MarkerVoie[Entree] - 1;
+            if (Ecran < 0 || Ecran >= SavConf->retEcran.NbReticules)
+                Ecran = 0;
+            Haut = DebutScrollY + SavConf->retEcran.Ecran_BorGauche[Ecran] * ScrollY / 200f;
+            Bas = DebutScrollY + SavConf->retEcran.Ecran_BorDroite[Ecran] * ScrollY / 200f;
+            return Ecran;
+        }
+
         //******************************************************************************
         // Pixel Y of a value of channel Entree in its screen (MarkerVoie), between
         // TabCalculMin (bottom of the screen) and TabCalculMax (top)
         //******************************************************************************
         public unsafe short POSITION_Y(byte Entree, float Valeur)
         {
-            int Ecran = SavConf->retEcran.MarkerVoie[Entree] - 1;
-            if (Ecran < 0 || Ecran >= SavConf->retEcran.NbReticules)
-                Ecran = 0;
-            float Haut = DebutScrollY + SavConf->retEcran.Ecran_BorGauche[Ecran] * ScrollY / 200f;
-            float Bas = DebutScrollY + SavConf->retEcran.Ecran_BorDroite[Ecran] * ScrollY / 200f;
+            float Haut, Bas;
+            BORNES_ECRAN(Entree, out Haut, out Bas);
             float Min = TabCalculMin[Entree], Max = TabCalculMax[Entree];
             if (!(Max > Min))
             {
@@ -266,11 +274,9 @@ namespace VIEW
             {
                 if (!VOIE_AFFICHEE(e))
                     continue;
-                int Ecran = C->retEcran.MarkerVoie[e] - 1;
-                if (Ecran < 0 || Ecran >= C->retEcran.NbReticules)
-                    Ecran = 0;
-                int Haut = DebutScrollY + C->retEcran.Ecran_BorGauche[Ecran] * ScrollY / 200;
-                int Bas = DebutScrollY + C->retEcran.Ecran_BorDroite[Ecran] * ScrollY / 200;
+                float H, B;
+                int Ecran = BORNES_ECRAN(e, out H, out B);
+                int Haut = (int)H, Bas = (int)B;
                 PointF[] Points = new PointF[PointeurCyclique];
                 for (int i = 0; i < PointeurCyclique; i++)
                     Points[i] = new PointF(X_POINT(i),
