@@ -20,7 +20,7 @@ namespace VIEW
 
         public static unsafe string TEXTE_ANNOT(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessAnnot, NumMess));
+            return Module1.TEXTE_MESS(MessAnnot, NumMess);
         }
 
         /// <summary>

@@ -23,10 +23,10 @@ namespace VIEW
 
         public unsafe void Init()
         {
-            Text = new string((sbyte*)Module1.POS_MESS_C(MessCSV, 0));
-            checkBoxAuto.Text = new string((sbyte*)Module1.POS_MESS_C(MessCSV, 1));
-            buttonValid.Text = new string((sbyte*)Module1.POS_MESS_C(MessCSV, 2));
-            buttonAnnule.Text = new string((sbyte*)Module1.POS_MESS_C(MessCSV, 3));
+            Text = Module1.TEXTE_MESS(MessCSV, 0);
+            checkBoxAuto.Text = Module1.TEXTE_MESS(MessCSV, 1);
+            buttonValid.Text = Module1.TEXTE_MESS(MessCSV, 2);
+            buttonAnnule.Text = Module1.TEXTE_MESS(MessCSV, 3);
             checkBoxAuto.Location = new Point(12, 15);
             checkBoxAuto.Size = new Size(400, 20);
             buttonValid.Location = new Point(230, 50);

@@ -16,7 +16,7 @@ namespace VIEW
 
         public ErreurScript(byte* Erreurs)
         {
-            string Texte = new string((sbyte*)Module1.POS_MESS_C(MessErreur, 1));
+            string Texte = Module1.TEXTE_MESS(MessErreur, 1);
             for (int i = 0; i < 40; i++)
                 if (Erreurs[i] == 1)
                     Texte += "\n    Script " + (i + 1);
@@ -24,7 +24,7 @@ namespace VIEW
             Button buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             Controls.AddRange(new Control[] { labelErreurs, buttonOK });
             AcceptButton = buttonOK;
-            Text = new string((sbyte*)Module1.POS_MESS_C(MessErreur, 0));
+            Text = Module1.TEXTE_MESS(MessErreur, 0);
             ClientSize = new Size(Math.Max(labelErreurs.PreferredWidth + 24, 260), labelErreurs.PreferredHeight + 60);
             buttonOK.Location = new Point(ClientSize.Width - 87, ClientSize.Height - 35);
             FormBorderStyle = FormBorderStyle.FixedToolWindow;

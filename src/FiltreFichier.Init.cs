@@ -27,7 +27,7 @@ namespace VIEW
 
         static unsafe string TEXTE_FILTRE(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessFiltre, NumMess));
+            return Module1.TEXTE_MESS(MessFiltre, NumMess);
         }
 
         RadioButton[] BOUTONS_US()

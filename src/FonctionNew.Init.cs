@@ -20,7 +20,7 @@ namespace VIEW
 
         static string TEXTE(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessFonction, NumMess));
+            return Module1.TEXTE_MESS(MessFonction, NumMess);
         }
 
         t_EnteteREC_GlobalTotal* ENTETE() { return (maForm1 != null) ? maForm1.EnteteFichier : maForm_main.EnteteFichier; }

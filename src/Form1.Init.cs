@@ -46,7 +46,7 @@ namespace VIEW
 
         public static unsafe string TEXTE_FORM1(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessForm1, NumMess));
+            return Module1.TEXTE_MESS(MessForm1, NumMess);
         }
 
         /// <summary>

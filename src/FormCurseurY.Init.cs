@@ -19,9 +19,9 @@ namespace VIEW
         {
             maForm1 = Owner as Form1;
             EnteteFichier = maForm1.EnteteFichier;
-            Text = new string((sbyte*)Module1.POS_MESS_C(MessCurseurY, 0));
-            checkBox_AfficheCurseurY.Text = new string((sbyte*)Module1.POS_MESS_C(MessCurseurY, 1));
-            button1.Text = new string((sbyte*)Module1.POS_MESS_C(MessCurseurY, 2));
+            Text = Module1.TEXTE_MESS(MessCurseurY, 0);
+            checkBox_AfficheCurseurY.Text = Module1.TEXTE_MESS(MessCurseurY, 1);
+            button1.Text = Module1.TEXTE_MESS(MessCurseurY, 2);
             comboBoxCurseurY.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBoxCurseurY.Items.Clear();
             for (int i = 0; i < EnteteFichier->NombreVoieTotal; i++)

@@ -34,7 +34,7 @@ namespace VIEW
 
         static string TEXTE(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessCalcul, NumMess));
+            return Module1.TEXTE_MESS(MessCalcul, NumMess);
         }
 
         /// <summary>Texts, the channel list, and the first computation.</summary>

@@ -34,7 +34,7 @@ namespace VIEW
 
         static string TEXTE_HELP(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessHelp, NumMess));
+            return Module1.TEXTE_MESS(MessHelp, NumMess);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Text;
 
 internal partial class Module1
@@ -10,10 +9,15 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static byte* CONVERT_TEXTE(string Texte)
 	{
-		byte[] octets = Encoding.Default.GetBytes(Texte + "\0\0");
-		byte* bloc = (byte*)Marshal.AllocHGlobal(octets.Length);
-		Marshal.Copy(octets, 0, (IntPtr)bloc, octets.Length);
+		byte* bloc = (byte*)malloc((uint)Encoding.Default.GetByteCount(Texte) + 2);
+		CONVERT_STRING_CHAR(Texte + "\0", bloc);
 		return bloc;
+	}
+
+	/// <summary>Entry NumMess of a message block, in the language Langue (POS_MESS_C).</summary>
+	internal unsafe static string TEXTE_MESS(byte* Bloc, byte NumMess)
+	{
+		return new string((sbyte*)POS_MESS_C(Bloc, NumMess));
 	}
 
 	/// <summary>

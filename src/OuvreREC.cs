@@ -37,7 +37,7 @@ namespace VIEW
             if (Handle > 0)
                 Module1._close(Handle);
             EnteteFichier->F1 = 0;
-            MessageBox.Show(new string((sbyte*)Module1.POS_MESS_C(MessOuvre, NumMess)) + "\n" + NomFichier, "VIEW",
+            MessageBox.Show(Module1.TEXTE_MESS(MessOuvre, NumMess) + "\n" + NomFichier, "VIEW",
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
             return (byte)(NumMess + 1);
         }

@@ -75,7 +75,7 @@ namespace VIEW
 
         static string TEXTE_RETIC(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessRetic, NumMess));
+            return Module1.TEXTE_MESS(MessRetic, NumMess);
         }
 
         static void VALEUR(NumericUpDown n, decimal v)

@@ -38,7 +38,7 @@ namespace VIEW
 
         static string TEXTE_CONCAT(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessConcat, NumMess));
+            return Module1.TEXTE_MESS(MessConcat, NumMess);
         }
 
         public concatene()

@@ -21,7 +21,7 @@ namespace VIEW
 
         private unsafe string TEXTE_EXPORT(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessExport, NumMess));
+            return Module1.TEXTE_MESS(MessExport, NumMess);
         }
 
         /// <summary>

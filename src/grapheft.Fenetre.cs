@@ -28,7 +28,7 @@ namespace VIEW
 
         static unsafe string TEXTE_FENETRE(byte NumMess)
         {
-            return new string((sbyte*)Module1.POS_MESS_C(MessFenetre, NumMess));
+            return Module1.TEXTE_MESS(MessFenetre, NumMess);
         }
 
         // Init_New: a header zeroed in unmanaged memory
