@@ -106,44 +106,37 @@ namespace VIEW
                 G.Abscisse_Dep = (int)(Math.Min(CURSEUR(1), CURSEUR(2)) * G.PointeurCyclique);
                 G.Abscisse_Fin = (int)(Math.Max(CURSEUR(1), CURSEUR(2)) * G.PointeurCyclique);
             }
-            try
+            int Decalage = (Module1.lvj == 0) ? 0x8000 : 0; // CAL_VALCYC's offset of a signed word
+            G.CAL_CLASSE();
+            G.MATH_FREQ();
+            G.Math_T_Desc = -1;
+            G.T_MONTEE(0);
+            float T_Mont = G.Math_T_Mont;
+            G.T_MONTEE(1);
+            G.OVERSHOOT(1);
+            float P_Oversh = G.P_Oversh;
+            G.OVERSHOOT(0);
+            G.CYCLE_MOY();
+            G.CYCLE_RMS(Voie);
+            float[] Valeurs = { G.Math_Freq, G.Math_Periode, T_Mont, G.Math_T_Desc, P_Oversh, G.N_Oversh, G.P_Width, G.N_Width,
+                G.P_Dutty_Cycle, G.N_Dutty_Cycle, (float)G.RECUP_VALEUR((ushort)((int)Math.Round(G.Math_Moy_Cycle) - Decalage), Voie), G.Math_Rms,
+                (float)G.RECUP_VALEUR((ushort)(G.Math_Min - Decalage), Voie), (float)G.RECUP_VALEUR((ushort)(G.Math_Max - Decalage), Voie) };
+            string Unite = new string((sbyte*)G.EnteteFichier->NFonction[Voie].Unite);
+            string[] Unites = { "Hz", "s", "s", "s", "%", "%", "s", "s", "%", "%", Unite, Unite, Unite, Unite };
+            byte* Message = stackalloc byte[64];
+            for (int i = 0; i < 14; i++)
             {
-                G.CAL_CLASSE();
-                G.MATH_FREQ();
-                G.Math_T_Desc = -1;
-                G.T_MONTEE(0);
-                float T_Mont = G.Math_T_Mont;
-                G.T_MONTEE(1);
-                G.OVERSHOOT(1);
-                float P_Oversh = G.P_Oversh;
-                G.OVERSHOOT(0);
-                G.CYCLE_MOY();
-                G.CYCLE_RMS(Voie);
-                float[] Valeurs = { G.Math_Freq, G.Math_Periode, T_Mont, G.Math_T_Desc, P_Oversh, G.N_Oversh, G.P_Width, G.N_Width,
-                    G.P_Dutty_Cycle, G.N_Dutty_Cycle, (float)G.RECUP_VALEUR((ushort)(int)Math.Round(G.Math_Moy_Cycle), Voie), G.Math_Rms,
-                    (float)G.RECUP_VALEUR((ushort)G.Math_Min, Voie), (float)G.RECUP_VALEUR((ushort)G.Math_Max, Voie) };
-                string Unite = new string((sbyte*)G.EnteteFichier->NFonction[Voie].Unite);
-                string[] Unites = { "Hz", "s", "s", "s", "%", "%", "s", "s", "%", "%", Unite, Unite, Unite, Unite };
-                byte* Message = stackalloc byte[64];
-                for (int i = 0; i < 14; i++)
+                if (i < 10 && Valeurs[i] < 0)
+                    Resultats[i] = "---";
+                else if (Unites[i] == "%")
+                    Resultats[i] = Valeurs[i].ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) + " %";
+                else
                 {
-                    if (i < 10 && Valeurs[i] < 0)
-                        Resultats[i] = "---";
-                    else if (Unites[i] == "%")
-                        Resultats[i] = Valeurs[i].ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) + " %";
-                    else
-                    {
-                        Module1.AffSansUnite = 0;
-                        Module1.CALCUL_MESSAGE(Message, Valeurs[i], Voie, 0);
-                        Module1.AffSansUnite = 1;
-                        Resultats[i] = new string((sbyte*)Message) + Unites[i];
-                    }
+                    Module1.AffSansUnite = 0;
+                    Module1.CALCUL_MESSAGE(Message, Valeurs[i], Voie, 0);
+                    Module1.AffSansUnite = 1;
+                    Resultats[i] = new string((sbyte*)Message) + Unites[i];
                 }
-            }
-            catch (IndexOutOfRangeException)
-            {
-                // Negative words of a signed channel have no class in CAL_CLASSE.
-                for (int i = 0; i < 14; i++) Resultats[i] = "---";
             }
             labelValeurs.Text = string.Join("\n", Resultats);
         }

@@ -901,7 +901,7 @@ public partial class grapheft : IDisposable
         if (Module1.lvj == 0)
         {
 
-            Val = (short)ValeurCyclique[Num];
+            Val = (short)ValeurCyclique[Num] + 0x8000; // offset binary, so that a signed word has a class in CAL_CLASSE
         }
         else
         {
@@ -919,7 +919,7 @@ public partial class grapheft : IDisposable
         short Ind, Max, Min, Val1, Max_Classif;
         for (Ind = 0; Ind < 1024; Ind++)
             Classif[Ind] = 0;
-        Math_Min = CAL_VALCYC(1);
+        Math_Min = CAL_VALCYC((short)Abscisse_Dep);
         Math_Max = Math_Min;
         for (Abscisse_Courante = Abscisse_Dep; Abscisse_Courante < Abscisse_Fin - 1; Abscisse_Courante++)
         {

@@ -123,16 +123,21 @@ namespace VIEW.Tests
         }
 
         [Fact]
-        public void Measurements_of_a_square_wave()
+        public void Measurements_of_a_square_wave_and_a_signed_sine()
         {
             Form1 f = new Form1();
             grapheft g = f.grapheFT;
-            g.EnteteFichier->NombreVoie = g.EnteteFichier->NombreVoieTotal = 1;
+            g.EnteteFichier->NombreVoie = g.EnteteFichier->NombreVoieTotal = 2;
             g.EnteteFichier->TypeVoie[0].Zero = 32768;
-            g.EnteteFichier->TypeVoie[0].Pente = 0.001f;
+            g.EnteteFichier->TypeVoie[0].Pente = g.EnteteFichier->TypeVoie[1].Pente = 0.001f;
+            g.EnteteFichier->NFonction[1].Signe = 1;
             Module1.CONVERT_STRING_CHAR("V", g.EnteteFichier->NFonction[0].Unite);
+            Module1.CONVERT_STRING_CHAR("bar", g.EnteteFichier->NFonction[1].Unite);
             for (int i = 0; i < 1000; i++)
+            {
                 g.TabCyclique[i].Valeur[0] = (ushort)((i % 200 < 60) ? 33768 : 32768);
+                g.TabCyclique[i].Valeur[1] = (ushort)(short)System.Math.Round(3000 * System.Math.Sin(4 * System.Math.PI * i / 1000));
+            }
             g.RECUP_AVEC_FONCTION();
             g.PointeurCyclique = 1000;
             g.TempsTotal = 1.0;
@@ -146,6 +151,15 @@ namespace VIEW.Tests
             c.checkBoxCurseurs.Checked = true;
             c.CALCUL_MESURES();
             Assert.Equal(new[] { "5.00 Hz", "30.0 %" }, new[] { c.Resultats[0], c.Resultats[8] });
+            // the sine, signed: between the cursors (100 to 200 ms) then over the window; the span's minimum is its own
+            c.comboBoxVoie.SelectedIndex = 1;
+            f.CursSouris1 = 0.2;
+            c.CALCUL_MESURES();
+            Assert.Equal(new[] { "1.82 bar", "3.00 bar" }, new[] { c.Resultats[12], c.Resultats[13] });
+            c.checkBoxCurseurs.Checked = false;
+            c.CALCUL_MESURES();
+            Assert.Equal(new[] { "2.00 Hz", "500 ms", "2.12 bar", "-3.00 bar", "3.00 bar" }, new[] { c.Resultats[0], c.Resultats[1], c.Resultats[11], c.Resultats[12], c.Resultats[13] });
+            Assert.InRange(g.RECUP_VALEUR((ushort)((int)System.Math.Round(g.Math_Moy_Cycle) - 0x8000), 1), -0.01, 0.01);
         }
 
         [Fact]
@@ -164,7 +178,7 @@ namespace VIEW.Tests
                 Assert.Equal(3, f.grapheFT.Scripts->NombreScripts);
                 Assert.Equal(new byte[] { 0, 0, 1 }, new[] { f.grapheFT.Scripts->Erreur[0], f.grapheFT.Scripts->Erreur[1], f.grapheFT.Scripts->Erreur[2] });
                 ushort* Brut = stackalloc ushort[6] { 33768, 34768, 32768, 0, 0, 0 };
-                double* Valeurs = stackalloc double[6];
+                double* Valeurs = stackalloc double[245]; // a row of TabFlottant
                 f.grapheFT.RECUP_DOUBLE(Brut, Valeurs);
                 Assert.Equal(4.0, Valeurs[3], 6);
                 Assert.Equal(-System.Math.E + 1.5, Valeurs[4], 6);
@@ -175,6 +189,9 @@ namespace VIEW.Tests
                 f.grapheFT.RECUP_DOUBLE(Brut, Valeurs);
                 Assert.Equal(4.0, Valeurs[3], 5);
                 Assert.Equal(3.0, Valeurs[5], 5);
+                Brut[0] = 33068; // CH1 0.3 V: CH1 > 0.5 is 0
+                f.grapheFT.RECUP_DOUBLE(Brut, Valeurs);
+                Assert.Equal(1.5, Valeurs[4], 5);
             }
             finally { Module1.ValiditeAngelScript = (int)tModeCour.Arreter; }
         }
