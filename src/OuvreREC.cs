@@ -74,7 +74,7 @@ namespace VIEW
                 EnteteFichier->NombreVoieTotal = nv;
             if (EnteteFichier->Version == 1097)
                 SOMME_CONTROLE(Handle);
-            Module1.OUVRE_SCRIPTS(Scripts, EnteteFichier, NomFichier);
+            if (FicCompar == 0) Module1.OUVRE_SCRIPTS(Scripts, EnteteFichier, NomFichier); // a comparison file leaves the open recording's scripts and functions
             VoiesChoisies = new tOn_Off_240();
             fixed (tOn_Off_240* v = &VoiesChoisies)
                 for (byte i = 0; i < EnteteFichier->NombreVoieTotal; i++)

@@ -3,7 +3,8 @@
 // Module1.TableauTravail) assigned an expression of channels, numbers, + - * /, unary minus,
 // parentheses, comparisons (< > <= >= == !=, giving 1 or 0) and exp(); statements end with ';'.
 // As the engine does with the registered Fonc type, every operation that has a channel operand
-// is handed to Module1's Fonc_* members; only number-with-number arithmetic is done here.
+// is handed to Module1's Fonc_* members; only number-with-number arithmetic, and the comparison
+// of a channel with a decimal number (Fonc_Compare takes an int), are done here.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -86,8 +87,8 @@ namespace AngelScript
             if ("<>lg=!".IndexOf(o) >= 0)
             {
                 int c;
-                if (a.F != null && b.F == null) c = (o == '=' || o == '!') ? (Module1.Fonc_Equals(a.F, (int)b.D) ? 0 : 1) : Module1.Fonc_Compare(a.F, (int)b.D);
-                else if (a.F == null && b.F != null) c = (o == '=' || o == '!') ? (Module1.Fonc_Equals(b.F, (int)a.D) ? 0 : 1) : -Module1.Fonc_Compare(b.F, (int)a.D);
+                if (a.F != null && b.F == null && b.Ent) c = (o == '=' || o == '!') ? (Module1.Fonc_Equals(a.F, (int)b.D) ? 0 : 1) : Module1.Fonc_Compare(a.F, (int)b.D);
+                else if (a.F == null && b.F != null && a.Ent) c = (o == '=' || o == '!') ? (Module1.Fonc_Equals(b.F, (int)a.D) ? 0 : 1) : -Module1.Fonc_Compare(b.F, (int)a.D);
                 else c = Math.Sign(Val(a) - Val(b));
                 bool Vrai = o == '<' ? c < 0 : o == '>' ? c > 0 : o == 'l' ? c <= 0 : o == 'g' ? c >= 0 : o == '=' ? c == 0 : c != 0;
                 return new Valeur { D = Vrai ? 1 : 0, Ent = true };

@@ -55,13 +55,23 @@ namespace VIEW.Tests
         }
 
         [Fact]
-        public void Comparison_values_follow_the_first_recordings_time_base()
+        public void Comparison_values_follow_the_first_recordings_time_base_and_leave_the_scripts()
         {
+            // the open recording: channel S = CH1 + 2 * CH2 from its .scr
+            string Ouvert = Enregistrement.Standard(Path.Combine(Dossier(), "s.rec"));
+            byte[] b = File.ReadAllBytes(Ouvert);
+            b[41] = 4; b[42] = 1; b[45] = 1; b[18260 + 3 * 131] = (byte)'S';
+            File.WriteAllBytes(Ouvert, b);
+            File.WriteAllText(Path.ChangeExtension(Ouvert, ".scr"), "S = CH1 + 2 * CH2;\n");
+            Form1 f = new Form1();
+            f.OuvrirRecord.NomFichier = Ouvert;
+            Assert.Equal(0, f.OuvrirRecord.OUVRIR_REC(1));
+            f.grapheFT.Scripts = f.OuvrirRecord.Scripts;
             // comparison: 1000 samples over 0.5 s, CH1 = k * 0.001
             ushort[][] v = Enumerable.Range(0, 1000).Select(k => new[] { (ushort)(32768 + k), (ushort)32768 }).ToArray();
             string Fic = Enregistrement.Ecrire(Path.Combine(Dossier(), "c.rec"), v, new[] { "A", "B" }, new[] { "V", "V" },
                 new[] { 0.001f, 0.001f }, Duree: 0.5);
-            OuvreREC o = new OuvreREC { NomFichier = Fic, VraiNomFichier = Fic };
+            OuvreREC o = new OuvreREC { NomFichier = Fic, VraiNomFichier = Fic, FicCompar = 1 };
             o.EnteteFichier = (t_EnteteREC_GlobalTotal*)Marshal.AllocHGlobal(sizeof(t_EnteteREC_GlobalTotal));
             Module1.memset(o.EnteteFichier, 0, (uint)sizeof(t_EnteteREC_GlobalTotal));
             Assert.Equal(0, o.OUVRIR_REC(1));
@@ -78,6 +88,11 @@ namespace VIEW.Tests
             Assert.Equal(0f, g.ComparMax[1, 2], 4);
             Assert.True(float.IsNaN(g.ComparMin[0, 5]));
             o.Reset();
+            ushort* Brut = stackalloc ushort[4] { 33768, 34768, 32768, 0 };
+            double* Valeurs = stackalloc double[4];
+            f.grapheFT.RECUP_DOUBLE(Brut, Valeurs);
+            Module1.ValiditeAngelScript = (int)tModeCour.Arreter;
+            Assert.Equal(5.0, Valeurs[3], 6);
         }
     }
 }
