@@ -462,7 +462,7 @@ namespace VIEW
         /// <summary>
         /// APPEL_RETICULE: the settings dialog Reglages on the page and channel given. Its changes show at
         /// once; OK keeps them, Exit puts back the configuration, the header's channel entries (names,
-        /// functions), the scales and the titles as they were; 1 when the time window must be put back too.
+        /// functions) with the functions' values, the scales and the titles as they were; 1 when the time window must be put back too.
         /// </summary>
         public unsafe byte RETICULE(Retic Reglages, Form Proprio, string NomFichier, byte Page, byte Voie, ref string MessageEntete, ref string MessageTitreEntete)
         {
@@ -491,6 +491,7 @@ namespace VIEW
                 Buffer.MemoryCopy(Copie + Taille, (byte*)EnteteFichier + 104, TailleEntete, TailleEntete);
                 TabCalculMin = Min;
                 TabCalculMax = Max;
+                RECUP_AVEC_FONCTION(); // the function channels' values, from the entries put back
                 MessageEntete = Entete;
                 MessageTitreEntete = Titre;
                 if (Origine != Module1.Setup[0] || Duree != Module1.Setup[1])

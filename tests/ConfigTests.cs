@@ -109,8 +109,8 @@ namespace VIEW.Tests
             Assert.Equal(Avant, Octets(f.grapheFT.SavConf));
         }
 
-        // Opens the dialog on a form with a file said open, changes the logic band height, leaves by Bouton.
-        static byte Reglage(Form1 f, string Bouton)
+        // Opens the dialog on a form with a file said open, changes the logic band height (and does Dans), leaves by Bouton.
+        static byte Reglage(Form1 f, string Bouton, System.Action Dans = null)
         {
             Timer t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>
@@ -120,6 +120,7 @@ namespace VIEW.Tests
                     {
                         t.Stop();
                         Controle<NumericUpDown>(r, "numericUpDownHaut_VL").Value = 100;
+                        Dans?.Invoke();
                         Controle<Button>(r, Bouton).PerformClick();
                         break;
                     }
@@ -136,6 +137,30 @@ namespace VIEW.Tests
             f.FichierOuvert = 1;
             Assert.Equal(40, Reglage(f, "button_quit"));
             Assert.Equal(100, Reglage(f, "button_exit"));
+            // a function 1 x CH1 + 1 x CH1 changed to A = 5 in the dialog, then Annuler (button_quit): its values are put back
+            grapheft g = f.grapheFT;
+            f.EnteteFichier->NombreVoie = f.EnteteFichier->NombreVoieTotal = 1;
+            f.EnteteFichier->TypeVoie[0].Pente = 1;
+            g.TabCyclique[0].Valeur[0] = 2;
+            Module1.NumeroFonction = Module1.NumeroNewFonction = 0;
+            FonctionNew d = new FonctionNew { maForm1 = f };
+            d.Init();
+            d.CREER_FONCTION();
+            g.AJOUT_FONCTION();
+            g.RECUP_AVEC_FONCTION();
+            double* F = (double*)g.TabFlottant + 1;
+            Assert.Equal(4.0, *F);
+            Reglage(f, "button_quit", () =>
+            {
+                FonctionNew m = new FonctionNew { maForm1 = f };
+                m.Init();
+                m.Modif();
+                m.Controls["groupBox1"].Controls["textBoxCoefA"].Text = "5";
+                m.MODIF_COEF(0x41);
+                m.CREER_FONCTION();
+                Assert.Equal(12.0, *F);
+            });
+            Assert.Equal(4.0, *F);
         }
 
         // A dialog on a form said to hold 3 channels of 5000 samples over 1 s, channel 0 switched off
