@@ -445,13 +445,17 @@ namespace VIEW
             return 1;
         }
 
-        // APPEL_CHM: detailed help, help/VIEW.html beside the program, or where it is when it cannot be shown
+        // APPEL_CHM: detailed help, help/VIEW.html beside the program (on Unix handed to the desktop's
+        // opener, xdg-open), or where it is when it cannot be shown
         public static void APPEL_CHM()
         {
             string Aide = Path.Combine(Path.Combine(Application.StartupPath, "help"), "VIEW.html");
             try
             {
-                System.Diagnostics.Process.Start(Aide);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + Aide + "\"") { UseShellExecute = false });
+                else
+                    System.Diagnostics.Process.Start(Aide);
             }
             catch (Exception)
             {
