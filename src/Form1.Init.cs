@@ -68,6 +68,8 @@ namespace VIEW
         {
             grapheft.TEXTES_MENUS(new ToolStrip[] { menuStrip1, toolStrip1, contextMenuStrip1 }, pictureBoxCurs, toolTip1, hScrollBarFT,
                 vScrollBarCurseur, new[] { Fichier1, Fichier2, Fichier3, Fichier4 });
+            if (FichierOuvert == 0)
+                Text = "VIEW";
         }
     }
 }

@@ -113,7 +113,8 @@ namespace VIEW
             grapheFT.maForm1 = this;
 
             grapheFT.EnteteFichier = EnteteFichier;
-
+            progressBar1.Visible = false; // until a computation runs
+            RESIZE_FORM();
         }
 
         /// <summary>

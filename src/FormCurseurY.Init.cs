@@ -31,13 +31,14 @@ namespace VIEW
                 comboBoxCurseurY.SelectedIndex = maForm1.VoieCurseurY;
         }
 
-        /// <summary>Another channel: the Y cursor goes to the middle of its values in the window.</summary>
+        /// <summary>Another channel (or a Y cursor not shown): the Y cursor goes to the middle of its values in the window.</summary>
         public void CHANGE_CURSEUR_Y()
         {
             if (comboBoxCurseurY.SelectedIndex < 0)
                 return;
+            bool Autre = maForm1.VoieCurseurY != comboBoxCurseurY.SelectedIndex || maForm1.ValiditeCurseurY == 0;
             maForm1.VoieCurseurY = (byte)comboBoxCurseurY.SelectedIndex;
-            if (maForm1.grapheFT.PointeurCyclique != 0)
+            if (maForm1.grapheFT.PointeurCyclique != 0 && Autre)
                 maForm1.ValeurCurseurY = (maForm1.grapheFT.CALCUL_MINMAX(maForm1.VoieCurseurY, 0) + maForm1.grapheFT.CALCUL_MINMAX(maForm1.VoieCurseurY, 1)) / 2;
             maForm1.AFF_CURSEUR_FORM();
         }

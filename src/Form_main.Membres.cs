@@ -96,7 +96,7 @@ namespace VIEW
 
         public void RESIZE_FORM()
         {
-            if (grapheFT != null && grapheFT.DIMENSIONS(hScrollBarFT, vScrollBarCurseur, pictureBoxFT, pictureBoxCurs, ClientSize.Width,
+            if (grapheFT != null && grapheFT.DIMENSIONS(hScrollBarFT, vScrollBarCurseur, pictureBoxFT, pictureBoxCurs,
                 FichierOuvert, MessageEntete, MessageTitreEntete, ref LargeurImage, ref HauteurImage) != 0)
                 AFF_CURSEUR_FORM();
         }

@@ -167,7 +167,7 @@ namespace VIEW
                 double V = VALEUR_Y(Entree, (float)(DebutScrollY + Curs * ScrollY));
                 return (V < TabCalculMin[Entree] || V > TabCalculMax[Entree]) ? double.NaN : V;
             }
-            int Colonne = (int)(Curs * PointeurCyclique);
+            int Colonne = (int)(Curs * PointeurCyclique) + ((LongueurAcquisition > 1000) ? 1 : 0); // CALCUL saves column c + 1 after the samples from time c
             Colonne = Math.Max(0, Math.Min(Colonne, PointeurCyclique - 1));
             return *(double*)((byte*)TabFlottant + Colonne * 1960 + Entree * 8);
         }

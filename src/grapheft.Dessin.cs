@@ -194,14 +194,19 @@ namespace VIEW
         {
             if (TypeBDT == 1)
                 return new DateTime(1970, 1, 1).AddSeconds(DebutTemps + t).ToString("HH:mm:ss.fff");
-            return TEXTE_VALEUR((float)(DebutTemps - EnteteFichier->TempsDebut + t), 0, null) + "s";
+            double v = DebutTemps - EnteteFichier->TempsDebut + t, Echelle = 1;
+            // the decimals a division needs, in the prefix CALCUL_MESSAGE gives the value
+            while (v != 0 && Math.Abs(v * Echelle) < 1 && Echelle < 1e12) Echelle *= 1000;
+            while (Math.Abs(v * Echelle) >= 1000 && Echelle > 1e-12) Echelle /= 1000;
+            int Decimales = (v == 0) ? 0 : (int)Math.Max(0, Math.Ceiling(-Math.Log10(BDT_Division * Echelle) - 1e-9));
+            return TEXTE_VALEUR((float)v, 0, null, (byte)Decimales) + "s";
         }
 
-        unsafe string TEXTE_VALEUR(float Valeur, byte Entree, byte* Unite)
+        unsafe string TEXTE_VALEUR(float Valeur, byte Entree, byte* Unite, byte Decimales = 0)
         {
             byte* Message = stackalloc byte[160];
             Module1.AffSansUnite = 0;
-            Module1.CALCUL_MESSAGE(Message, Valeur, Entree, 0);
+            Module1.CALCUL_MESSAGE(Message, Valeur, Entree, Decimales);
             Module1.AffSansUnite = 1;
             if (Unite != null)
                 Module1.strcat(Message, Unite);
@@ -259,12 +264,16 @@ namespace VIEW
             }
             // time graduations and labels
             int YTemps = HauteurImage - HauteurCarac - 3;
+            float FinTexte = 0; // a label that would overlap the one before it is left out
             for (double t = PremiereDiv; t <= TempsTotal * 1.0000001; t += BDT_Division)
             {
                 string Texte = TEXTE_ABSCISSE(t);
-                float Larg = gp.MeasureString(Texte, FontBaseDetemps).Width;
+                float Larg = gp.MeasureString(Texte, FontBaseDetemps).Width, XTexte = Math.Max(0, Math.Min(X_TEMPS(t) - Larg / 2, LargeurImage - Larg));
                 gp.DrawLine(PenRetic, X_TEMPS(t), YTemps - 3, X_TEMPS(t), YTemps);
-                gp.DrawString(Texte, FontBaseDetemps, SB, Math.Max(0, Math.Min(X_TEMPS(t) - Larg / 2, LargeurImage - Larg)), YTemps);
+                if (XTexte < FinTexte)
+                    continue;
+                gp.DrawString(Texte, FontBaseDetemps, SB, XTexte, YTemps);
+                FinTexte = XTexte + Larg;
             }
             string Bdt = TEXTE_VALEUR((float)BDT_Division, 0, null) + "s/div";
             gp.DrawString(Bdt, FontBaseDetemps, SB, LargeurImage - gp.MeasureString(Bdt, FontBaseDetemps).Width - 4, 4);

@@ -239,7 +239,7 @@ namespace VIEW
         /// RESIZE_FORM: scroll bars from Setup, the graph bitmap at the size of Courbes (0 when
         /// under 20 pixels), drawn again when a computation is done, both boxes painted again.
         /// </summary>
-        public unsafe byte DIMENSIONS(HScrollBar Defil, VScrollBar DefilCurseur, PictureBox Courbes, PictureBox Curseurs, int LargeurFenetre,
+        public unsafe byte DIMENSIONS(HScrollBar Defil, VScrollBar DefilCurseur, PictureBox Courbes, PictureBox Curseurs,
             byte FichierOuvert, string MessageEntete, string MessageTitreEntete, ref int Largeur, ref int Hauteur)
         {
             int Max = Defil.Maximum;
@@ -247,10 +247,13 @@ namespace VIEW
             Defil.LargeChange = Math.Max(1, (int)(Module1.Setup[1] * Max));
             Defil.SmallChange = Math.Max(1, Defil.LargeChange / 10);
             Defil.Value = Math.Max(0, Math.Min(Max, (int)(Module1.Setup[0] * Max)));
-            int L = Courbes.ClientSize.Width, H = Courbes.ClientSize.Height;
-            DefilCurseur.SetBounds(LargeurFenetre - DefilCurseur.Width, Courbes.Top, DefilCurseur.Width, H);
+            if (DefilCurseur.Dock != DockStyle.Right) // beside the graph: docked before Courbes fills what is left
+            {
+                DefilCurseur.Dock = DockStyle.Right;
+                Courbes.Parent.Controls.SetChildIndex(DefilCurseur, Courbes.Parent.Controls.GetChildIndex(Courbes));
+            }
             DefilCurseur.Visible = FichierOuvert == 1 && Module1.NombreVoieCurseurTotal > Module1.NombreVoieCurseurVisu;
-            DefilCurseur.BringToFront();
+            int L = Courbes.ClientSize.Width, H = Courbes.ClientSize.Height;
             if (L < 20 || H < 20)
                 return 0;
             if (NewBitmap == null || NewBitmap.Width != L || NewBitmap.Height != H)

@@ -1299,7 +1299,7 @@ public partial class grapheft : IDisposable
 
         if (TitreGraphique2.Length != 0)
         {
-            SizeF SS = gp.MeasureString(TitreGraphique, TFont);
+            SizeF SS = gp.MeasureString(TitreGraphique, FontNomFichier);
             PosBornY += SS.Height;
             gp.DrawString(TitreGraphique2, FontNomFichier, SB, PosBornX, PosBornY);
         }
