@@ -25,10 +25,10 @@ namespace VIEW
         }
 
         /// <summary>
-        /// Texts, the number of samples of the window shown, Total checked, and the separator:
+        /// Texts, the number of samples of the window shown (of the whole file in the folder batch), Total checked, and the separator:
         /// tab for text, for CSV ';' or the regional list separator when CSVOption says so.
         /// </summary>
-        public void INIT()
+        public unsafe void INIT()
         {
             maForm1 = (Form1)Owner;
             buttonValid.Text = TEXTE_EXPORT(0);
@@ -38,6 +38,8 @@ namespace VIEW
             Text = "Export " + Path.GetFileName(FichierExport);
             maForm1.grapheFT.DEMARRAGE_GRAPH();
             LongueurFichier = maForm1.grapheFT.LongueurAcquisition;
+            if (Module1.folder_export == 1) // the folder batch exports each file whole, whatever the window shown
+                LongueurFichier = maForm1.EnteteFichier->NombreEchantillon;
             labelNbData.Text = string.Format(TEXTE_EXPORT(4), LongueurFichier);
             checkBoxConversion.Checked = true;
             MOD_LIMITATION();
@@ -126,7 +128,7 @@ namespace VIEW
 
         /// <summary>
         /// Line 1 the recording, line 2 the column names (time, channels shown, logic word, annotation),
-        /// line 3 the units, then one line per exported sample of the window shown.
+        /// line 3 the units, then one line per exported sample of the window shown, its time in seconds from the start of the recording.
         /// </summary>
         private unsafe void ECRIRE_LIGNES()
         {
@@ -160,6 +162,8 @@ namespace VIEW
                 CELLULE(3, k + 2, new string((sbyte*)(E + 18260 + Colonnes[k] * 131 + 100)));
             FIN_LIGNE();
 
+            if (Module1.folder_export == 1)
+                G.DepartTracer = 0; // from the first sample
             long Depart = G.DepartTracer / NbMot;
             long N = *(long*)(E + 24);
             int Ligne = 4;
@@ -168,7 +172,7 @@ namespace VIEW
                 for (byte k = 0; k < NbMot; k++)
                     Brut[k] = G.LEC_MEM(i * NbMot + k);
                 G.RECUP_DOUBLE(Brut, Valeurs);
-                CELLULE(Ligne, 1, NOMBRE(*(double*)(E + 72) + (Depart + i) * *(double*)(E + 80) / N, "G10"));
+                CELLULE(Ligne, 1, NOMBRE((Depart + i) * *(double*)(E + 80) / N, "G10")); // seconds from the start of the recording
                 for (int k = 0; k < Nb; k++)
                     CELLULE(Ligne, k + 2, NOMBRE(Valeurs[Colonnes[k]], "G7"));
                 if (Logique == 1) CELLULE(Ligne, Nb + 2, Brut[E[40]].ToString());

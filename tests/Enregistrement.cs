@@ -49,14 +49,14 @@ namespace VIEW.Tests
         }
 
         /// <summary>Three channels over n samples: a ramp (V), a square wave of 5 periods (A), a constant (bar).</summary>
-        public static string Standard(string Fichier, int n = 5000, double Duree = 1.0)
+        public static string Standard(string Fichier, int n = 5000, double Duree = 1.0, double Debut = 0.0)
         {
             ushort[][] v = new ushort[n][];
             for (int k = 0; k < n; k++)
             {
                 v[k] = new ushort[] { (ushort)(32768 + k % 2000), (ushort)(32768 + ((k * 10 / n) % 2 == 0 ? 1000 : 0)), 33768 };
             }
-            return Ecrire(Fichier, v, new[] { "CH1", "CH2", "CH3" }, new[] { "V", "A", "bar" }, new[] { 0.001f, 0.001f, 0.002f }, Duree);
+            return Ecrire(Fichier, v, new[] { "CH1", "CH2", "CH3" }, new[] { "V", "A", "bar" }, new[] { 0.001f, 0.001f, 0.002f }, Duree, Debut);
         }
     }
 }

@@ -9,12 +9,12 @@ using Xunit;
 
 namespace VIEW.Tests
 {
-    /// <summary>Exports of a made recording (200 samples over 1 s: CH1 ramp 0.001 V per sample, CH2 square, CH3 2 bar).</summary>
+    /// <summary>Exports of a made recording (200 samples over 1 s from a real date: CH1 ramp 0.001 V per sample, CH2 square, CH3 2 bar).</summary>
     public unsafe class ExportTests
     {
         static Form1 Ouvrir()
         {
-            string Rec = Enregistrement.Standard(Path.GetTempFileName(), 200);
+            string Rec = Enregistrement.Standard(Path.GetTempFileName(), 200, Debut: 1765000000);
             Form1 f = new Form1();
             f.NomFichier = f.OuvrirRecord.NomFichier = Rec;
             Assert.Equal(0, f.OuvrirRecord.OUVRIR_REC(1));
@@ -79,6 +79,18 @@ namespace VIEW.Tests
         }
 
         [Fact]
+        public void The_folder_batch_exports_each_file_whole_whatever_the_window()
+        {
+            Module1.folder_export = 1;
+            string[] l;
+            try { l = Exporter(2, 0.5); }
+            finally { Module1.folder_export = 0; }
+            Assert.Equal(3 + 200, l.Length);
+            Assert.Equal("0;0;1;2", l[3]);
+            Assert.Equal("0,995;0,199;0;2", l[202]);
+        }
+
+        [Fact]
         public void Separator_option_takes_the_regional_list_separator()
         {
             CultureInfo Avant = Thread.CurrentThread.CurrentCulture;
@@ -105,7 +117,7 @@ namespace VIEW.Tests
             for (int p = 0; p < 2; p++)
             {
                 f.IMPRESSION(e);
-                Assert.Equal(p * 0.5, f.grapheFT.DebutTemps);
+                Assert.Equal(p * 0.5, f.grapheFT.DebutTemps - 1765000000);
                 Assert.Equal(0.5, f.grapheFT.TempsTotal);
                 Assert.Equal(p == 0, e.HasMorePages);
             }
