@@ -17,22 +17,22 @@ namespace VIEW
         }
 
         /// <summary>
-        /// Reads a display configuration that SAUVE_CONF wrote (NomConf, else chosen in a dialog), with
+        /// Reads a display configuration that SAUVE_CONF wrote, chosen in a dialog, with
         /// the channel scales when the file holds them; the channels of the open file are kept.
         /// </summary>
-        public void OUVRIR_CONF(string NomConf = null)
+        public void OUVRIR_CONF()
         {
-            if (grapheFT.LIRE_CONF(this, NomConf) != 0)
+            if (grapheFT.LIRE_CONF(this, null) != 0)
                 RESIZE_FORM();
         }
 
         /// <summary>
-        /// Writes the display configuration to NomConf, else a file chosen in a dialog: tConfig as it is,
+        /// Writes the display configuration to a file chosen in a dialog: tConfig as it is,
         /// then the scales of the 245 channels (TabCalculMin, then TabCalculMax).
         /// </summary>
-        public void SAUVE_CONF(string NomConf = null)
+        public void SAUVE_CONF()
         {
-            grapheFT.ECRIRE_CONF(this, NomConf);
+            grapheFT.ECRIRE_CONF(this, null);
         }
 
         /// <summary>

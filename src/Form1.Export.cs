@@ -13,13 +13,13 @@ namespace VIEW
         }
 
         /// <summary>Proposes the recording's folder and name with the extension of the export:
-        /// Excel 0 (.xls), text 1 (.txt), CSV 2 (.csv), bitmap 3 (.bmp, .png or .jpg).</summary>
+        /// Excel 0 (.xls), text 1 (.txt), CSV 2 (.csv), bitmap 3 (.bmp).</summary>
         public void CALCUL_NOM_EXPORT(byte A)
         {
             grapheft.NOM_EXPORT(saveFileDialog1, NomFichier, A);
         }
 
-        /// <summary>The graph with its cursors as shown, saved as a bmp, png or jpg file.</summary>
+        /// <summary>The graph with its cursors as shown, saved as a bitmap file.</summary>
         public void FAIRE_BITMAP()
         {
             if (FichierOuvert != 0)

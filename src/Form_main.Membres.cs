@@ -163,9 +163,9 @@ namespace VIEW
                 FormCalculOuvert = grapheft.OUVRE_CALCUL(FormCalcul = new Form_Calcul { maForm_main = this }, this);
         }
 
-        public void SAUVE_CONF(string NomConf = null)
+        public void SAUVE_CONF()
         {
-            grapheFT.ECRIRE_CONF(this, NomConf);
+            grapheFT.ECRIRE_CONF(this, null);
         }
 
         public void EXPORT(byte A)
@@ -187,9 +187,9 @@ namespace VIEW
                 grapheFT.FAIRE_BITMAP(saveFileDialog1, NomFichier, pictureBoxFT.Size, BitmapCurseur, BitmapCurseury);
         }
 
-        public void OUVRIR_CONF(string NomConf = null)
+        public void OUVRIR_CONF()
         {
-            if (grapheFT.LIRE_CONF(this, NomConf) != 0)
+            if (grapheFT.LIRE_CONF(this, null) != 0)
                 RESIZE_FORM();
         }
 

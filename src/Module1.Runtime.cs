@@ -300,36 +300,27 @@ internal unsafe partial class Module1
 
 	internal static int* _errno() { return Errno; }
 
-	/// <summary>
-	/// Opens a file with the C flags: low bits 0 read, 1 write, 2 read/write; 0x100 create,
-	/// 0x200 truncate, 0x400 exclusive, 8 append. Returns the handle, or -1 with errno set.
-	/// </summary>
+	/// <summary>Opens a file for reading (oflag 0, what the callers pass). Returns the handle, or -1 with errno set.</summary>
 	internal static int _open(string NomFichier, int oflag)
 	{
-		FileAccess acces = (oflag & 3) == 0 ? FileAccess.Read : (oflag & 3) == 1 ? FileAccess.Write : FileAccess.ReadWrite;
-		FileMode mode = (oflag & 0x500) == 0x500 ? FileMode.CreateNew : (oflag & 0x300) == 0x300 ? FileMode.Create
-			: (oflag & 0x100) != 0 ? FileMode.OpenOrCreate : (oflag & 0x200) != 0 ? FileMode.Truncate : FileMode.Open;
 		try
 		{
-			FileStream f = new FileStream(NomFichier, mode, acces, FileShare.ReadWrite);
-			if ((oflag & 8) != 0) f.Seek(0, SeekOrigin.End);
-			Fichiers[ProchainHandle] = f;
+			Fichiers[ProchainHandle] = new FileStream(NomFichier, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 			return ProchainHandle++;
 		}
 		catch (FileNotFoundException) { *Errno = 2; }
 		catch (DirectoryNotFoundException) { *Errno = 2; }
 		catch (UnauthorizedAccessException) { *Errno = 13; }
-		catch (IOException) { *Errno = (mode == FileMode.CreateNew) ? 17 : 5; }
+		catch (IOException) { *Errno = 5; }
 		catch (ArgumentException) { *Errno = 22; }
 		return -1;
 	}
 
-	/// <summary>Moves to offset from the start (0), current position (1) or end (2); returns the new position or -1.</summary>
+	/// <summary>Moves to offset from the start (origin 0) or the end (2); returns the new position or -1.</summary>
 	internal static long _lseeki64(int fd, long offset, int origin)
 	{
 		FileStream f;
 		if (!Fichiers.TryGetValue(fd, out f)) { *Errno = 9; return -1; }
-		if (origin < 0 || origin > 2 || (origin == 0 ? 0 : origin == 1 ? f.Position : f.Length) + offset < 0) { *Errno = 22; return -1; }
 		return f.Seek(offset, (SeekOrigin)origin);
 	}
 

@@ -597,11 +597,11 @@ namespace VIEW
         }
 
         /// <summary>CALCUL_NOM_EXPORT: D proposes the recording's folder and name with the extension of the
-        /// export: Excel 0 (.xls), text 1 (.txt), CSV 2 (.csv), bitmap 3 (.bmp, .png or .jpg).</summary>
+        /// export: Excel 0 (.xls), text 1 (.txt), CSV 2 (.csv), bitmap 3 (.bmp).</summary>
         public static void NOM_EXPORT(SaveFileDialog D, string NomFichier, byte A)
         {
             string[] Filtres = { "Excel (*.xls)|*.xls", "Texte (*.txt)|*.txt", "CSV (*.csv)|*.csv",
-                "Bitmap (*.bmp)|*.bmp|PNG (*.png)|*.png|JPEG (*.jpg)|*.jpg" };
+                "Bitmap (*.bmp)|*.bmp" };
             string[] Extensions = { "xls", "txt", "csv", "bmp" };
             D.Filter = Filtres[A];
             D.FilterIndex = 1;
@@ -610,7 +610,7 @@ namespace VIEW
             D.FileName = Path.GetFileNameWithoutExtension(NomFichier) + "." + Extensions[A];
         }
 
-        // FAIRE_BITMAP: the graph with its cursor layers as shown (Taille), saved as a bmp, png or jpg file chosen in D
+        // FAIRE_BITMAP: the graph with its cursor layers as shown (Taille), saved as a bitmap file chosen in D
         public void FAIRE_BITMAP(SaveFileDialog D, string NomFichier, Size Taille, Bitmap Calque, Bitmap CalqueY)
         {
             NOM_EXPORT(D, NomFichier, 3);
@@ -622,8 +622,7 @@ namespace VIEW
                 g.DrawImage(Calque, 0, 0, Image.Width, Image.Height);
                 g.DrawImage(CalqueY, 0, 0, Image.Width, Image.Height);
             }
-            string Ext = Path.GetExtension(D.FileName).ToLowerInvariant();
-            Image.Save(D.FileName, Ext == ".png" ? ImageFormat.Png : (Ext == ".jpg" || Ext == ".jpeg") ? ImageFormat.Jpeg : ImageFormat.Bmp);
+            Image.Save(D.FileName, ImageFormat.Bmp);
             Image.Dispose();
         }
 

@@ -32,6 +32,20 @@ namespace VIEW.Tests
         }
 
         [Fact]
+        public void About_shows_the_program_its_version_and_a_close_button_in_the_language()
+        {
+            try
+            {
+                Module1.Langue = 1;
+                HelpForm h = new HelpForm();
+                Assert.Equal("About", h.Text);
+                Assert.Equal(new[] { "VIEW", "Version 1.0.0.0", "Multi-channel recording viewer", "Close" },
+                    h.Controls.Cast<Control>().Select(c => c.Text).ToArray());
+            }
+            finally { Module1.Langue = 0; }
+        }
+
+        [Fact]
         public void Detailed_help_is_handed_to_the_opener_else_a_message_names_the_file()
         {
             string Dossier = Path.Combine(Path.GetTempPath(), "aide_" + Guid.NewGuid().ToString("N"));

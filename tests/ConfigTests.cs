@@ -85,11 +85,11 @@ namespace VIEW.Tests
             f.grapheFT.TabCalculMax[1] = 2.5f;
             byte[] Avant = Octets(c);
             string Nom = Path.GetTempFileName();
-            f.SAUVE_CONF(Nom);
+            f.grapheFT.ECRIRE_CONF(f, Nom);
             f.RESET_CONF_SPT();
             f.grapheFT.TabCalculMax[1] = 0;
             Assert.NotEqual(Avant, Octets(c));
-            f.OUVRIR_CONF(Nom);
+            f.grapheFT.LIRE_CONF(f, Nom);
             Assert.Equal(Avant, Octets(c));
             Assert.Equal(2.5f, f.grapheFT.TabCalculMax[1]);
         }
@@ -104,7 +104,7 @@ namespace VIEW.Tests
             Timer t = new Timer { Interval = 200 };
             t.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.GetType().Name.Contains("MessageBox")) { m.Close(); break; } };
             t.Start();
-            f.OUVRIR_CONF(Nom);
+            f.grapheFT.LIRE_CONF(f, Nom);
             t.Stop();
             Assert.Equal(Avant, Octets(f.grapheFT.SavConf));
         }

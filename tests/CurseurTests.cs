@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VIEW.Tests
@@ -65,6 +67,26 @@ namespace VIEW.Tests
             f.ZOOM_ENTRE_CURSEUR();
             Assert.Equal(0.15, s[1], 9);
             s[0] = 0; s[1] = 1;
+        }
+
+        [Fact]
+        public void Zoom_buttons_and_the_scroll_bar_change_the_window_shown()
+        {
+            Form1 f = new Form1();
+            f.EnteteFichier->NombreEchantillon = 5000;
+            double* s = Module1.Setup;
+            s[0] = 0; s[1] = 1;
+            f.ZOOM_PLUS();
+            Assert.Equal(new[] { 0.25, 0.5 }, new[] { s[0], s[1] });
+            HScrollBar b = (HScrollBar)typeof(Form1).GetField("hScrollBarFT", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            typeof(Form1).GetMethod("hScrollBarFT_Scroll", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { b, new ScrollEventArgs(ScrollEventType.ThumbPosition, b.Maximum / 10) });
+            Assert.Equal(new[] { 0.1, 0.5 }, new[] { s[0], s[1] });
+            f.ZOOM_MOINS();
+            Assert.Equal(new[] { 0.0, 1.0 }, new[] { s[0], s[1] });
+            f.ZOOM_PLUS();
+            f.ZOOM_PLEINE_PAGE();
+            Assert.Equal(new[] { 0.0, 1.0 }, new[] { s[0], s[1] });
         }
     }
 }

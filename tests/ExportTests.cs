@@ -101,6 +101,43 @@ namespace VIEW.Tests
         }
 
         [Fact]
+        public void The_bitmap_export_writes_the_graph_as_shown()
+        {
+            string[] Recents = { Module1.LIRE_CLE("V1"), Module1.LIRE_CLE("V2"), Module1.LIRE_CLE("V3"), Module1.LIRE_CLE("V4") };
+            Form1 f = new Form1();
+            f.Show();
+            string Rec = Enregistrement.Standard(Path.GetTempFileName()), Sortie = Rec + ".bmp";
+            f.APPEL_FICHIER(Rec, Rec, 1);
+            for (int i = 0; i < 1000 && (f.DemandeCalcul != 0 || f.grapheFT.CalculTerminer != 2); i++)
+                Thread.Sleep(10);
+            f.TIMER1();
+            // the save dialog is answered as a user does: the name typed, then its Save button
+            SaveFileDialog D = (SaveFileDialog)typeof(Form1).GetField("saveFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                t.Stop();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(D)).Text = Sortie;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(D)).PerformClick();
+            };
+            t.Start();
+            f.FAIRE_BITMAP();
+            Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Sortie), 0, 2));
+            using (Bitmap b = new Bitmap(Sortie))
+            {
+                Bitmap g = f.grapheFT.NewBitmap;
+                Assert.Equal(g.Size, b.Size);
+                for (int x = 0; x < b.Width; x += 7)
+                    for (int y = 0; y < b.Height; y += 7)
+                        Assert.Equal(g.GetPixel(x, y).ToArgb() & 0xFFFFFF, b.GetPixel(x, y).ToArgb() & 0xFFFFFF);
+            }
+            f.OuvrirRecord.Reset();
+            f.Close();
+            for (int i = 0; i < 4; i++)
+                Module1.SAUVE_CLE("V" + (i + 1), Recents[i]);
+        }
+
+        [Fact]
         public void Printing_two_pages_gives_the_two_halves_then_the_window_back()
         {
             Form1 f = Ouvrir();

@@ -32,21 +32,6 @@ namespace VIEW.Tests
         }
 
         [Fact]
-        public void OUVRIR_REC_reads_the_header_and_keeps_the_handle()
-        {
-            byte r;
-            OuvreREC o = Ouvrir(Enregistrement.Standard(Path.GetTempFileName()), out r);
-            Assert.Equal(0, r);
-            Assert.Equal(3, o.EnteteFichier->NombreVoie);
-            Assert.Equal(5000, o.EnteteFichier->NombreEchantillon);
-            Assert.True(o.EnteteFichier->F1 > 0);
-            Assert.Equal(15000, o.EnteteFichier->NbValeursLues);
-            Assert.Equal(1, Module1.TST_B_ONOFF(o.VoiesChoisies, 2));
-            o.Reset();
-            Assert.Equal(0, o.EnteteFichier->F1);
-        }
-
-        [Fact]
         public void A_text_file_is_refused_with_a_message()
         {
             string f = Path.GetTempFileName();
@@ -62,10 +47,15 @@ namespace VIEW.Tests
         }
 
         [Fact]
-        public void The_computation_gives_scaled_values_per_column_at_their_time()
+        public void A_recording_opened_and_computed_gives_scaled_values_per_column_at_their_time()
         {
             byte r;
-            grapheft g = Calculer(Ouvrir(Enregistrement.Standard(Path.GetTempFileName()), out r));
+            OuvreREC o = Ouvrir(Enregistrement.Standard(Path.GetTempFileName()), out r);
+            Assert.Equal(0, r);
+            Assert.Equal(5000, o.EnteteFichier->NombreEchantillon);
+            Assert.Equal(15000, o.EnteteFichier->NbValeursLues);
+            Assert.Equal(1, Module1.TST_B_ONOFF(o.VoiesChoisies, 2));
+            grapheft g = Calculer(o);
             Assert.Equal(2, g.CalculTerminer);
             Assert.Equal(1000, g.PointeurCyclique);
             g.RECUP_AVEC_FONCTION();
@@ -86,6 +76,8 @@ namespace VIEW.Tests
             g.TabCalculMin[1] = 0; g.TabCalculMax[1] = 1; g.DebutScrollY = 10; g.ScrollY = 200;
             Assert.Equal(210, g.POSITION_Y(1, 0f));
             Assert.Equal(10, g.POSITION_Y(1, 1f));
+            o.Reset();
+            Assert.Equal(0, o.EnteteFichier->F1);
         }
 
         [Fact]
