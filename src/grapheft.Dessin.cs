@@ -194,10 +194,9 @@ namespace VIEW
         {
             if (TypeBDT == 1)
                 return new DateTime(1970, 1, 1).AddSeconds(DebutTemps + t).ToString("HH:mm:ss.fff");
-            double v = DebutTemps - EnteteFichier->TempsDebut + t, Echelle = 1;
-            // the decimals a division needs, in the prefix CALCUL_MESSAGE gives the value
-            while (v != 0 && Math.Abs(v * Echelle) < 1 && Echelle < 1e12) Echelle *= 1000;
-            while (Math.Abs(v * Echelle) >= 1000 && Echelle > 1e-12) Echelle /= 1000;
+            double v = DebutTemps - EnteteFichier->TempsDebut + t;
+            // the decimals a division needs, in the prefix (a power of 1000) CALCUL_MESSAGE gives the value
+            double Echelle = (v == 0) ? 1 : Math.Pow(1000, -Math.Floor(Math.Log10(Math.Abs(v)) / 3));
             int Decimales = (v == 0) ? 0 : (int)Math.Max(0, Math.Ceiling(-Math.Log10(BDT_Division * Echelle) - 1e-9));
             return TEXTE_VALEUR((float)v, 0, null, (byte)Decimales) + "s";
         }

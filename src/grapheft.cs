@@ -1294,7 +1294,6 @@ public partial class grapheft : IDisposable
         float PosBornY = FontNomFichier.Height / 2 + 5;
         Color clr = Color.FromArgb(*(int*)((byte*)SavConf + 6372));
         SB = new SolidBrush(clr);
-        Font TFont = new Font(FontBaseDetemps, FontStyle.Bold);
         gp.DrawString(TitreGraphique, FontNomFichier, SB, PosBornX, PosBornY);
 
         if (TitreGraphique2.Length != 0)

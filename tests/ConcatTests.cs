@@ -58,15 +58,7 @@ namespace VIEW.Tests
         public void Comparison_values_follow_the_first_recordings_time_base_and_leave_the_scripts()
         {
             // the open recording: channel S = CH1 + 2 * CH2 from its .scr
-            string Ouvert = Enregistrement.Standard(Path.Combine(Dossier(), "s.rec"));
-            byte[] b = File.ReadAllBytes(Ouvert);
-            b[41] = 4; b[42] = 1; b[45] = 1; b[18260 + 3 * 131] = (byte)'S';
-            File.WriteAllBytes(Ouvert, b);
-            File.WriteAllText(Path.ChangeExtension(Ouvert, ".scr"), "S = CH1 + 2 * CH2;\n");
-            Form1 f = new Form1();
-            f.OuvrirRecord.NomFichier = Ouvert;
-            Assert.Equal(0, f.OuvrirRecord.OUVRIR_REC(1));
-            f.grapheFT.Scripts = f.OuvrirRecord.Scripts;
+            Form1 f = FonctionTests.Ouvrir(Enregistrement.AvecScripts(Path.Combine(Dossier(), "s.rec"), 1, "S = CH1 + 2 * CH2;\n"));
             // comparison: 1000 samples over 0.5 s, CH1 = k * 0.001
             ushort[][] v = Enumerable.Range(0, 1000).Select(k => new[] { (ushort)(32768 + k), (ushort)32768 }).ToArray();
             string Fic = Enregistrement.Ecrire(Path.Combine(Dossier(), "c.rec"), v, new[] { "A", "B" }, new[] { "V", "V" },

@@ -52,11 +52,18 @@ namespace VIEW.Tests
             Assert.Equal(1, Module1.NombreVoieCurseurVisu);
         }
 
-        [Fact]
-        public void Zoom_between_cursors_takes_them_in_either_order()
+        // A main window whose header says 5000 samples, enough to zoom
+        static Form1 Fenetre()
         {
             Form1 f = new Form1();
             f.EnteteFichier->NombreEchantillon = 5000;
+            return f;
+        }
+
+        [Fact]
+        public void Zoom_between_cursors_takes_them_in_either_order()
+        {
+            Form1 f = Fenetre();
             double* s = Module1.Setup;
             s[0] = 0.2; s[1] = 0.5;
             f.CursSouris1 = 0.6; f.CursSouris2 = 0.3;
@@ -72,8 +79,7 @@ namespace VIEW.Tests
         [Fact]
         public void Zoom_buttons_and_the_scroll_bar_change_the_window_shown()
         {
-            Form1 f = new Form1();
-            f.EnteteFichier->NombreEchantillon = 5000;
+            Form1 f = Fenetre();
             double* s = Module1.Setup;
             s[0] = 0; s[1] = 1;
             f.ZOOM_PLUS();

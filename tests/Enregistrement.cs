@@ -58,5 +58,16 @@ namespace VIEW.Tests
             }
             return Ecrire(Fichier, v, new[] { "CH1", "CH2", "CH3" }, new[] { "V", "A", "bar" }, new[] { 0.001f, 0.001f, 0.002f }, Duree, Debut);
         }
+
+        /// <summary>Standard with nf functions computed by scripts (the first named S), Scripts in the .scr beside it.</summary>
+        public static string AvecScripts(string Fichier, byte nf, string Scripts)
+        {
+            byte[] b = File.ReadAllBytes(Standard(Fichier));
+            b[41] = (byte)(3 + nf); b[42] = nf; b[45] = 1;
+            b[18260 + 3 * 131] = (byte)'S';
+            File.WriteAllBytes(Fichier, b);
+            File.WriteAllText(Path.ChangeExtension(Fichier, ".scr"), Scripts);
+            return Fichier;
+        }
     }
 }

@@ -70,7 +70,7 @@ namespace VIEW.Tests
             Assert.Equal(Attendu, Valeurs[2], 6);
         }
 
-        static Form1 Ouvrir(string Fichier)
+        internal static Form1 Ouvrir(string Fichier)
         {
             Form1 f = new Form1();
             f.OuvrirRecord.NomFichier = Fichier;
@@ -163,13 +163,8 @@ namespace VIEW.Tests
         [Fact]
         public void Scripts_of_a_recording_compute_their_channels_and_flag_errors()
         {
-            string Fichier = Enregistrement.Standard(Path.GetTempFileName());
-            byte[] b = File.ReadAllBytes(Fichier);
-            b[41] = 5; b[42] = 2; b[45] = 1;
-            b[18260 + 3 * 131] = (byte)'S';
-            File.WriteAllBytes(Fichier, b);
-            File.WriteAllText(Path.ChangeExtension(Fichier, ".scr"), "S = CH1 + 2 * CH2 - 1\r\n\r\nC4 = -(CH1 > 0.5) * exp(C1 / 2) + 3 / CH2;\nC4 = CH1 +\n");
-            Form1 f = Ouvrir(Fichier);
+            Form1 f = Ouvrir(Enregistrement.AvecScripts(Path.GetTempFileName(), 2,
+                "S = CH1 + 2 * CH2 - 1\r\n\r\nC4 = -(CH1 > 0.5) * exp(C1 / 2) + 3 / CH2;\nC4 = CH1 +\n"));
             try
             {
                 Assert.Equal((int)tModeCour.EnMarche, Module1.ValiditeAngelScript);
