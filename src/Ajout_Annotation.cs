@@ -43,14 +43,13 @@ namespace VIEW
 
         /// <summary>
         /// Runs from Nettoyage whenever the form is disposed. The position goes into the same
-        /// Module1 fields that FormCurseurY writes. The ushort cast keeps only the low 16 bits, so
-        /// an X of -10 is stored as 65526.
+        /// Module1 fields that FormCurseurY writes; an X of -10 is kept as -10.
         /// </summary>
         public void OnFermeRienAVoir()
         {
             this.maForm1.FIN_ANNOT();
-            Module1.PosAnnotX = (ushort)base.Location.X;
-            Module1.PosAnnotY = (ushort)base.Location.Y;
+            Module1.PosAnnotX = base.Location.X;
+            Module1.PosAnnotY = base.Location.Y;
         }
 
         public void CLOSE()

@@ -125,8 +125,8 @@ namespace VIEW
         {
             Size taille;
 
-            Module1.PosGraX = (ushort)(this.Location.X);
-            Module1.PosGraY = (ushort)(this.Location.Y);
+            Module1.PosGraX = this.Location.X;
+            Module1.PosGraY = this.Location.Y;
             taille = this.Size;
             Module1.LargeurGra = (ushort)(taille.Width);
             Module1.HauteurGra = (ushort)(taille.Height);
@@ -141,6 +141,7 @@ namespace VIEW
 
             FormHelp = new HelpForm();
             FormHelp.ShowDialog();
+            FormHelp.Dispose();
 
         }
 
@@ -338,6 +339,7 @@ namespace VIEW
 
             Int32 Pcntg = 0;
             double E1 = 0; ;
+            BinaryWriter NomFichiersorti = null;
 
 
             try
@@ -350,7 +352,7 @@ namespace VIEW
                 }
                 // Any leftover temporary file from an earlier run was deleted above, so
                 // File.Create starts from an empty file.
-                BinaryWriter NomFichiersorti = new BinaryWriter(File.Create(NomConcat));
+                NomFichiersorti = new BinaryWriter(File.Create(NomConcat));
 
 
                 System.Byte FinDuFichier;
@@ -377,7 +379,7 @@ namespace VIEW
                             // The bar shows progress within the current segment, not across the
                             // whole set.
                             E1 = (NomFichier1.Position) * 100;
-                            E1 = E1 / (NomFichier1.Length);
+                            E1 = E1 / Math.Max(NomFichier1.Length, 1); // an empty segment shows 0
                             barreavancement.progressBar2.Value = (Int32)E1;
                         }
                         while (NomFichier1.Position < NomFichier1.Length);
@@ -422,11 +424,23 @@ namespace VIEW
             }
             finally
             {
-                // In finally, the rename runs even when copying or deleting throws.
-                File.Move(NomConcat, NomFichier);
+                // The files and the progress window are released even when copying or deleting
+                // throws. The rename runs only once the first segment is gone, so an error before
+                // the deletes is the one that is reported.
+                if (NomFichiersorti != null)
+                {
+                    NomFichiersorti.Close();
+                }
+                if (F1 != null)
+                {
+                    F1.Close();
+                }
+                barreavancement.Close();
+                if (!File.Exists(NomFichier))
+                {
+                    File.Move(NomConcat, NomFichier);
+                }
             }
-
-            barreavancement.Close();
         }
 
         public void Concat(string NomFichier)
@@ -583,8 +597,9 @@ namespace VIEW
                     grapheFT.Scripts = OuvrirRecord.Scripts;
 
                     // Drops the last four characters, the ".rec" that was searched for, and writes
-                    // the CSV next to the source file.
-                    Auto_EXPORT(2, NomFichier.Substring(0, NomFichier.Length - 4));
+                    // the CSV next to the source file. A file that did not open is not exported.
+                    if (ret == 0)
+                        Auto_EXPORT(2, NomFichier.Substring(0, NomFichier.Length - 4));
 
                 }
 
@@ -667,7 +682,7 @@ namespace VIEW
             printDocument1.DefaultPageSettings.Landscape = true; // paysage ...
             System.Byte ret;
             ret = 0;
-            // Errors from the dialog or from printing are caught, so nothing reaches the user.
+            // Errors from the dialog or from printing are caught and shown to the user.
             try
             {
                 if (printDialog1.ShowDialog() == DialogResult.OK)
@@ -675,9 +690,10 @@ namespace VIEW
                     printDocument1.Print();
                 }
             }
-            catch (Exception)
+            catch (Exception Erreur)
             {
                 ret = 1;
+                MessageBox.Show(Erreur.Message, "VIEW", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 
@@ -915,7 +931,8 @@ namespace VIEW
         /// <summary>
         /// Recurses through every subfolder. The array grows by one element per file, so each
         /// addition copies the whole array. With a three-letter extension, the "*.rec" pattern also
-        /// matches longer extensions that start with ".rec".
+        /// matches longer extensions that start with ".rec", such as the segments x.rec0, x.rec00,
+        /// so only the files whose extension is ".rec" itself are kept.
         /// </summary>
         public void ProcessDirectory(string targetDirectory)
         {
@@ -924,6 +941,8 @@ namespace VIEW
 
             foreach (string fileName in rec_Files)
             {
+                if (!string.Equals(Path.GetExtension(fileName), ".rec", StringComparison.OrdinalIgnoreCase))
+                    continue;
                 Array.Resize(ref fileList, fileList.GetLength(0) + 1);
                 fileList.SetValue(fileName, fileList.GetLength(0) - 1);
             }
@@ -963,10 +982,11 @@ namespace VIEW
             int Temp = MonExport.FichierExport.Length;
 
             // An InitialDirectory that already ends in a backslash, such as "C:\", gives "C:\\".
-            // The path is then cut to its first three characters, "C:\".
-            if (MonExport.FichierExport.Contains(@"\\"))
+            // The last backslash is then dropped, giving "C:\"; a share "\\server\share" keeps
+            // its leading "\\".
+            if (MonExport.FichierExport.EndsWith(@"\\"))
             {
-                MonExport.FichierExport = MonExport.FichierExport.Remove(3);
+                MonExport.FichierExport = MonExport.FichierExport.Remove(Temp - 1);
             }
 
             MonExport.FichierExport += saveFileDialog1.FileName;

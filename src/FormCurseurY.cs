@@ -39,13 +39,13 @@ namespace VIEW
         /// <summary>
         /// Runs from Nettoyage on disposal. The position goes into the same Module1 fields the
         /// annotation window uses, so the window closed last decides them. Negative coordinates
-        /// wrap in the ushort cast.
+        /// are kept.
         /// </summary>
         public void OnFermeRienAVoir()
         {
             this.maForm1.FIN_CURSEURY();
-            Module1.PosAnnotX = (ushort)base.Location.X;
-            Module1.PosAnnotY = (ushort)base.Location.Y;
+            Module1.PosAnnotX = base.Location.X;
+            Module1.PosAnnotY = base.Location.Y;
         }
 
         public void CLOSE()

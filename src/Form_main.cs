@@ -359,6 +359,7 @@ namespace VIEW
             string filename = NomFichier + "Temp000";
             string text = NomFichier;
             FileStream fileStream = null;
+            BinaryWriter writer = null;
             // Counts the parts read. Being a byte, it wraps after 255 parts.
             byte b = 0;
             bargraphe bargraphe = new bargraphe();
@@ -375,7 +376,7 @@ namespace VIEW
                 {
                     File.Delete(filename);
                 }
-                BinaryWriter writer = new BinaryWriter(File.Create(filename));
+                writer = new BinaryWriter(File.Create(filename));
                 while (File.Exists(text))
                 {
                     bargraphe.label1.Text = text;
@@ -394,7 +395,7 @@ namespace VIEW
                             // Percent of the current part. For example, 25000 bytes read of 100000
                             // gives 25.
                             double num = fileStream.Position * 100.0;
-                            num /= fileStream.Length;
+                            num /= Math.Max(fileStream.Length, 1); // an empty part shows 0
                             bargraphe.progressBar2.Value = (int)num;
                         }
                         while (!(fileStream.Position >= (long)fileStream.Length));
@@ -429,11 +430,19 @@ namespace VIEW
             }
             finally
             {
-                // Runs even after an exception. File.Move throws if NomFichier still exists, so
-                // the rename succeeds only once the first part has been deleted.
-                File.Move(filename, NomFichier);
+                // Runs even after an exception: the merged file and the progress window are
+                // released, and the rename runs only once the first part has been deleted, so an
+                // error before the deletes is the one that is reported.
+                if (writer != null)
+                {
+                    writer.Close();
+                }
+                bargraphe.Close();
+                if (!File.Exists(NomFichier))
+                {
+                    File.Move(filename, NomFichier);
+                }
             }
-            bargraphe.Close();
             GC.KeepAlive(this);
         }
 
@@ -557,8 +566,8 @@ namespace VIEW
 
         public void ARRET_Form()
         {
-            Module1.PosGraX = (ushort)Location.X;
-            Module1.PosGraY = (ushort)Location.Y;
+            Module1.PosGraX = Location.X;
+            Module1.PosGraY = Location.Y;
             Module1.LargeurGra = (ushort)Size.Width;
             Module1.HauteurGra = (ushort)Size.Height;
             Module1.SAUVE_GEOMETRIE();
@@ -567,7 +576,9 @@ namespace VIEW
 
         public void APPEL_HELP()
         {
-            new HelpForm().ShowDialog();
+            HelpForm helpForm = new HelpForm();
+            helpForm.ShowDialog();
+            helpForm.Dispose();
             GC.KeepAlive(this);
         }
 
@@ -637,12 +648,16 @@ namespace VIEW
                         OuvrirRecord.EnteteFichier = EnteteFichier;
                         OuvrirRecord.FicCompar = 0;
                         Concat(NomFichier);
-                        OuvrirRecord.OUVRIR_REC(1);
+                        byte ret = OuvrirRecord.OUVRIR_REC(1);
                         grapheFT.Scripts = OuvrirRecord.Scripts;
                         // Strips the last four characters, the ".rec" extension, before ".csv" is
-                        // appended. "D:\a\x.rec" exports to "D:\a\x.csv".
+                        // appended. "D:\a\x.rec" exports to "D:\a\x.csv". A file that did not
+                        // open is not exported.
                         int num2 = NomFichier.Length - 4;
-                        Auto_EXPORT(2, NomFichier.Substring(0, num2));
+                        if (ret == 0)
+                        {
+                            Auto_EXPORT(2, NomFichier.Substring(0, num2));
+                        }
                         num++;
                     }
                     while (num < fileList.GetLength(0));
@@ -699,8 +714,7 @@ namespace VIEW
             NumeroDeLaPage = 0;
             printDialog1.Document = printDocument1;
             printDocument1.DefaultPageSettings.Landscape = true;
-            // Errors from the print dialog or the printer are swallowed, leaving the view
-            // unchanged.
+            // Errors from the print dialog or the printer are shown, leaving the view unchanged.
             try
             {
                 if (printDialog1.ShowDialog() == DialogResult.OK)
@@ -708,8 +722,9 @@ namespace VIEW
                     printDocument1.Print();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "VIEW", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             GC.KeepAlive(this);
         }
@@ -887,7 +902,8 @@ namespace VIEW
         public void ProcessDirectory(string targetDirectory)
         {
             // Collects .rec files from this folder and then from every subfolder, depth first,
-            // growing fileList by one slot per file.
+            // growing fileList by one slot per file. The pattern also matches the parts x.rec0,
+            // x.rec00 (a three-letter extension matches longer ones), which are skipped.
             string[] files = Directory.GetFiles(targetDirectory, "*.rec");
             IEnumerator enumerator = files.GetEnumerator();
             if (enumerator.MoveNext())
@@ -895,6 +911,10 @@ namespace VIEW
                 do
                 {
                     string value = (string)enumerator.Current;
+                    if (!string.Equals(Path.GetExtension(value), ".rec", StringComparison.OrdinalIgnoreCase))
+                    {
+                        continue;
+                    }
                     Array.Resize(ref fileList, fileList.GetLength(0) + 1);
                     int upperBound = fileList.GetLength(0) - 1;
                     fileList.SetValue(value, upperBound);
@@ -938,11 +958,11 @@ namespace VIEW
             string str = "\\";
             string text2 = text + str;
             export.FichierExport = text2;
-            // A root folder already ends in "\", so appending one gives "C:\\". Cutting to 3
-            // characters restores "C:\".
-            if (export.FichierExport.Contains("\\\\"))
+            // A root folder already ends in "\", so appending one gives "C:\\". Dropping the
+            // last one restores "C:\"; a share "\\server\share" keeps its leading "\\".
+            if (export.FichierExport.EndsWith("\\\\"))
             {
-                export.FichierExport = export.FichierExport.Remove(3);
+                export.FichierExport = export.FichierExport.Remove(export.FichierExport.Length - 1);
             }
             string text3 = export.FichierExport;
             export.FichierExport = text3 + saveFileDialog1.FileName;

@@ -19,7 +19,7 @@ internal unsafe partial class Module1
 	internal static byte DemandeExport;
 	internal static int PosGraX, PosGraY;
 	internal static ushort LargeurGra, HauteurGra;
-	internal static ushort PosAnnotX, PosAnnotY;
+	internal static int PosAnnotX, PosAnnotY;
 	internal static float Math_Rms_Cycle;
 	internal static int NombreAnnotEnPlus;
 	internal static short NombreDePageImprimante = 1;

@@ -27,12 +27,12 @@ internal partial class Module1
 	internal static void LIRE_GEOMETRIE()
 	{
 		int v;
-		if (int.TryParse(LIRE_CLE("PosGraX"), out v)) PosGraX = (ushort)v;
-		if (int.TryParse(LIRE_CLE("PosGraY"), out v)) PosGraY = (ushort)v;
+		if (int.TryParse(LIRE_CLE("PosGraX"), out v)) PosGraX = v;
+		if (int.TryParse(LIRE_CLE("PosGraY"), out v)) PosGraY = v;
 		if (int.TryParse(LIRE_CLE("LargeurGra"), out v)) LargeurGra = (ushort)v;
 		if (int.TryParse(LIRE_CLE("HauteurGra"), out v)) HauteurGra = (ushort)v;
-		if (int.TryParse(LIRE_CLE("PosAnnotX"), out v)) PosAnnotX = (ushort)v;
-		if (int.TryParse(LIRE_CLE("PosAnnotY"), out v)) PosAnnotY = (ushort)v;
+		if (int.TryParse(LIRE_CLE("PosAnnotX"), out v)) PosAnnotX = v;
+		if (int.TryParse(LIRE_CLE("PosAnnotY"), out v)) PosAnnotY = v;
 		if (int.TryParse(LIRE_CLE("Langue"), out v)) Langue = (byte)v;
 	}
 

@@ -342,13 +342,13 @@ namespace VIEW
             if (this.CalculModifEnCours == 1)
                 return;
 
-            byte m = Convert.ToByte(this.numericUpDown_maxecran.Value);
+            int m = Convert.ToInt32(this.numericUpDown_maxecran.Value);
             // The right bound is capped at 200 while the control allows up to 300.
             if (m > 200)
                 m = 200;
             // NumeroEcran is 1-based (numericUpDown_ecran has Minimum 1), hence the -1.
             // COHER_RETIC_ runs after every per-screen change, before the form is reloaded.
-            this.SavConf->retEcran.Ecran_BorDroite[this.NumeroEcran - 1] = m;
+            this.SavConf->retEcran.Ecran_BorDroite[this.NumeroEcran - 1] = (byte)m;
             Module1.COHER_RETIC_(&this.SavConf->retEcran);
             this.REINIT_FORM();
             this.REAFFICHER_TOTAL();
@@ -359,7 +359,8 @@ namespace VIEW
             if (this.CalculModifEnCours == 1)
                 return;
 
-            byte m = Convert.ToByte(this.numericUpDown_minecran.Value);
+            // Capped at 200 like the right bound; COHER_RETIC_ caps it there too.
+            byte m = (byte)Math.Min(Convert.ToInt32(this.numericUpDown_minecran.Value), 200);
             this.SavConf->retEcran.Ecran_BorGauche[this.NumeroEcran - 1] = m;
 
             Module1.COHER_RETIC_(&this.SavConf->retEcran);
@@ -617,6 +618,7 @@ namespace VIEW
                 this.REINIT_FORM();
                 this.REAFFICHER_TOTAL();
             }
+            MaFonctionNew.Dispose();
 #endregion
         }
 

@@ -605,6 +605,7 @@ public partial class grapheft : IDisposable
         Bnd = new SolidBrush(Color.FromArgb(*(int*)((byte*)(SavConf) + 112)));
         gp.FillRectangle(Bnd, PositionX, PositionY, SizeX, SizeY);
         gp.DrawString(sTempo, FontBaseDetemps, SB, PositionX, PositionY);
+        Bnd.Dispose();
     }
     //******************************************************************************
     //******************************************************************************
@@ -1279,8 +1280,12 @@ public partial class grapheft : IDisposable
     }
     //******************************************************************************
     //******************************************************************************
-    public void ARRET_GRAPHE()
+    public unsafe void ARRET_GRAPHE()
     {
+        // Releases the buffers of init_graphe; a second call finds them null.
+        Module1.free(TabCyclique); TabCyclique = null;
+        Module1.free(TabFlottant); TabFlottant = null;
+        Module1.free(TabEntGraphe); TabEntGraphe = null;
     }
     //******************************************************************************
     //******************************************************************************

@@ -66,6 +66,20 @@ namespace VIEW.Tests
         }
 
         [Fact]
+        public void The_annotation_window_reopens_where_it_was_closed_even_left_of_the_screen()
+        {
+            Form1 F = Ouvert("annot_place.rec");
+            int X = Module1.PosAnnotX, Y = Module1.PosAnnotY;
+            F.APPEL_ANNOT();
+            F.FormAnnot.Location = new Point(-10, 30);
+            F.APPEL_ANNOT();    // the button again closes it
+            F.APPEL_ANNOT();
+            Assert.Equal(new Point(-10, 30), F.FormAnnot.Location);
+            F.FormAnnot.Close();
+            Module1.PosAnnotX = X; Module1.PosAnnotY = Y;
+        }
+
+        [Fact]
         public void An_annotation_stays_at_its_time_when_zooming()
         {
             Form1 F = Ouvert("annot_zoom.rec");

@@ -55,6 +55,20 @@ namespace VIEW.Tests
         }
 
         [Fact]
+        public void An_empty_last_part_is_joined_by_both_windows()
+        {
+            foreach (System.Action<string> Joindre in new System.Action<string>[] { new Form1().Concatener, new Form_main().Concatener })
+            {
+                string Premier = Path.Combine(Dossier(), "v.rec");
+                byte[] Tout = Decoupe(Premier);
+                File.WriteAllBytes(Premier + "000", new byte[0]);
+                Joindre(Premier);
+                Assert.Equal(Tout, File.ReadAllBytes(Premier));
+                Assert.False(File.Exists(Premier + "000") || File.Exists(Premier + "Temp000"));
+            }
+        }
+
+        [Fact]
         public void Comparison_values_follow_the_first_recordings_time_base_and_leave_the_scripts()
         {
             // the open recording: channel S = CH1 + 2 * CH2 from its .scr

@@ -224,6 +224,9 @@ namespace VIEW.Tests
             Controle<NumericUpDown>(d, "numericUpDown_minecran").Value = 197;     // screen 1's top
             Assert.Equal(new byte[] { 196, 198 }, new[] { r->Ecran_BorGauche[0], r->Ecran_BorDroite[0] });
             Assert.Equal(196, Controle<NumericUpDown>(d, "numericUpDown_minecran").Value);
+            Controle<NumericUpDown>(d, "numericUpDown_maxecran").Value = 260;     // the controls allow up to 300
+            Controle<NumericUpDown>(d, "numericUpDown_minecran").Value = 280;
+            Assert.Equal(new byte[] { 196, 198, 198, 200 }, new[] { r->Ecran_BorGauche[0], r->Ecran_BorDroite[0], r->Ecran_BorGauche[1], r->Ecran_BorDroite[1] });
         }
     }
 }

@@ -78,6 +78,8 @@ namespace VIEW.Tests
             Assert.Equal(10, g.POSITION_Y(1, 1f));
             o.Reset();
             Assert.Equal(0, o.EnteteFichier->F1);
+            g.Dispose();
+            Assert.True(g.TabCyclique == null && g.TabFlottant == null && g.TabEntGraphe == null);
         }
 
         [Fact]
