@@ -95,7 +95,7 @@ namespace VIEW
             if (G.PointeurCyclique == 0 || comboBoxVoie.SelectedIndex < 0)
                 return;
             byte Voie = (byte)comboBoxVoie.SelectedIndex;
-            Module1.lvj = (byte)((G.EnteteFichier->NFonction[Voie].Signe == 1) ? 0 : 1);
+            Module1.VoieSansSigne = (byte)((G.EnteteFichier->NFonction[Voie].Signe == 1) ? 0 : 1);
             G.VraiLongueurCyc = (short)G.PointeurCyclique;
             G.BDT_Curseur = G.TempsTotal * 1000000.0 / G.PointeurCyclique;
             G.DECALAGE_TABCYCL(Voie);
@@ -106,7 +106,7 @@ namespace VIEW
                 G.Abscisse_Dep = (int)(Math.Min(CURSEUR(1), CURSEUR(2)) * G.PointeurCyclique);
                 G.Abscisse_Fin = (int)(Math.Max(CURSEUR(1), CURSEUR(2)) * G.PointeurCyclique);
             }
-            int Decalage = (Module1.lvj == 0) ? 0x8000 : 0; // CAL_VALCYC's offset of a signed word
+            int Decalage = (Module1.VoieSansSigne == 0) ? 0x8000 : 0; // CAL_VALCYC's offset of a signed word
             G.CAL_CLASSE();
             G.MATH_FREQ();
             G.Math_T_Desc = -1;

@@ -29,8 +29,8 @@ internal unsafe partial class Module1
 	internal static short PremiereFonctionAjoutee = -1;
 	internal static int ValiditeAngelScript = (int)VIEW.tModeCour.Arreter;
 	internal static byte folder_export;
-	internal static byte lvj;
-	internal static int mfm;
+	internal static byte VoieSansSigne;
+	internal static int CompteurSousEchantillon;
 	internal static bool sousEchantillonageEnabled;
 	internal static uint underSamplingRatio = 2;
 	internal static bool CSVSeparatorAutoDetect;
@@ -190,7 +190,7 @@ internal unsafe partial class Module1
 	/// Runs the math scripts of a recording (compiled by COMPILE_SCRIPTS) on TableauTravail; -1
 	/// when there is nothing to run.
 	/// </summary>
-	internal static int ahga(VIEW.MathScript* Script)
+	internal static int EXECUTE_SCRIPTS(VIEW.MathScript* Script)
 	{
 		AngelScript.asIScriptModule Module = null;
 		lock (ModulesScript)
@@ -266,7 +266,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>strstr: first occurrence of sub in s, or null.</summary>
-	internal static byte* ajvg(byte* s, byte* sub)
+	internal static byte* crt_strstr(byte* s, byte* sub)
 	{
 		for (; ; s++)
 		{
@@ -353,63 +353,63 @@ internal unsafe partial class Module1
 	// Exit lists hold delegate*<void> entries; typed void* because Mono cannot load function-pointer field types.
 	internal static void* __onexitbegin_app_domain, __onexitend_app_domain;
 	internal static uint __exit_list_size_app_domain;
-	internal static void* qo, qp;            // process exit list (begin, end) and its capacity qn
-	internal static uint qn;
-	internal static void* qq;                // GCHandle of the global lock object
-	internal static int qr;                  // lock reference count
-	internal static int pq, pg, qb;          // module initialized, unload seen, domains using it
-	internal static bool py, qa, pz, qj, pl; // per-process done, native done, entered, native done here, default domain
-	internal static g.Progress.State pt, po, pw, pj;
+	internal static void* __onexitbegin_m, __onexitend_m; // process exit list
+	internal static uint __exit_list_size;
+	internal static void* GlobalLock_Handle;               // GCHandle of the global lock object
+	internal static int GlobalLock_RefCount;
+	internal static int CurrentDomain_Initialized, CurrentDomain_Uninitialized, AllDomains_Count; // module initialized, unload seen, domains using it
+	internal static bool DefaultDomain_InitializedPerProcess, DefaultDomain_InitializedNative, DefaultDomain_Entered, DefaultDomain_InitializedNativeHere, CurrentDomain_IsDefaultDomain;
+	internal static CrtImplementationDetails.Progress.State CurrentDomain_InitializedVtables, CurrentDomain_InitializedNative, CurrentDomain_InitializedPerProcess, CurrentDomain_InitializedPerAppDomain;
 
 	/// <summary>The module has per-process state only in the default domain.</summary>
-	internal static bool ahcw() { return AppDomain.CurrentDomain.IsDefaultAppDomain(); }
+	internal static bool DefaultDomain_HasPerProcess() { return AppDomain.CurrentDomain.IsDefaultAppDomain(); }
 
 	/// <summary>Native startup may run only outside the loader lock.</summary>
-	internal static bool ahcx() { return !NativeDll_IsInDllMain(); }
+	internal static bool DefaultDomain_HasNative() { return !NativeDll_IsInDllMain(); }
 
 	/// <summary>Initializes the default domain once: process exit list, native state.</summary>
-	internal static void ahda()
+	internal static void DefaultDomain_Initialize()
 	{
-		if (ahcw() && !py) { _initatexit_m(); py = true; }
-		if (ahcx() && !qa && __native_startup_state == __enative_startup_state.__uninitialized)
+		if (DefaultDomain_HasPerProcess() && !DefaultDomain_InitializedPerProcess) { _initatexit_m(); DefaultDomain_InitializedPerProcess = true; }
+		if (DefaultDomain_HasNative() && !DefaultDomain_InitializedNative && __native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			__native_startup_state = __enative_startup_state.__initialized;
-			qa = true;
-			qj = true;
+			DefaultDomain_InitializedNative = true;
+			DefaultDomain_InitializedNativeHere = true;
 		}
-		pz = true;
+		DefaultDomain_Entered = true;
 	}
 
 	/// <summary>Module load: default domain if needed, this domain's exit list, unload handlers.</summary>
-	internal static void ahdo(g.LanguageSupport* support)
+	internal static void LanguageSupport_InitializeModule(CrtImplementationDetails.LanguageSupport* support)
 	{
-		pl = AppDomain.CurrentDomain.IsDefaultAppDomain();
+		CurrentDomain_IsDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		if (DefaultDomain_NeedsInitialization()) LanguageSupport_InitializeDefaultAppDomain(support);
 		_initatexit_app_domain();
 		LanguageSupport_InitializeUninitializer(support);
-		pq = 1;
+		CurrentDomain_Initialized = 1;
 	}
 
-	internal static void ahdr()
+	internal static void DefaultDomain_UninitializeIfNeeded()
 	{
 		if (DefaultDomain_NeedsUninitialization())
 		{
 			DefaultDomain_Uninitialize(null);
-			pz = false;
+			DefaultDomain_Entered = false;
 		}
 	}
 
-	internal static void ahed(object value) { qq = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer(); }
-	internal static object ahee() { return (qq == null) ? null : GCHandle.FromIntPtr((IntPtr)qq).Target; }
-	internal static void ahef()
+	internal static void GlobalLock_Set(object value) { GlobalLock_Handle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer(); }
+	internal static object GlobalLock_Get() { return (GlobalLock_Handle == null) ? null : GCHandle.FromIntPtr((IntPtr)GlobalLock_Handle).Target; }
+	internal static void GlobalLock_Free()
 	{
-		if (qq != null) GCHandle.FromIntPtr((IntPtr)qq).Free();
-		qq = null;
+		if (GlobalLock_Handle != null) GCHandle.FromIntPtr((IntPtr)GlobalLock_Handle).Free();
+		GlobalLock_Handle = null;
 	}
 
-	internal static void ajuk(string message, Exception inner) { throw new TypeLoadException(message, inner); }
+	internal static void ThrowModuleLoadException(string message, Exception inner) { throw new TypeLoadException(message, inner); }
 
-	internal static void ajum(Exception inner, Exception nested)
+	internal static void ThrowCleanupException(Exception inner, Exception nested)
 	{
 		List<Exception> l = new List<Exception>();
 		if (inner != null) l.Add(inner);
@@ -417,7 +417,7 @@ internal unsafe partial class Module1
 		throw new AggregateException("Cleanup failed after the module failed to load.\n", l);
 	}
 
-	internal static void ajun(EventHandler handler)
+	internal static void AddUnloadHandler(EventHandler handler)
 	{
 		AppDomain.CurrentDomain.DomainUnload += handler;
 		AppDomain.CurrentDomain.ProcessExit += handler;
@@ -440,7 +440,7 @@ internal unsafe partial class Module1
 	}
 
 	internal static void _app_exit_callback() { RUN_EXIT_LIST(ref __onexitbegin_app_domain, ref __onexitend_app_domain); }
-	internal static void _exit_callback() { RUN_EXIT_LIST(ref qo, ref qp); }
+	internal static void _exit_callback() { RUN_EXIT_LIST(ref __onexitbegin_m, ref __onexitend_m); }
 
 	/// <summary>Closes every file still open through _open.</summary>
 	internal static void _cexit()

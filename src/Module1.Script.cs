@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// The math scripts of a recording (README, "Scripts"), compiled by the AngelScript stand-in and
-/// run by ahga on TableauTravail.
+/// run by EXECUTE_SCRIPTS on TableauTravail.
 /// </summary>
 internal unsafe partial class Module1
 {

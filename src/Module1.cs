@@ -58,61 +58,61 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool DefaultDomain_NeedsInitialization()
 	{
-		return (ahcw() && !py) || (ahcx() && !qa && __native_startup_state == __enative_startup_state.__uninitialized);
+		return (DefaultDomain_HasPerProcess() && !DefaultDomain_InitializedPerProcess) || (DefaultDomain_HasNative() && !DefaultDomain_InitializedNative && __native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool DefaultDomain_NeedsUninitialization()
 	{
-		return pz;
+		return DefaultDomain_Entered;
 	}
 
-	internal static void Init_pq()
+	internal static void Init_CurrentDomain_Initialized()
 	{
-		pq = 0;
+		CurrentDomain_Initialized = 0;
 	}
 
-	internal static void Init_pg()
+	internal static void Init_CurrentDomain_Uninitialized()
 	{
-		pg = 0;
+		CurrentDomain_Uninitialized = 0;
 	}
 
-	internal static void Init_pl()
+	internal static void Init_CurrentDomain_IsDefaultDomain()
 	{
-		pl = false;
+		CurrentDomain_IsDefaultDomain = false;
 	}
 
-	internal static void Init_pt()
+	internal static void Init_CurrentDomain_InitializedVtables()
 	{
-		pt = default(g.Progress.State);
+		CurrentDomain_InitializedVtables = default(CrtImplementationDetails.Progress.State);
 	}
 
-	internal static void Init_po()
+	internal static void Init_CurrentDomain_InitializedNative()
 	{
-		po = default(g.Progress.State);
+		CurrentDomain_InitializedNative = default(CrtImplementationDetails.Progress.State);
 	}
 
-	internal static void Init_pw()
+	internal static void Init_CurrentDomain_InitializedPerProcess()
 	{
-		pw = default(g.Progress.State);
+		CurrentDomain_InitializedPerProcess = default(CrtImplementationDetails.Progress.State);
 	}
 
-	internal static void Init_pj()
+	internal static void Init_CurrentDomain_InitializedPerAppDomain()
 	{
-		pj = default(g.Progress.State);
+		CurrentDomain_InitializedPerAppDomain = default(CrtImplementationDetails.Progress.State);
 	}
 
-	internal unsafe static void LanguageSupport_InitializeDefaultAppDomain(g.LanguageSupport* support)
+	internal unsafe static void LanguageSupport_InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* support)
 	{
-		gcroot_Assign((aa*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		ahda();
+		gcroot_Assign((gcroot*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		DefaultDomain_Initialize();
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void LanguageSupport_InitializeUninitializer(g.LanguageSupport* support)
+	internal unsafe static void LanguageSupport_InitializeUninitializer(CrtImplementationDetails.LanguageSupport* support)
 	{
-		gcroot_Assign((aa*)support, "The C++ module failed to load during registration for the unload events.\n");
-		ajun(new EventHandler(LanguageSupport_DomainUnload));
+		gcroot_Assign((gcroot*)support, "The C++ module failed to load during registration for the unload events.\n");
+		AddUnloadHandler(new EventHandler(LanguageSupport_DomainUnload));
 	}
 
 	internal static void LanguageSupport_UninitializeAppDomain()
@@ -122,37 +122,37 @@ internal partial class Module1
 
 	/// <summary>
 	/// Resets the startup flags so the default domain can be initialized again. _cexit runs only
-	/// when qj is set.
+	/// when DefaultDomain_InitializedNativeHere is set.
 	/// </summary>
 	internal unsafe static int DefaultDomain_Uninitialize(void* cookie)
 	{
 		_exit_callback();
-		py = false;
-		if (qj)
+		DefaultDomain_InitializedPerProcess = false;
+		if (DefaultDomain_InitializedNativeHere)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			qj = false;
+			DefaultDomain_InitializedNativeHere = false;
 		}
-		qa = false;
+		DefaultDomain_InitializedNative = false;
 		return 0;
 	}
 
 	/// <summary>
-	/// The exchange on pg lets only the first unload event through. Only the caller that brings qb
-	/// to zero calls ahdr.
+	/// The exchange on CurrentDomain_Uninitialized lets only the first unload event through. Only
+	/// the caller that brings AllDomains_Count to zero calls DefaultDomain_UninitializeIfNeeded.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[PrePrepareMethod]
 	internal static void LanguageSupport_DomainUnload(object source, EventArgs arguments)
 	{
-		if (pq != 0 && Interlocked.Exchange(ref pg, 1) == 0)
+		if (CurrentDomain_Initialized != 0 && Interlocked.Exchange(ref CurrentDomain_Uninitialized, 1) == 0)
 		{
-			bool last = Interlocked.Decrement(ref qb) == 0;
+			bool last = Interlocked.Decrement(ref AllDomains_Count) == 0;
 			_app_exit_callback();
 			if (last)
 			{
-				ahdr();
+				DefaultDomain_UninitializeIfNeeded();
 			}
 		}
 	}
@@ -163,51 +163,51 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void LanguageSupport_Cleanup(g.LanguageSupport* support, Exception innerException)
+	internal unsafe static void LanguageSupport_Cleanup(CrtImplementationDetails.LanguageSupport* support, Exception innerException)
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref qb) == 0;
+			bool flag = Interlocked.Decrement(ref AllDomains_Count) == 0;
 			LanguageSupport_UninitializeAppDomain();
 			if (flag)
 			{
-				ahdr();
+				DefaultDomain_UninitializeIfNeeded();
 			}
 		}
 		catch (Exception ex)
 		{
-			ajum(innerException, ex);
+			ThrowCleanupException(innerException, ex);
 		}
 		catch
 		{
-			ajum(innerException, null);
+			ThrowCleanupException(innerException, null);
 		}
 	}
 
 	/// <summary>
 	/// The counter increment and the flag are set inside a finally block of a constrained region,
 	/// so they happen together or not at all. Cleanup then runs only when the increment really
-	/// happened. The text stored in the root names the failing stage and is passed to ajuk.
+	/// happened. The text stored in the root names the failing stage and is passed to ThrowModuleLoadException.
 	/// </summary>
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void LanguageSupport_Initialize(g.LanguageSupport* support)
+	internal unsafe static void LanguageSupport_Initialize(CrtImplementationDetails.LanguageSupport* support)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			gcroot_Assign((aa*)support, "The C++ module failed to load.\n");
+			gcroot_Assign((gcroot*)support, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 			}
 			finally
 			{
-				Interlocked.Increment(ref qb);
+				Interlocked.Increment(ref AllDomains_Count);
 				flag = true;
 			}
-			ahdo(support);
+			LanguageSupport_InitializeModule(support);
 		}
 		catch (Exception ex)
 		{
@@ -215,7 +215,7 @@ internal partial class Module1
 			{
 				LanguageSupport_Cleanup(support, ex);
 			}
-			ajuk(gcroot_GetString((aa*)support), ex);
+			ThrowModuleLoadException(gcroot_GetString((gcroot*)support), ex);
 		}
 		catch
 		{
@@ -223,19 +223,19 @@ internal partial class Module1
 			{
 				LanguageSupport_Cleanup(support, null);
 			}
-			ajuk(gcroot_GetString((aa*)support), (Exception)null);
+			ThrowModuleLoadException(gcroot_GetString((gcroot*)support), (Exception)null);
 		}
 	}
 
-	internal unsafe static g.LanguageSupport* LanguageSupport_Construct(g.LanguageSupport* support)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* LanguageSupport_Construct(CrtImplementationDetails.LanguageSupport* support)
 	{
-		gcroot_Construct((aa*)support);
+		gcroot_Construct((gcroot*)support);
 		return support;
 	}
 
-	internal unsafe static void LanguageSupport_Destroy(g.LanguageSupport* support)
+	internal unsafe static void LanguageSupport_Destroy(CrtImplementationDetails.LanguageSupport* support)
 	{
-		gcroot_Destroy((aa*)support);
+		gcroot_Destroy((gcroot*)support);
 	}
 
 	/// <summary>
@@ -243,11 +243,9 @@ internal partial class Module1
 	/// assigned.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static aa* gcroot_Construct(aa* root)
+	internal unsafe static gcroot* gcroot_Construct(gcroot* root)
 	{
-		GCHandle value = GCHandle.Alloc(null);
-		IntPtr intPtr = (IntPtr)value;
-		*(int*)root = (int)intPtr.ToPointer();
+		*(int*)root = (int)((IntPtr)GCHandle.Alloc(null)).ToPointer();
 		return root;
 	}
 
@@ -255,19 +253,16 @@ internal partial class Module1
 	/// The slot is zeroed after Free so a stale handle is not reused.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static void gcroot_Destroy(aa* root)
+	internal unsafe static void gcroot_Destroy(gcroot* root)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)root);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		((GCHandle)new IntPtr(*(int*)root)).Free();
 		*(int*)root = 0;
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static aa* gcroot_Assign(aa* root, string t)
+	internal unsafe static gcroot* gcroot_Assign(gcroot* root, string t)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)root);
-		GCHandle gCHandle = (GCHandle)intPtr;
+		GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)root);
 		gCHandle.Target = t;
 		return root;
 	}
@@ -275,21 +270,17 @@ internal partial class Module1
 	/// <summary>
 	/// The cast throws if the target is not a string.
 	/// </summary>
-	internal unsafe static string gcroot_GetString(aa* root)
+	internal unsafe static string gcroot_GetString(gcroot* root)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)root);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		string result = (string)gCHandle.Target;
-		return result;
+		return (string)((GCHandle)new IntPtr(*(int*)root)).Target;
 	}
 
 	[DebuggerStepThrough]
 	internal unsafe static ValueType GlobalLock_GetHandle()
 	{
-		if (qq != null)
+		if (GlobalLock_Handle != null)
 		{
-			IntPtr ptr = new IntPtr(qq);
-			return (ValueType)GCHandle.FromIntPtr(ptr);
+			return GCHandle.FromIntPtr(new IntPtr(GlobalLock_Handle));
 		}
 		return null;
 	}
@@ -297,19 +288,19 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void GlobalLock_SetObject(object value)
 	{
-		qq = null;
-		ahed(value);
+		GlobalLock_Handle = null;
+		GlobalLock_Set(value);
 	}
 
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool GlobalLock_IsInitialized()
 	{
-		return ahee() != null;
+		return GlobalLock_Get() != null;
 	}
 
 	/// <summary>
-	/// The first reference creates the lock object and resets the count, and ahef runs when the
+	/// The first reference creates the lock object and resets the count, and GlobalLock_Free runs when the
 	/// count returns to zero.
 	/// </summary>
 	[DebuggerStepThrough]
@@ -318,33 +309,33 @@ internal partial class Module1
 		if (!GlobalLock_IsInitialized())
 		{
 			object value = new object();
-			qq = null;
-			ahed(value);
-			qr = 0;
+			GlobalLock_Handle = null;
+			GlobalLock_Set(value);
+			GlobalLock_RefCount = 0;
 		}
-		qr++;
+		GlobalLock_RefCount++;
 	}
 
 	[DebuggerStepThrough]
 	internal static void GlobalLock_RemoveRef()
 	{
-		qr--;
-		if (qr == 0)
+		GlobalLock_RefCount--;
+		if (GlobalLock_RefCount == 0)
 		{
-			ahef();
+			GlobalLock_Free();
 		}
 	}
 
 	[DebuggerStepThrough]
 	internal static void GlobalLock_Enter()
 	{
-		Monitor.Enter(ahee());
+		Monitor.Enter(GlobalLock_Get());
 	}
 
 	[DebuggerStepThrough]
 	internal static void GlobalLock_Exit()
 	{
-		Monitor.Exit(ahee());
+		Monitor.Exit(GlobalLock_Get());
 	}
 
 	/// <summary>
@@ -358,7 +349,7 @@ internal partial class Module1
 		bool result = false;
 		if (GlobalLock_IsInitialized())
 		{
-			Monitor.Enter(ahee());
+			Monitor.Enter(GlobalLock_Get());
 			result = true;
 		}
 		return result;
@@ -371,7 +362,7 @@ internal partial class Module1
 		bool result = false;
 		if (GlobalLock_IsInitialized())
 		{
-			Monitor.Exit(ahee());
+			Monitor.Exit(GlobalLock_Get());
 			result = true;
 		}
 		return result;
@@ -388,10 +379,10 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void GlobalLock_Dealloc()
 	{
-		qr--;
-		if (qr == 0)
+		GlobalLock_RefCount--;
+		if (GlobalLock_RefCount == 0)
 		{
-			ahef();
+			GlobalLock_Free();
 		}
 	}
 
@@ -405,10 +396,9 @@ internal partial class Module1
 		int result = 0;
 		if (GlobalLock_Alloc())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			qo = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-			qp = qo;
-			qn = 32u;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -419,8 +409,7 @@ internal partial class Module1
 	{
 		if (GlobalLock_Alloc())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
 		}
@@ -430,7 +419,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle ThisModule_Handle()
 	{
-		return typeof(g.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	/// <summary>
@@ -439,18 +428,13 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static delegate*<void*> ThisModule_ResolveMethod(delegate*<void*> methodToken)
 	{
-		ModuleHandle moduleHandle = ThisModule_Handle();
-		RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
-		IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
-		return (delegate*<void*>)functionPointer.ToPointer();
+		return (delegate*<void*>)ThisModule_Handle().ResolveMethodHandle((int)methodToken).GetFunctionPointer().ToPointer();
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool isfinite(double x)
 	{
-		bool isNaN = double.IsNaN(x);
-		bool isInfinity = double.IsInfinity(x);
-		return !isNaN && !isInfinity;
+		return !double.IsNaN(x) && !double.IsInfinity(x);
 	}
 
 	/// <summary>
@@ -673,60 +657,52 @@ internal partial class Module1
 				b = (sbyte)(b - 1);
 			}
 		}
-		*(sbyte*)((int)Longueur + Mess) = 0;
+		Mess[Longueur] = 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool isCSVAutoDelimiterAutoDetected()
 	{
 		loadFileData();
-		bool result = CSVSeparatorAutoDetect;
-		return result;
+		return CSVSeparatorAutoDetect;
 	}
 
 	internal unsafe static byte* strstr(byte* _Str, byte* _SubStr)
 	{
-		byte* result = ajvg(_Str, _SubStr);
-		return result;
+		return crt_strstr(_Str, _SubStr);
 	}
 
 	internal static double abs(double _X)
 	{
-		double result = fabs(_X);
-		return result;
+		return fabs(_X);
 	}
 
 	/// <summary>
 	/// Each overload fixes the destination size for its type: 6, 26, 10, 32 or 100 bytes.
 	/// </summary>
-	internal unsafe static int strncpy_s(d.ew* _Dest, byte* _Source, uint _Count)
+	internal unsafe static int strncpy_s(CharBuffers.Buffer6* _Dest, byte* _Source, uint _Count)
 	{
-		int result = strncpy_s((byte*)_Dest, 6u, _Source, _Count);
-		return result;
+		return strncpy_s((byte*)_Dest, 6u, _Source, _Count);
 	}
 
-	internal unsafe static int strncpy_s(d.ce* _Dest, byte* _Source, uint _Count)
+	internal unsafe static int strncpy_s(CharBuffers.Buffer26* _Dest, byte* _Source, uint _Count)
 	{
-		int result = strncpy_s((byte*)_Dest, 26u, _Source, _Count);
-		return result;
+		return strncpy_s((byte*)_Dest, 26u, _Source, _Count);
 	}
 
-	internal unsafe static int strcpy_s(d.bl* _Dest, byte* _Source)
+	internal unsafe static int strcpy_s(CharBuffers.Buffer10* _Dest, byte* _Source)
 	{
-		int result = strcpy_s((byte*)_Dest, 10u, _Source);
-		return result;
+		return strcpy_s((byte*)_Dest, 10u, _Source);
 	}
 
-	internal unsafe static int strncpy_s(d.cl* _Dest, byte* _Source, uint _Count)
+	internal unsafe static int strncpy_s(CharBuffers.Buffer32* _Dest, byte* _Source, uint _Count)
 	{
-		int result = strncpy_s((byte*)_Dest, 32u, _Source, _Count);
-		return result;
+		return strncpy_s((byte*)_Dest, 32u, _Source, _Count);
 	}
 
 	internal static float pow(float _X, int _Y)
 	{
-		float result = PowInt(_X, _Y);
-		return result;
+		return PowInt(_X, _Y);
 	}
 
 	/// <summary>
@@ -755,10 +731,9 @@ internal partial class Module1
 		return (_Y < 0) ? (float)(1d / result) : result;
 	}
 
-	internal unsafe static int strcpy_s(d.eq* _Dest, byte* _Source)
+	internal unsafe static int strcpy_s(CharBuffers.Buffer100* _Dest, byte* _Source)
 	{
-		int result = strcpy_s((byte*)_Dest, 100u, _Source);
-		return result;
+		return strcpy_s((byte*)_Dest, 100u, _Source);
 	}
 
 	/// <summary>
@@ -797,7 +772,7 @@ internal partial class Module1
 		(*refCount)--;
 		if (*refCount == 0)
 		{
-			delete((void*)fonc);
+			delete(fonc);
 		}
 	}
 
@@ -818,7 +793,7 @@ internal partial class Module1
 		// Channels 0 and below are never written; assignment to them returns 0.
 		if (TableauTravail != null && *(int*)fonc > 0)
 		{
-			((double*)TableauTravail)[*(int*)fonc] = valeur;
+			TableauTravail[*(int*)fonc] = valeur;
 			result = valeur;
 		}
 		else
@@ -833,8 +808,8 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null && *(int*)fonc > 0)
 		{
-			((double*)TableauTravail)[*(int*)fonc] = ((double*)TableauTravail)[*(int*)F];
-			result = ((double*)TableauTravail)[*(int*)fonc];
+			TableauTravail[*(int*)fonc] = TableauTravail[*(int*)F];
+			result = TableauTravail[*(int*)fonc];
 		}
 		else
 		{
@@ -848,7 +823,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)fonc] + valeur;
+			result = TableauTravail[*(int*)fonc] + valeur;
 		}
 		else
 		{
@@ -862,7 +837,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)fonc] + valeur;
+			result = TableauTravail[*(int*)fonc] + valeur;
 		}
 		else
 		{
@@ -876,7 +851,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)fonc] + ((double*)TableauTravail)[*(int*)F];
+			result = TableauTravail[*(int*)fonc] + TableauTravail[*(int*)F];
 		}
 		else
 		{
@@ -890,7 +865,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)fonc] * valeur;
+			result = TableauTravail[*(int*)fonc] * valeur;
 		}
 		else
 		{
@@ -904,7 +879,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)fonc] * valeur;
+			result = TableauTravail[*(int*)fonc] * valeur;
 		}
 		else
 		{
@@ -918,7 +893,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)fonc] * ((double*)TableauTravail)[*(int*)F];
+			result = TableauTravail[*(int*)fonc] * TableauTravail[*(int*)F];
 		}
 		else
 		{
@@ -932,7 +907,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)fonc] - valeur;
+			result = TableauTravail[*(int*)fonc] - valeur;
 		}
 		else
 		{
@@ -946,7 +921,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)fonc] - valeur;
+			result = TableauTravail[*(int*)fonc] - valeur;
 		}
 		else
 		{
@@ -960,7 +935,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)fonc] - ((double*)TableauTravail)[*(int*)F];
+			result = TableauTravail[*(int*)fonc] - TableauTravail[*(int*)F];
 		}
 		else
 		{
@@ -974,7 +949,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = -((double*)TableauTravail)[*(int*)fonc];
+			result = -TableauTravail[*(int*)fonc];
 		}
 		else
 		{
@@ -992,7 +967,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((valeur == 0) ? double.MaxValue : (((double*)TableauTravail)[*(int*)fonc] / valeur));
+			result = ((valeur == 0) ? double.MaxValue : (TableauTravail[*(int*)fonc] / valeur));
 		}
 		else
 		{
@@ -1006,7 +981,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((valeur >= -0.001 && valeur <= 0.001) ? double.MaxValue : (((double*)TableauTravail)[*(int*)fonc] / valeur));
+			result = ((valeur >= -0.001 && valeur <= 0.001) ? double.MaxValue : (TableauTravail[*(int*)fonc] / valeur));
 		}
 		else
 		{
@@ -1020,8 +995,8 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			double diviseur = ((double*)TableauTravail)[*(int*)F];
-			result = ((diviseur >= -0.001 && diviseur <= 0.001) ? double.MaxValue : (((double*)TableauTravail)[*(int*)fonc] / diviseur));
+			double diviseur = TableauTravail[*(int*)F];
+			result = ((diviseur >= -0.001 && diviseur <= 0.001) ? double.MaxValue : (TableauTravail[*(int*)fonc] / diviseur));
 		}
 		else
 		{
@@ -1038,7 +1013,7 @@ internal partial class Module1
 	{
 		if (TableauTravail != null)
 		{
-			double difference = ((double*)TableauTravail)[*(int*)fonc] - val;
+			double difference = TableauTravail[*(int*)fonc] - val;
 			if (difference > 1e-07)
 			{
 				return 1;
@@ -1057,7 +1032,7 @@ internal partial class Module1
 		bool result;
 		if (TableauTravail != null)
 		{
-			double difference = ((double*)TableauTravail)[*(int*)fonc] - val;
+			double difference = TableauTravail[*(int*)fonc] - val;
 			result = difference >= -0.001 && difference <= 0.001;
 		}
 		else
@@ -1072,7 +1047,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = ((double*)TableauTravail)[*(int*)F];
+			result = TableauTravail[*(int*)F];
 		}
 		else
 		{
@@ -1086,7 +1061,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = valeur - ((double*)TableauTravail)[*(int*)F];
+			result = valeur - TableauTravail[*(int*)F];
 		}
 		else
 		{
@@ -1100,7 +1075,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			result = valeur - ((double*)TableauTravail)[*(int*)F];
+			result = valeur - TableauTravail[*(int*)F];
 		}
 		else
 		{
@@ -1114,7 +1089,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			double diviseur = ((double*)TableauTravail)[*(int*)F];
+			double diviseur = TableauTravail[*(int*)F];
 			result = ((diviseur >= -0.001 && diviseur <= 0.001) ? double.MaxValue : (valeur / diviseur));
 		}
 		else
@@ -1133,7 +1108,7 @@ internal partial class Module1
 		double result;
 		if (TableauTravail != null)
 		{
-			double diviseur = ((double*)TableauTravail)[*(int*)F];
+			double diviseur = TableauTravail[*(int*)F];
 			result = ((diviseur >= 0.0 && diviseur <= 0.0) ? double.MaxValue : (valeur / diviseur));
 		}
 		else
@@ -1145,8 +1120,7 @@ internal partial class Module1
 
 	internal static double Exponential(double valeur)
 	{
-		double result = exp(valeur);
-		return result;
+		return exp(valeur);
 	}
 
 	/// <summary>
@@ -1159,19 +1133,17 @@ internal partial class Module1
 		strcpy(ptr, voie);
 		strcat(ptr, token + strlen(surnom));
 		strcpy(token, ptr);
-		free((void*)ptr);
+		free(ptr);
 	}
 
 	internal static float fabsf(float _X)
 	{
-		float result = (float)fabs((double)_X);
-		return result;
+		return (float)fabs((double)_X);
 	}
 
 	internal static float fabs(float _X)
 	{
-		float result = fabsf(_X);
-		return result;
+		return fabsf(_X);
 	}
 
 	/// <summary>

@@ -20,24 +20,24 @@ public unsafe struct asSFuncPtr { [FieldOffset(0)] public fixed byte ptr[25]; [F
 
 // gcroot: GCHandle value in the first four bytes.
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-public struct aa { [FieldOffset(0)] public int handle; }
+public struct gcroot { [FieldOffset(0)] public int handle; }
 
 // C++/CLI start-up types.
-public static class g
+public static class CrtImplementationDetails
 {
     public static class Progress { public enum State { Uninitialized, Started, Completed } }
-    [StructLayout(LayoutKind.Sequential)] public struct LanguageSupport { public aa root; }
+    [StructLayout(LayoutKind.Sequential)] public struct LanguageSupport { public gcroot root; }
     public class ThisModule { }
 }
 
 // Fixed character buffers of the strncpy_s / strcpy_s overloads.
-public static class d
+public static class CharBuffers
 {
-    public unsafe struct ew { public fixed byte c[6]; }
-    public unsafe struct ce { public fixed byte c[26]; }
-    public unsafe struct bl { public fixed byte c[10]; }
-    public unsafe struct cl { public fixed byte c[32]; }
-    public unsafe struct eq { public fixed byte c[100]; }
+    public unsafe struct Buffer6 { public fixed byte c[6]; }
+    public unsafe struct Buffer26 { public fixed byte c[26]; }
+    public unsafe struct Buffer10 { public fixed byte c[10]; }
+    public unsafe struct Buffer32 { public fixed byte c[32]; }
+    public unsafe struct Buffer100 { public fixed byte c[100]; }
 }
 
 namespace VIEW

@@ -191,7 +191,7 @@ public partial class grapheft : IDisposable
             Module1.TableauTravail = TabFl;
 
             if (Scripts != null)
-                Module1.ahga(Scripts);// debut du deroulement du script
+                Module1.EXECUTE_SCRIPTS(Scripts);// debut du deroulement du script
         }
         if (Module1.ValiditeAngelScript == (int)tModeCour.Arreter || Module1.PremiereFonctionAjoutee > 0)
         {
@@ -473,7 +473,7 @@ public partial class grapheft : IDisposable
         CalculTerminer = 1;
         VraiPageFichier = -1;
         DEMARRAGE_GRAPH();
-        Module1.mfm = (int)Module1.underSamplingRatio; // the first sample is read even when under-sampling
+        Module1.CompteurSousEchantillon = (int)Module1.underSamplingRatio; // the first sample is read even when under-sampling
         Checksum = 0;
         NbValLu = 0;
         PointeurCyclique = 0;
@@ -790,15 +790,15 @@ public partial class grapheft : IDisposable
     public unsafe void RECUP_VOIE()
     {
         bool flag = true;
-        Module1.mfm++;
-        if ((((int)Module1.underSamplingRatio) > Module1.mfm) && (Module1.sousEchantillonageEnabled == flag))
+        Module1.CompteurSousEchantillon++;
+        if ((((int)Module1.underSamplingRatio) > Module1.CompteurSousEchantillon) && (Module1.sousEchantillonageEnabled == flag))
         {
             CompteurDansFichier += *((byte*)EnteteFichier + 40);
             return;
         }
         else
         {
-            Module1.mfm = 0;
+            Module1.CompteurSousEchantillon = 0;
             byte Entree;
             Entree = 0;
             while (Entree < *((byte*)EnteteFichier + 40))
@@ -899,7 +899,7 @@ public partial class grapheft : IDisposable
     public int CAL_VALCYC(short Num)
     {
         int Val;
-        if (Module1.lvj == 0)
+        if (Module1.VoieSansSigne == 0)
         {
 
             Val = (short)ValeurCyclique[Num] + 0x8000; // offset binary, so that a signed word has a class in CAL_CLASSE
