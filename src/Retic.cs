@@ -200,7 +200,7 @@ namespace VIEW
             do
             {
                 vNumero++;
-                if (Module1.TST_B_ONOFF(SavConf->OnOff240Fichier, (byte)vNumero) != 0)
+                if (Module1.TST_B_ONOFF(SavConf->OnOff240Fichier, vNumero) != 0)
                     NO_voie += 1;
             }
             while ((NO_voie != a) && (vNumero < 245));
@@ -301,8 +301,7 @@ namespace VIEW
             // ShowColor lets the same dialog pick the file-name text colour, so it is seeded with
             // the stored colour first.
             this.fontDialog1.ShowColor = true;
-            Color tut = Color.FromArgb(this.SavConf->CouleurFontNomFichier);
-            this.fontDialog1.Color = tut;
+            this.fontDialog1.Color = Color.FromArgb(this.SavConf->CouleurFontNomFichier);
             if (this.fontDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 this.maForm1.grapheFT.FontNomFichier = this.fontDialog1.Font;
@@ -310,7 +309,7 @@ namespace VIEW
                 // style and size are stored beside it.
                 Module1.CONVERT_STRING_CHAR(this.maForm1.grapheFT.FontNomFichier.Name, this.SavConf->FontNomFichierNom);
                 this.SavConf->FontNomFichierStyle = (int)this.maForm1.grapheFT.FontNomFichier.Style;
-                this.SavConf->FontNomFichierSize = (float)this.maForm1.grapheFT.FontNomFichier.Size;
+                this.SavConf->FontNomFichierSize = this.maForm1.grapheFT.FontNomFichier.Size;
                 // The font colour is stored as the raw ToArgb value, without the CALCUL_COULEUR
                 // step used for the other colours.
                 this.SavConf->CouleurFontNomFichier = this.fontDialog1.Color.ToArgb();
@@ -381,7 +380,7 @@ namespace VIEW
             do
             {
                 vNumero++;
-                if (Module1.TST_B_ONOFF(this.SavConf->OnOff240Fichier, (byte)vNumero) != 0)
+                if (Module1.TST_B_ONOFF(this.SavConf->OnOff240Fichier, vNumero) != 0)
                     NO_voie += 1;
             }
             while ((NO_voie != this.NumeroVoie) && (vNumero < 244));
@@ -444,7 +443,7 @@ namespace VIEW
                 this.FontBase = this.fontDialog1.Font;
                 Module1.CONVERT_STRING_CHAR(this.FontBase.Name, this.SavConf->FontBaseDeTemps);
                 this.SavConf->FontBaseDeTempsStyle = (int)FontBase.Style;
-                this.SavConf->FontBaseDeTempsSize = (float)FontBase.Size;
+                this.SavConf->FontBaseDeTempsSize = FontBase.Size;
                 this.REINIT_FORM();
                 this.REAFFICHER_TOTAL();
             }
@@ -455,9 +454,7 @@ namespace VIEW
             if (this.CalculModifEnCours == 1)
                 return;
 
-            byte a;
-            a = Convert.ToByte(this.numericUpDownIntervalle.Value);
-            this.SavConf->retEcran.EcartBorneVoie[this.NumeroEcran - 1] = a;
+            this.SavConf->retEcran.EcartBorneVoie[this.NumeroEcran - 1] = Convert.ToByte(this.numericUpDownIntervalle.Value);
             this.REINIT_FORM();
             this.REAFFICHER_TOTAL();
         }
@@ -504,7 +501,7 @@ namespace VIEW
             do
             {
                 i++;
-                if (Module1.TST_B_ONOFF(this.SavConf->OnOff240Fichier, (byte)i) != 0)
+                if (Module1.TST_B_ONOFF(this.SavConf->OnOff240Fichier, i) != 0)
                     NO_voie += 1;
             }
             while ((NO_voie != this.NumeroVoie) && (i < 244));
@@ -586,8 +583,7 @@ namespace VIEW
         {
             byte Numero;
             byte TypeFonction;
-            FonctionNew MaFonctionNew = null;
-            MaFonctionNew = new FonctionNew();
+            FonctionNew MaFonctionNew = new FonctionNew();
             MaFonctionNew.maForm1 = this.maForm1;
             // The function number is the channel position minus NombreVoieReelle; it is handed to
             // FonctionNew through Module1.NumeroFonction before Init.
@@ -673,8 +669,7 @@ namespace VIEW
 
         public void MODIF_RET_PERSO()
         {
-            System.Windows.Forms.OpenFileDialog dialogue_ouvrirfichierBMP = null;
-            dialogue_ouvrirfichierBMP = new System.Windows.Forms.OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog dialogue_ouvrirfichierBMP = new System.Windows.Forms.OpenFileDialog();
             dialogue_ouvrirfichierBMP.FileName = "*.bmp";
             dialogue_ouvrirfichierBMP.Filter = "Bitmap *.bmp|*.bmp";
 
@@ -2671,10 +2666,7 @@ namespace VIEW
         /// </summary>
         private void numericUpDown_ecran_ValueChanged(object sender, EventArgs e)
         {
-            decimal lValue;
-            lValue = this.numericUpDown_ecran.Value;
-
-            NumeroEcran = Convert.ToByte(lValue);
+            NumeroEcran = Convert.ToByte(this.numericUpDown_ecran.Value);
             REINIT_FORM();
         }
 
