@@ -189,10 +189,10 @@ namespace VIEW
         /// <summary>
         /// Maps a position among the channels enabled in OnOff240Fichier (0-based) to the channel's
         /// own index. Both counters start at 255 and wrap to 0 on the first increment, so the first
-        /// set bit counts as position 0. Example: bits 2, 5 and 7 set and a = 1 gives 5. If no
+        /// set bit counts as position 0. Example: bits 2, 5 and 7 set and Position = 1 gives 5. If no
         /// match is found by index 245 the result is 0, the same value as a real channel 0.
         /// </summary>
-        public byte VRAI_NUMERO(byte a)
+        public byte VRAI_NUMERO(byte Position)
         {
             byte vNumero;
             byte NO_voie = 255;
@@ -203,7 +203,7 @@ namespace VIEW
                 if (Module1.TST_B_ONOFF(SavConf->OnOff240Fichier, vNumero) != 0)
                     NO_voie += 1;
             }
-            while ((NO_voie != a) && (vNumero < 245));
+            while ((NO_voie != Position) && (vNumero < 245));
             if (vNumero == 245)
                 vNumero = 0;
             return (vNumero);
@@ -323,14 +323,14 @@ namespace VIEW
             if (this.CalculModifEnCours == 1)
                 return;
 
-            byte i = Convert.ToByte(this.numericUpDown_NbRet.Value);
+            byte Nombre = Convert.ToByte(this.numericUpDown_NbRet.Value);
             byte NbVoie = Module1.VRAI_NB_ONOFF_TOTAL(this.SavConf->OnOff240Fichier);
 
             // The reticule count is capped at the number of channels enabled in the file; asking
             // for 5 with 3 channels stores 3.
-            if (i > NbVoie)
-                i = NbVoie;
-            this.SavConf->retEcran.NbReticules = i;
+            if (Nombre > NbVoie)
+                Nombre = NbVoie;
+            this.SavConf->retEcran.NbReticules = Nombre;
             Module1.VALID_INIT_RET(this.maForm1.EnteteFichier->NombreEcran, 1);
             this.REINIT_FORM();
             this.REAFFICHER_TOTAL();
@@ -341,13 +341,13 @@ namespace VIEW
             if (this.CalculModifEnCours == 1)
                 return;
 
-            int m = Convert.ToInt32(this.numericUpDown_maxecran.Value);
+            int Borne = Convert.ToInt32(this.numericUpDown_maxecran.Value);
             // The right bound is capped at 200 while the control allows up to 300.
-            if (m > 200)
-                m = 200;
+            if (Borne > 200)
+                Borne = 200;
             // NumeroEcran is 1-based (numericUpDown_ecran has Minimum 1), hence the -1.
             // COHER_RETIC_ runs after every per-screen change, before the form is reloaded.
-            this.SavConf->retEcran.Ecran_BorDroite[this.NumeroEcran - 1] = (byte)m;
+            this.SavConf->retEcran.Ecran_BorDroite[this.NumeroEcran - 1] = (byte)Borne;
             Module1.COHER_RETIC_(&this.SavConf->retEcran);
             this.REINIT_FORM();
             this.REAFFICHER_TOTAL();
@@ -359,15 +359,15 @@ namespace VIEW
                 return;
 
             // Capped at 200 like the right bound; COHER_RETIC_ caps it there too.
-            byte m = (byte)Math.Min(Convert.ToInt32(this.numericUpDown_minecran.Value), 200);
-            this.SavConf->retEcran.Ecran_BorGauche[this.NumeroEcran - 1] = m;
+            byte Borne = (byte)Math.Min(Convert.ToInt32(this.numericUpDown_minecran.Value), 200);
+            this.SavConf->retEcran.Ecran_BorGauche[this.NumeroEcran - 1] = Borne;
 
             Module1.COHER_RETIC_(&this.SavConf->retEcran);
             this.REINIT_FORM();
             this.REAFFICHER_TOTAL();
         }
 
-        public void CHANGE_VOIE_ECRAN(byte a)
+        public void CHANGE_VOIE_ECRAN(byte Pas)
         {
             if (this.CalculModifEnCours == 1)
                 return;
@@ -386,7 +386,7 @@ namespace VIEW
             while ((NO_voie != this.NumeroVoie) && (vNumero < 244));
             // A byte argument of 255 becomes -1 through the sbyte cast, so one parameter moves the
             // marker either way: pictureBoxFB passes 1 and pictureBoxFH passes 255.
-            this.SavConf->retEcran.MarkerVoie[vNumero] += (sbyte)a;
+            this.SavConf->retEcran.MarkerVoie[vNumero] += (sbyte)Pas;
             Module1.COHER_RETIC_(&this.SavConf->retEcran);
             this.REINIT_FORM();
             this.REAFFICHER_TOTAL();
@@ -569,12 +569,12 @@ namespace VIEW
             this.maForm1.RESIZE_FORM();
         }
 
-        public void CHANGE_TEMPS(byte a)
+        public void CHANGE_TEMPS(byte Mode)
         {
             if (this.CalculModifEnCours == 1)
                 return;
 
-            this.SavConf->TempsRelatif = a;
+            this.SavConf->TempsRelatif = Mode;
             this.INIT_CHANGE_DATE();
             this.REAFFICHER_TOTAL();
         }
@@ -683,7 +683,7 @@ namespace VIEW
             }
         }
 
-        public void MOD_FORMAT(byte a)
+        public void MOD_FORMAT(byte Format)
         {
             if (this.CalculModifEnCours == 1)
                 return;
@@ -691,16 +691,16 @@ namespace VIEW
             // CheckedChanged also fires for the radio button being cleared; while the stored
             // format still equals that button's value, this return skips it and the form is
             // reloaded and redrawn only for the newly checked button.
-            if (this.SavConf->EntreeParams[this.NumeroVoie].FormatAffichage == a)
+            if (this.SavConf->EntreeParams[this.NumeroVoie].FormatAffichage == Format)
                 return;
 
-            this.SavConf->EntreeParams[this.NumeroVoie].FormatAffichage = a;
+            this.SavConf->EntreeParams[this.NumeroVoie].FormatAffichage = Format;
             this.REINIT_FORM();
             this.REAFFICHER_TOTAL();
 
         }
 
-        public void CHANGE_CURSEUR(sbyte a)
+        public void CHANGE_CURSEUR(sbyte Mode)
         {
             if (this.CalculModifEnCours == 1)
                 return;
@@ -709,8 +709,8 @@ namespace VIEW
             // A negative argument, from the position checkbox, updates only CursInReticule and
             // keeps the display mode. The radios pass 0 (haut), 1 (droite), 2 (bas) and 3
             // (gauche); the cleared radio fires too, so the value written last is the one kept.
-            if (a >= 0)
-                this.SavConf->ModeDAffichageCurseur = (byte)a;
+            if (Mode >= 0)
+                this.SavConf->ModeDAffichageCurseur = (byte)Mode;
 
             this.REINIT_FORM();
             this.REAFFICHER_TOTAL();
@@ -738,29 +738,29 @@ namespace VIEW
             if (this.CalculModifEnCours == 1)
                 return;
 
-            ushort tut;
-            byte tut2;
-            byte AB;
-            tut = (ushort)(1 << (A - 1));
+            ushort Masque;
+            byte Compteur;
+            byte Indice;
+            Masque = (ushort)(1 << (A - 1));
             // The bit for A (1..16) is flipped rather than set from the checkbox state, so each
             // CheckedChanged toggles it once; the guard above keeps code-driven checkbox updates
             // from flipping it. Example: LogShowit 0x0005 and A = 2 give 0x0007.
-            if ((this.SavConf->LogShowit & tut) == 0)
-                this.SavConf->LogShowit = (ushort)(this.SavConf->LogShowit | tut);
+            if ((this.SavConf->LogShowit & Masque) == 0)
+                this.SavConf->LogShowit = (ushort)(this.SavConf->LogShowit | Masque);
             else
-                this.SavConf->LogShowit = (ushort)(this.SavConf->LogShowit & ~tut);
-            tut2 = 0;
-            AB = 0;
+                this.SavConf->LogShowit = (ushort)(this.SavConf->LogShowit & ~Masque);
+            Compteur = 0;
+            Indice = 0;
 
             // Recounts the visible logic channels over all 16 bits; with 0x0007 NombreVoieLogigue
             // becomes 3.
-            while (AB < 16)
+            while (Indice < 16)
             {
-                if ((this.SavConf->LogShowit & (1 << AB)) != 0)
-                    tut2++;
-                AB++;
+                if ((this.SavConf->LogShowit & (1 << Indice)) != 0)
+                    Compteur++;
+                Indice++;
             }
-            this.SavConf->NombreVoieLogigue = tut2;
+            this.SavConf->NombreVoieLogigue = Compteur;
             this.REINIT_FORM();
             this.REAFFICHER_TOTAL();
 
