@@ -489,15 +489,15 @@ public partial class grapheft : IDisposable
                 *((sbyte*)EnteteFichier + 12) = 1;
                 if ((Module1.Setup[0] == 0) && (Module1.Setup[1] == 1))
                 {
-                    int ssw1;
+                    int ChecksumFichier;
                     if (*((short*)EnteteFichier + 47) == 1097)
                     {
-                        ssw1 = *((short*)EnteteFichier + 49);
+                        ChecksumFichier = *((short*)EnteteFichier + 49);
                         NbValLu += *(int*)((byte*)EnteteFichier + 8);
                         Checksum += (uint)(*(int*)EnteteFichier);
                         Checksum &= 0xFFFF;
-                        ssw1 &= 0xFFFF;
-                        if (ssw1 != Checksum)
+                        ChecksumFichier &= 0xFFFF;
+                        if (ChecksumFichier != Checksum)
                         {
                             ArretDemander = 0;
                             CalculTerminer = 3;
@@ -553,9 +553,9 @@ public partial class grapheft : IDisposable
     //******************************************************************************
     public unsafe void CALCUL_MIN(byte Entree, byte* Message)
     {
-        float MaxLuL = CALCUL_MINMAX(Entree, 0);
+        float MinLuL = CALCUL_MINMAX(Entree, 0);
         Module1.AffSansUnite = 0;
-        Module1.CALCUL_MESSAGE(Message, MaxLuL, Entree, 0);
+        Module1.CALCUL_MESSAGE(Message, MinLuL, Entree, 0);
         Module1.strcat(Message, (byte*)(EnteteFichier) + 18260 + Entree * (131) + 100);
         Module1.AffSansUnite = 1;
     }
@@ -579,7 +579,7 @@ public partial class grapheft : IDisposable
         byte TempEntree;
         string sTempo = null;
         float PositionX;
-        Brush Bnd = null;
+        Brush Fond = null;
         if ((ValiditeCurseur == 1) &&
             (*((byte*)(SavConf) + 6906) == 1) &&
             (*((byte*)(SavConf) + 6908) == 0) &&
@@ -602,10 +602,10 @@ public partial class grapheft : IDisposable
         float SizeX = SS.Width + 10;
         SS = gp.MeasureString(sTempo, FontBaseDetemps);
         float SizeY = SS.Height;
-        Bnd = new SolidBrush(Color.FromArgb(*(int*)((byte*)(SavConf) + 112)));
-        gp.FillRectangle(Bnd, PositionX, PositionY, SizeX, SizeY);
+        Fond = new SolidBrush(Color.FromArgb(*(int*)((byte*)(SavConf) + 112)));
+        gp.FillRectangle(Fond, PositionX, PositionY, SizeX, SizeY);
         gp.DrawString(sTempo, FontBaseDetemps, SB, PositionX, PositionY);
-        Bnd.Dispose();
+        Fond.Dispose();
     }
     //******************************************************************************
     //******************************************************************************
@@ -1274,7 +1274,7 @@ public partial class grapheft : IDisposable
     }
     //******************************************************************************
     //******************************************************************************
-    private void ajur()
+    private void LIBERER_TAMPONS()
     {
         ARRET_GRAPHE();
     }
@@ -1317,7 +1317,7 @@ public partial class grapheft : IDisposable
     {
         if (fDisposing)
         {
-            ajur();
+            LIBERER_TAMPONS();
         }
     }
 
