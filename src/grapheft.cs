@@ -141,11 +141,7 @@ public partial class grapheft : IDisposable
 
     public unsafe short LongMessX(byte* Message)
     {
-        short TempLongueur;
-        SizeF SS;
-        SS = gp.MeasureString(new string((sbyte*)Message), this.FontBaseDetemps);
-        TempLongueur = (short)SS.Width;
-        return TempLongueur;
+        return (short)gp.MeasureString(new string((sbyte*)Message), this.FontBaseDetemps).Width;
     }
     //------------------------------------------------------------------------------
     //******************************************************************************
@@ -433,18 +429,13 @@ public partial class grapheft : IDisposable
     //******************************************************************************
     public unsafe void init_graphe()
     {
-        ushort* p;
-        tTTabCycFlottant* pd;
-        tTTabCyc* ptCyc = (tTTabCyc*)Module1.@new(980000u);
-        this.TabCyclique = ptCyc;
-        pd = (tTTabCycFlottant*)Module1.@new(3920000u);
-        this.TabFlottant = pd;
+        this.TabCyclique = (tTTabCyc*)Module1.@new(980000u);
+        this.TabFlottant = (tTTabCycFlottant*)Module1.@new(3920000u);
         Classe_Max = new int[2]; Recherche = new int[2];
         Classif = new ushort[1024];
         Abscisse_Centre_M = new ushort[1024]; Abscisse_Centre_D = new ushort[1024];
         ValeurCyclique = new ushort[1024]; Mess_Math = new byte[32]; TabPositionCalculEcran = new ushort[245];
-        p = (ushort*)Module1.@new(490u);
-        this.TabEntGraphe = p;
+        this.TabEntGraphe = (ushort*)Module1.@new(490u);
         this.TabMinGraphe = new ushort[245];
         this.TabMaxGraphe = new ushort[245];
         this.TabCalculMin = new float[245]; this.TabCalculMax = new float[245];
@@ -518,9 +509,7 @@ public partial class grapheft : IDisposable
     //******************************************************************************
     public unsafe void DEMARRAGE_GRAPH()
     {
-        double TempVal;
-        TempVal = (*((long*)EnteteFichier + 3)) * Module1.Setup[0];
-        DepartTracer = (long)(TempVal) * (byte)(*((byte*)EnteteFichier + 43));
+        DepartTracer = (long)((*((long*)EnteteFichier + 3)) * Module1.Setup[0]) * *((byte*)EnteteFichier + 43);
         LongueurAcquisition = ((long)((*((long*)EnteteFichier + 3)) * Module1.Setup[1]));
         TempsTotal = (*((double*)EnteteFichier + 10)) * Module1.Setup[1];
         DebutTemps = (*((double*)EnteteFichier + 9))
@@ -595,8 +584,7 @@ public partial class grapheft : IDisposable
         PositionY += DebutScrollY;
         PositionY += (HauteurCarac * TabPositionCalculEcran[TempEntree]);
         TabPositionCalculEcran[TempEntree]++;
-        Color clr = Color.FromArgb(*(int*)((byte*)(SavConf) + 124 + Entree * 4));
-        SB = new SolidBrush(clr);
+        SB = new SolidBrush(Color.FromArgb(*(int*)((byte*)(SavConf) + 124 + Entree * 4)));
         sTempo = new string((sbyte*)Message);
         SizeF SS = gp.MeasureString(sTempo, FontBaseDetemps);
         float SizeX = SS.Width + 10;
@@ -700,9 +688,7 @@ public partial class grapheft : IDisposable
     //******************************************************************************
     public void MIN_MAX_LOG(ushort Valeur)
     {
-        ushort AncienMinMax;
-        AncienMinMax = (ushort)Valeur;
-        ValGraLogOrGraphe |= (ushort)(ValGraLogDebGraphe ^ AncienMinMax);
+        ValGraLogOrGraphe |= (ushort)(ValGraLogDebGraphe ^ Valeur);
     }
     //******************************************************************************
     //******************************************************************************
@@ -722,10 +708,10 @@ public partial class grapheft : IDisposable
         int n = Module1._read(*((int*)EnteteFichier + 1), buf, len);
         if (n >= 0)
         {
-            *((uint*)nread) = (uint)n;
+            *nread = (uint)n;
             return 0;
         }
-        *((uint*)nread) = 0;
+        *nread = 0;
         return (uint)(*Module1._errno());
     }
     //******************************************************************************
@@ -749,13 +735,11 @@ public partial class grapheft : IDisposable
     //******************************************************************************
     public unsafe void MIN_MAX_CYC()
     {
-        ushort Valeur;
         byte Entree;
         Entree = 0;
         while (Entree < 204)
         {
-            Valeur = *(TabEntGraphe + Entree);
-            MIN_MAX_D_UNE_VOIE(Valeur, Entree);
+            MIN_MAX_D_UNE_VOIE(*(TabEntGraphe + Entree), Entree);
             Entree++;
         }
         MIN_MAX_LOG(*(TabEntGraphe + 244));
@@ -780,18 +764,15 @@ public partial class grapheft : IDisposable
     //******************************************************************************
     public ushort LEC_MEM_FICHIER()
     {
-        ushort Retour;
-        Retour = LEC_MEM(CompteurDansFichier++);
-        return Retour;
+        return LEC_MEM(CompteurDansFichier++);
     }
     //******************************************************************************
     //******************************************************************************
     //******************************************************************************
     public unsafe void RECUP_VOIE()
     {
-        bool flag = true;
         Module1.CompteurSousEchantillon++;
-        if ((((int)Module1.underSamplingRatio) > Module1.CompteurSousEchantillon) && (Module1.sousEchantillonageEnabled == flag))
+        if ((((int)Module1.underSamplingRatio) > Module1.CompteurSousEchantillon) && Module1.sousEchantillonageEnabled)
         {
             CompteurDansFichier += *((byte*)EnteteFichier + 40);
             return;
@@ -835,7 +816,7 @@ public partial class grapheft : IDisposable
                 continue;
             if (ArretDemander == 1)
                 Index = LongueurAcquisition;
-            CompteurDansFichier = Index * (byte)(*((byte*)EnteteFichier + 43));
+            CompteurDansFichier = Index * *((byte*)EnteteFichier + 43);
             RECUP_VOIE();
             if ((++Index) == Limite)
             {
@@ -969,12 +950,12 @@ public partial class grapheft : IDisposable
             Seuil = 4;
         if ((Val1 >= 170) && (Val1 < 255))
             Seuil = 6;
-        for (Ind = (short)Min; Ind <= Max; Ind++)
+        for (Ind = Min; Ind <= Max; Ind++)
             if (Classif[Ind] >= (Seuil * Moyenne0_Classe))
                 Recherche[0] = 1;
         if (Recherche[0] == 1)
         {
-            for (Ind = (short)Min; Ind < (Nb_Classe - 5); Ind++)
+            for (Ind = Min; Ind < (Nb_Classe - 5); Ind++)
             {
                 if (Classif[Ind] > Ind_Classe_Max)
                 {
@@ -1011,7 +992,7 @@ public partial class grapheft : IDisposable
         Ind_Classe_Max = 0;
         if (Recherche[1] == 1)
         {
-            for (Ind = (short)Max_Classif; Ind >= (Nb_Classe + 5); Ind--)
+            for (Ind = Max_Classif; Ind >= (Nb_Classe + 5); Ind--)
             {
                 if (Classif[Ind] > Ind_Classe_Max)
                 {
@@ -1165,8 +1146,7 @@ public partial class grapheft : IDisposable
         float Somme_Totale = 0;
         for (Abscisse_Courante = Debut; Abscisse_Courante < Fin; Abscisse_Courante++)
         {
-            float Somme_Partielle = (float)CAL_VALCYC((short)Abscisse_Courante);
-            Somme_Totale += Somme_Partielle;
+            Somme_Totale += CAL_VALCYC((short)Abscisse_Courante);
         }
         Math_Moy_Cycle = Somme_Totale / (Fin - Debut);
     }
@@ -1297,8 +1277,7 @@ public partial class grapheft : IDisposable
             return;
         float PosBornX = 10;
         float PosBornY = FontNomFichier.Height / 2 + 5;
-        Color clr = Color.FromArgb(*(int*)((byte*)SavConf + 6372));
-        SB = new SolidBrush(clr);
+        SB = new SolidBrush(Color.FromArgb(*(int*)((byte*)SavConf + 6372)));
         gp.DrawString(TitreGraphique, FontNomFichier, SB, PosBornX, PosBornY);
 
         if (TitreGraphique2.Length != 0)
