@@ -366,8 +366,7 @@ public partial class grapheft : IDisposable
         format.SetMeasurableCharacterRanges(ranges);
         boundingBox = new Rectangle(0, 0, 2000, 2000);
         rangeRegions = gp.MeasureCharacterRanges(text, font, boundingBox, format);
-        RectangleF b = rangeRegions[0].GetBounds(gp);
-        return (b.Width);
+        return rangeRegions[0].GetBounds(gp).Width;
     }
     //******************************************************************************
     //******************************************************************************
@@ -379,19 +378,19 @@ public partial class grapheft : IDisposable
         Rectangle layoutRect1, layoutRect2, layoutRect3;
         Region[] indexRanges;
         string str;
-        Font Arial16;
+        Font Times16;
         CharacterRange[] CharacterRangeArray;
-        SolidBrush solution = null;
-        Arial16 = null;
+        SolidBrush BrosseRouge = null;
+        Times16 = null;
         CharacterRangeArray = null;
         indexRanges = null;
         str = null;
         gfx = gp;
-        solution = new SolidBrush(Color.FromArgb(50, 255, 0, 0));
+        BrosseRouge = new SolidBrush(Color.FromArgb(50, 255, 0, 0));
         layoutRect1 = new Rectangle(20, 20, 165, 80);
         layoutRect2 = new Rectangle(20, 110, 165, 80);
         layoutRect3 = new Rectangle(20, 200, 240, 80);
-        Arial16 = new Font("Times New Roman", 16);
+        Times16 = new Font("Times New Roman", 16);
         StringFormat format = new StringFormat();
         CharacterRangeArray = new CharacterRange[]
         {
@@ -403,25 +402,25 @@ public partial class grapheft : IDisposable
         str = "The quick, brown fox easily jumps over the lazy dog.";
         format.SetMeasurableCharacterRanges(CharacterRangeArray);
 
-        indexRanges = gfx.MeasureCharacterRanges(str, Arial16, layoutRect1, format);
-        gfx.DrawString(str, Arial16, Brushes.Blue, layoutRect1, format);
+        indexRanges = gfx.MeasureCharacterRanges(str, Times16, layoutRect1, format);
+        gfx.DrawString(str, Times16, Brushes.Blue, layoutRect1, format);
         gfx.DrawRectangle(Pens.Black, layoutRect1);
         for (index = 0; index < indexRanges.Length; index++)
-            gfx.FillRegion(solution, indexRanges[index]);
+            gfx.FillRegion(BrosseRouge, indexRanges[index]);
         // Seconde boucle
         format.FormatFlags = StringFormatFlags.MeasureTrailingSpaces;
-        indexRanges = gfx.MeasureCharacterRanges(str, Arial16, layoutRect2, format);
-        gfx.DrawString(str, Arial16, Brushes.Blue, layoutRect2, format);
+        indexRanges = gfx.MeasureCharacterRanges(str, Times16, layoutRect2, format);
+        gfx.DrawString(str, Times16, Brushes.Blue, layoutRect2, format);
         gfx.DrawRectangle(Pens.Black, layoutRect2);
         for (index = 0; index < indexRanges.Length; index++)
-            gfx.FillRegion(solution, indexRanges[index]);
+            gfx.FillRegion(BrosseRouge, indexRanges[index]);
         // Derniere boucle
         format.FormatFlags = 0;
-        indexRanges = gfx.MeasureCharacterRanges(str, Arial16, layoutRect3, format);
-        gfx.DrawString(str, Arial16, Brushes.Blue, layoutRect3, format);
+        indexRanges = gfx.MeasureCharacterRanges(str, Times16, layoutRect3, format);
+        gfx.DrawString(str, Times16, Brushes.Blue, layoutRect3, format);
         gfx.DrawRectangle(Pens.Black, layoutRect3);
         for (index = 0; index < indexRanges.Length; index++)
-            gfx.FillRegion(solution, indexRanges[index]);
+            gfx.FillRegion(BrosseRouge, indexRanges[index]);
     }
     //******************************************************************************
     //******************************************************************************
@@ -565,8 +564,8 @@ public partial class grapheft : IDisposable
     public unsafe void AFF_POSITION_Y(byte Entree, byte* Message)
     {
         float PositionY;
-        byte TempEntree;
-        string sTempo = null;
+        byte Ecran;
+        string Texte = null;
         float PositionX;
         Brush Fond = null;
         if ((ValiditeCurseur == 1) &&
@@ -575,24 +574,24 @@ public partial class grapheft : IDisposable
             (*((byte*)(SavConf) + 6907) == 1) &&
             (TabPositionCalculEcran[0] == 0))
             TabPositionCalculEcran[0] = (ushort)(Module1.VRAI_NB_ONOFF_TOTAL(*(tOn_Off_240*)((byte*)(SavConf) + 4)) + 1);
-        TempEntree = (byte)(*((byte*)(SavConf) + 2141 + Entree) - 1);
-        if (TempEntree > 244)
-            TempEntree = 0;
+        Ecran = (byte)(*((byte*)(SavConf) + 2141 + Entree) - 1);
+        if (Ecran > 244)
+            Ecran = 0;
         PositionX = DebutScrollX + 2;
-        PositionY = (float)(*((byte*)(SavConf) + 1409 + TempEntree)) + 2;
+        PositionY = (float)(*((byte*)(SavConf) + 1409 + Ecran)) + 2;
         PositionY = (ScrollY * PositionY) / 200;
         PositionY += DebutScrollY;
-        PositionY += (HauteurCarac * TabPositionCalculEcran[TempEntree]);
-        TabPositionCalculEcran[TempEntree]++;
+        PositionY += (HauteurCarac * TabPositionCalculEcran[Ecran]);
+        TabPositionCalculEcran[Ecran]++;
         SB = new SolidBrush(Color.FromArgb(*(int*)((byte*)(SavConf) + 124 + Entree * 4)));
-        sTempo = new string((sbyte*)Message);
-        SizeF SS = gp.MeasureString(sTempo, FontBaseDetemps);
+        Texte = new string((sbyte*)Message);
+        SizeF SS = gp.MeasureString(Texte, FontBaseDetemps);
         float SizeX = SS.Width + 10;
-        SS = gp.MeasureString(sTempo, FontBaseDetemps);
+        SS = gp.MeasureString(Texte, FontBaseDetemps);
         float SizeY = SS.Height;
         Fond = new SolidBrush(Color.FromArgb(*(int*)((byte*)(SavConf) + 112)));
         gp.FillRectangle(Fond, PositionX, PositionY, SizeX, SizeY);
-        gp.DrawString(sTempo, FontBaseDetemps, SB, PositionX, PositionY);
+        gp.DrawString(Texte, FontBaseDetemps, SB, PositionX, PositionY);
         Fond.Dispose();
     }
     //******************************************************************************
