@@ -135,7 +135,7 @@ namespace VIEW
             // The 40 bytes from offset 4 of Scripts are scanned. Any byte equal to 1 shows
             // ErreurScript for that block, and the block is then zeroed so the same errors are not
             // shown again.
-            if (Module1.ValiditeAngelScript == 1)
+            if (Module1.ValiditeAngelScript == (int)tModeCour.EnMarche)
             {
                 byte i;
                 i = 0;
