@@ -70,12 +70,12 @@ namespace VIEW
         /// </summary>
         public unsafe void CHANGER_POINT_VIRGULE(byte* Message)
         {
-            int num10 = (int)Module1.strlen(Message);
-            for (int num = 0; num < num10; num++)
+            int Longueur = (int)Module1.strlen(Message);
+            for (int Indice = 0; Indice < Longueur; Indice++)
             {
-                if (Message[num] == (byte)46)
+                if (Message[Indice] == 46)
                 {
-                    Message[num] = 44;
+                    Message[Indice] = 44;
                 }
             }
         }
@@ -121,7 +121,7 @@ namespace VIEW
         /// </summary>
         public void TIMER()
         {
-            this.progressBar1.Value = (int)this.LongProgress;
+            this.progressBar1.Value = this.LongProgress;
             if (this.CalCulEnCours == 2)
             {
                 this.CalCulEnCours = 0;
@@ -135,22 +135,20 @@ namespace VIEW
         /// </summary>
         public void ClickOnValidButton()
         {
-            object arg_0B_0 = null;
-            EventArgs e = null;
-            this.buttonValid_Click(arg_0B_0, e);
+            this.buttonValid_Click(null, null);
         }
 
         public Export()
         {
-            bool flag = false;
+            bool InitFaite = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                InitFaite = true;
             }
             finally
             {
-                if (!flag)
+                if (!InitFaite)
                 {
                     base.Dispose(true);
                 }
@@ -304,9 +302,9 @@ namespace VIEW
         {
         }
 
-        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
