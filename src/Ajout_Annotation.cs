@@ -87,15 +87,15 @@ namespace VIEW
         /// </summary>
         public Ajout_Annotation()
         {
-            bool flag = false;
+            bool InitFaite = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                InitFaite = true;
             }
             finally
             {
-                if (!flag)
+                if (!InitFaite)
                 {
                     base.Dispose(true);
                 }
@@ -269,9 +269,9 @@ namespace VIEW
         /// The main form is notified only on an explicit dispose. base.Dispose still runs if that
         /// notification throws.
         /// </summary>
-        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

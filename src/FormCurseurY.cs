@@ -21,15 +21,15 @@ namespace VIEW
 
         public FormCurseurY()
         {
-            bool flag = false;
+            bool InitFaite = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                InitFaite = true;
             }
             finally
             {
-                if (!flag)
+                if (!InitFaite)
                 {
                     base.Dispose(true);
                 }
@@ -126,9 +126,9 @@ namespace VIEW
         /// <summary>
         /// Nettoyage runs only on an explicit dispose. base.Dispose still runs if it throws.
         /// </summary>
-        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
