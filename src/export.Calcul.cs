@@ -97,7 +97,7 @@ namespace VIEW
                 App = new Microsoft.Office.Interop.Excel.Application();
                 App.DisplayAlerts = false;
                 Wb = App.Workbooks.Add(Type.Missing);
-                Wshh = (Microsoft.Office.Interop.Excel.Worksheet)Wb.ActiveSheet;
+                Ws = (Microsoft.Office.Interop.Excel.Worksheet)Wb.ActiveSheet;
                 ECRIRE_LIGNES();
                 if (DemandeAbort == 0) Wb.SaveAs(FichierExport);
                 Wb.Close();
@@ -197,7 +197,7 @@ namespace VIEW
         {
             if (TypeFichier == 0)
             {
-                Wshh.Cells[Ligne, Colonne] = Valeur;
+                Ws.Cells[Ligne, Colonne] = Valeur;
                 return;
             }
             if (Colonne > 1) Texte.Write((char)CaracSepar);

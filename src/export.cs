@@ -19,7 +19,7 @@ namespace VIEW
 
         public Microsoft.Office.Interop.Excel.Workbook Wb;
 
-        public Microsoft.Office.Interop.Excel.Worksheet Wshh;
+        public Microsoft.Office.Interop.Excel.Worksheet Ws;
 
         public byte TypeInterface;
 
