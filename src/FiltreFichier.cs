@@ -110,29 +110,28 @@ namespace VIEW
 		/// </summary>
 		public void CHANGE_LISTE()
 		{
-			bool @bool = true;
-			byte num;
-			byte num2 = 0;
-			for (num = 0; num < NombreVoieFonc; num = (byte)((int)num + 1))
+			byte Voie;
+			byte NbChoisies = 0;
+			for (Voie = 0; Voie < NombreVoieFonc; Voie = (byte)(Voie + 1))
 			{
-				if (listBox1.GetSelected(num) == @bool)
+				if (listBox1.GetSelected(Voie))
 				{
-					num2 = (byte)((int)num2 + 1);
+					NbChoisies = (byte)(NbChoisies + 1);
 				}
 			}
-			checkBoxXY.Visible = ((num2 >= 2) ? true : false);
-			bool flag = false;
+			checkBoxXY.Visible = NbChoisies >= 2;
+			bool EcranVisible = false;
 			// A hidden XY box can stay checked; the count test below keeps the screen group
 			// visible in that case.
 			if (!checkBoxXY.Checked)
 			{
-				flag = true;
+				EcranVisible = true;
 			}
-			if (num2 <= 1)
+			if (NbChoisies <= 1)
 			{
-				flag = true;
+				EcranVisible = true;
 			}
-			groupBoxEcran.Visible = flag;
+			groupBoxEcran.Visible = EcranVisible;
 		}
 		
 		/// <summary>
