@@ -153,7 +153,7 @@ namespace VIEW
             this.buttonCouleur.Size = new global::System.Drawing.Size(53, 23);
             this.buttonCouleur.TabIndex = 3;
             this.buttonCouleur.UseVisualStyleBackColor = false;
-            this.buttonCouleur.Click += new global::System.EventHandler(this.button2_Click_1);
+            this.buttonCouleur.Click += new global::System.EventHandler(this.buttonCouleur_Click);
             this.label1.AutoSize = true;
             this.label1.Location = new global::System.Drawing.Point(216, 4);
             this.label1.Name = "label1";
@@ -240,7 +240,7 @@ namespace VIEW
             this.CHANGE_TEXTE();
         }
 
-        private void button2_Click_1(object sender, EventArgs e)
+        private void buttonCouleur_Click(object sender, EventArgs e)
         {
             this.CHANGE_COULEUR();
         }

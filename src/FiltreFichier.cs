@@ -530,7 +530,7 @@ namespace VIEW
 			sousEchantillon.TabIndex = 6;
 			sousEchantillon.Text = "Sous-échantillonnage";
 			sousEchantillon.UseVisualStyleBackColor = true;
-			sousEchantillon.CheckedChanged += new System.EventHandler(checkBox1_CheckedChanged);
+			sousEchantillon.CheckedChanged += new System.EventHandler(sousEchantillon_CheckedChanged);
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			base.ClientSize = new System.Drawing.Size(622, 411);
@@ -607,7 +607,7 @@ namespace VIEW
 			NombreEcran = 1;
 		}
 		
-		private void checkBox1_CheckedChanged(object sender, EventArgs e)
+		private void sousEchantillon_CheckedChanged(object sender, EventArgs e)
 		{
 			sousEchantillonage();
 		}

@@ -79,7 +79,7 @@ namespace VIEW
             this.checkBox_AfficheCurseurY.TabIndex = 0;
             this.checkBox_AfficheCurseurY.Text = "Affichage curseur Y";
             this.checkBox_AfficheCurseurY.UseVisualStyleBackColor = true;
-            this.checkBox_AfficheCurseurY.CheckedChanged += new global::System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBox_AfficheCurseurY.CheckedChanged += new global::System.EventHandler(this.checkBox_AfficheCurseurY_CheckedChanged);
             this.comboBoxCurseurY.FormattingEnabled = true;
             this.comboBoxCurseurY.Location = new global::System.Drawing.Point(13, 49);
             this.comboBoxCurseurY.Name = "comboBoxCurseurY";
@@ -108,7 +108,7 @@ namespace VIEW
             this.PerformLayout();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_AfficheCurseurY_CheckedChanged(object sender, EventArgs e)
         {
             this.MOD_VALID_CURSEUR_Y();
         }
