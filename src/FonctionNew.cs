@@ -194,7 +194,7 @@ namespace VIEW
             this.labelUnit.Size = new Size(0x23, 13);
             this.labelUnit.TabIndex = 12;
             this.labelUnit.Text = "label2";
-            this.labelUnit.Click += new EventHandler(this.label2_Click);
+            this.labelUnit.Click += new EventHandler(this.labelUnit_Click);
             this.textBoxUnit.Location = new Point(0x8a, 0xe8);
             this.textBoxUnit.MaxLength = 6;
             this.textBoxUnit.Name = "textBoxUnit";
@@ -244,7 +244,7 @@ namespace VIEW
             }
         }
 
-        private void label2_Click(object sender, EventArgs e)
+        private void labelUnit_Click(object sender, EventArgs e)
         {
         }
 

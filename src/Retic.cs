@@ -1513,7 +1513,7 @@ namespace VIEW
             this.radioButtonFormatISO.TabStop = true;
             this.radioButtonFormatISO.Text = "For1";
             this.radioButtonFormatISO.UseVisualStyleBackColor = true;
-            this.radioButtonFormatISO.CheckedChanged += new System.EventHandler(this.radioButtonFormat1_CheckedChanged);
+            this.radioButtonFormatISO.CheckedChanged += new System.EventHandler(this.radioButtonFormatISO_CheckedChanged);
             // 
             // radioButtonFormatFIXE
             // 
@@ -1537,7 +1537,7 @@ namespace VIEW
             this.radioButtonFormatEXPO.TabStop = true;
             this.radioButtonFormatEXPO.Text = "For2";
             this.radioButtonFormatEXPO.UseVisualStyleBackColor = true;
-            this.radioButtonFormatEXPO.CheckedChanged += new System.EventHandler(this.radioButtonFormat2_CheckedChanged);
+            this.radioButtonFormatEXPO.CheckedChanged += new System.EventHandler(this.radioButtonFormatEXPO_CheckedChanged);
             // 
             // buttonModFonc
             // 
@@ -1671,7 +1671,7 @@ namespace VIEW
             this.textBoxMax.Name = "textBoxMax";
             this.textBoxMax.Size = new System.Drawing.Size(100, 20);
             this.textBoxMax.TabIndex = 6;
-            this.textBoxMax.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.textBoxMax.TextChanged += new System.EventHandler(this.textBoxMax_TextChanged);
             this.textBoxMax.Leave += new System.EventHandler(this.textBoxMax_Leave);
             this.textBoxMax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxMax_KeyPress);
             // 
@@ -1762,7 +1762,7 @@ namespace VIEW
             this.checkBoxONOFF.TabIndex = 13;
             this.checkBoxONOFF.Text = "ON";
             this.checkBoxONOFF.UseVisualStyleBackColor = true;
-            this.checkBoxONOFF.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxONOFF.CheckedChanged += new System.EventHandler(this.checkBoxONOFF_CheckedChanged);
             // 
             // comboBox_Voie
             // 
@@ -2086,7 +2086,7 @@ namespace VIEW
             this.numericUpDownArrTime.Name = "numericUpDownArrTime";
             this.numericUpDownArrTime.Size = new System.Drawing.Size(120, 20);
             this.numericUpDownArrTime.TabIndex = 26;
-            this.numericUpDownArrTime.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.numericUpDownArrTime.ValueChanged += new System.EventHandler(this.numericUpDownArrTime_ValueChanged);
             // 
             // numericUpDownDepart
             // 
@@ -2212,7 +2212,7 @@ namespace VIEW
             this.comboBoxVoieCurseur.Name = "comboBoxVoieCurseur";
             this.comboBoxVoieCurseur.Size = new System.Drawing.Size(317, 21);
             this.comboBoxVoieCurseur.TabIndex = 1;
-            this.comboBoxVoieCurseur.SelectedIndexChanged += new System.EventHandler(this.comboBox3_SelectedIndexChanged);
+            this.comboBoxVoieCurseur.SelectedIndexChanged += new System.EventHandler(this.comboBoxVoieCurseur_SelectedIndexChanged);
             // 
             // checkBoxCurseurSuit
             // 
@@ -2251,7 +2251,7 @@ namespace VIEW
             this.groupBoxCurseur.Size = new System.Drawing.Size(383, 193);
             this.groupBoxCurseur.TabIndex = 23;
             this.groupBoxCurseur.TabStop = false;
-            this.groupBoxCurseur.Enter += new System.EventHandler(this.groupBox4_Enter);
+            this.groupBoxCurseur.Enter += new System.EventHandler(this.groupBoxCurseur_Enter);
             // 
             // labelNombreDeVoieCurseur
             // 
@@ -2329,7 +2329,7 @@ namespace VIEW
             this.checkBoxCurseurDansreticule.TabIndex = 0;
             this.checkBoxCurseurDansreticule.Text = "Position";
             this.checkBoxCurseurDansreticule.UseVisualStyleBackColor = true;
-            this.checkBoxCurseurDansreticule.CheckedChanged += new System.EventHandler(this.checkBoxPosition_CheckedChanged);
+            this.checkBoxCurseurDansreticule.CheckedChanged += new System.EventHandler(this.checkBoxCurseurDansreticule_CheckedChanged);
             // 
             // panelCoulCurs
             // 
@@ -2740,7 +2740,7 @@ namespace VIEW
             CHANGE_VERTICALE();
         }
 
-        private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
+        private void checkBoxONOFF_CheckedChanged(object sender, System.EventArgs e)
         {
             ON_OFF();
         }
@@ -2838,17 +2838,17 @@ namespace VIEW
             MODIF_X();
         }
 
-        private void textBox1_TextChanged(object sender, System.EventArgs e)
+        private void textBoxMax_TextChanged(object sender, System.EventArgs e)
         {
 
         }
 
-        private void radioButtonFormat1_CheckedChanged(object sender, System.EventArgs e)
+        private void radioButtonFormatISO_CheckedChanged(object sender, System.EventArgs e)
         {
             MOD_FORMAT(0);
         }
 
-        private void radioButtonFormat2_CheckedChanged(object sender, System.EventArgs e)
+        private void radioButtonFormatEXPO_CheckedChanged(object sender, System.EventArgs e)
         {
             // The second radio button maps to 2 and the third (FIXE) to 1; the stored codes follow
             // this mapping, not the on-screen order.
@@ -2885,7 +2885,7 @@ namespace VIEW
         {
         }
 
-        private void checkBoxPosition_CheckedChanged(object sender, System.EventArgs e)
+        private void checkBoxCurseurDansreticule_CheckedChanged(object sender, System.EventArgs e)
         {
             CHANGE_CURSEUR(-1);
         }
@@ -2910,12 +2910,12 @@ namespace VIEW
             CHANGE_CURSEUR(2);
         }
 
-        private void groupBox4_Enter(object sender, System.EventArgs e)
+        private void groupBoxCurseur_Enter(object sender, System.EventArgs e)
         {
 
         }
 
-        private void numericUpDown1_ValueChanged(object sender, System.EventArgs e)
+        private void numericUpDownArrTime_ValueChanged(object sender, System.EventArgs e)
         {
             CHANGE_DATE();
         }
@@ -3041,7 +3041,7 @@ namespace VIEW
 
         }
 
-        private void comboBox3_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void comboBoxVoieCurseur_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ENTREE_SUIT_CURSEUR();
         }
