@@ -166,13 +166,13 @@ namespace VIEW
 
                 FormAnnotOuvert = 1;
 
-                int Dr2X;
-                int Dr2Y;
+                int PositionX;
+                int PositionY;
                 int LargeurEcran;
                 int HauteurEcran;
 
-                Dr2X = Module1.PosAnnotX;
-                Dr2Y = Module1.PosAnnotY;
+                PositionX = Module1.PosAnnotX;
+                PositionY = Module1.PosAnnotY;
 
                 LargeurEcran = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
                 HauteurEcran = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
@@ -180,19 +180,19 @@ namespace VIEW
                 // Only the far edges are checked. A stored position within 30 px of the right or
                 // bottom edge resets that axis to 0, so the form never opens fully off screen on
                 // that side.
-                if (Dr2X > (LargeurEcran - 30))
+                if (PositionX > (LargeurEcran - 30))
                 {
-                    Dr2X = 0;
+                    PositionX = 0;
                 }
 
-                if (Dr2Y > (HauteurEcran - 30))
+                if (PositionY > (HauteurEcran - 30))
                 {
-                    Dr2Y = 0;
+                    PositionY = 0;
                 }
 
 
 
-                Point MonPoint = new Point(Dr2X, Dr2Y);
+                Point MonPoint = new Point(PositionX, PositionY);
                 FormAnnot.Location = MonPoint;
 
 
@@ -244,29 +244,29 @@ namespace VIEW
 
                 FormCurseurYOuvert = 1;
 
-                int Dr2X;
-                int Dr2Y;
+                int PositionX;
+                int PositionY;
                 int LargeurEcran;
                 int HauteurEcran;
 
-                Dr2X = Module1.PosAnnotX;
-                Dr2Y = Module1.PosAnnotY;
+                PositionX = Module1.PosAnnotX;
+                PositionY = Module1.PosAnnotY;
 
                 LargeurEcran = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
                 HauteurEcran = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
 
-                if (Dr2X > (LargeurEcran - 30))
+                if (PositionX > (LargeurEcran - 30))
                 {
-                    Dr2X = 0;
+                    PositionX = 0;
                 }
 
-                if (Dr2Y > (HauteurEcran - 30))
+                if (PositionY > (HauteurEcran - 30))
                 {
-                    Dr2Y = 0;
+                    PositionY = 0;
                 }
 
 
-                Point MonPoint = new Point(Dr2X, Dr2Y);
+                Point MonPoint = new Point(PositionX, PositionY);
                 Form_CurseurY.Location = MonPoint;
 
                 OnEstEnModifCurseurY = 1;
