@@ -310,17 +310,15 @@ namespace VIEW
         {
             string NomConcat = null;
             bargraphe barreavancement = null;
-            BinaryReader F1 = null;
-            FileStream NomFichier1 = null;
+            BinaryReader LecteurSegment = null;
+            FileStream FluxSegment = null;
 
             System.Byte i;
-            byte[] D1 = null;
+            byte[] Tampon = null;
 
             // renommer le fichier avec Temp000
             NomConcat = NomFichier + "Temp000";
             string NomBase = NomFichier;
-            string NomSuivant = "";
-            NomSuivant = "";
 
             i = 0;
 
@@ -337,9 +335,8 @@ namespace VIEW
             Thread.Sleep(100);
 
 
-            Int32 Pcntg = 0;
-            double E1 = 0; ;
-            BinaryWriter NomFichiersorti = null;
+            double Pourcentage = 0;
+            BinaryWriter FichierSortie = null;
 
 
             try
@@ -352,7 +349,7 @@ namespace VIEW
                 }
                 // Any leftover temporary file from an earlier run was deleted above, so
                 // File.Create starts from an empty file.
-                NomFichiersorti = new BinaryWriter(File.Create(NomConcat));
+                FichierSortie = new BinaryWriter(File.Create(NomConcat));
 
 
                 System.Byte FinDuFichier;
@@ -363,29 +360,26 @@ namespace VIEW
                     if (File.Exists(NomBase))
                     {
                         barreavancement.label1.Text = NomBase;
-                        NomFichier1 = File.Open(NomBase, FileMode.Open, FileAccess.Read, FileShare.Read);
-                        F1 = new BinaryReader(NomFichier1);
+                        FluxSegment = File.Open(NomBase, FileMode.Open, FileAccess.Read, FileShare.Read);
+                        LecteurSegment = new BinaryReader(FluxSegment);
 
                         do
                         {
-                            D1 = new byte[10000];
                             // ReadBytes returns a shorter array at the end of the segment, so only
                             // the bytes actually read are written.
-                            D1 = F1.ReadBytes(10000);
-                            NomFichiersorti.Write(D1);
-
-                            Pcntg += D1.Length / 2;
+                            Tampon = LecteurSegment.ReadBytes(10000);
+                            FichierSortie.Write(Tampon);
 
                             // The bar shows progress within the current segment, not across the
                             // whole set.
-                            E1 = (NomFichier1.Position) * 100;
-                            E1 = E1 / Math.Max(NomFichier1.Length, 1); // an empty segment shows 0
-                            barreavancement.progressBar2.Value = (Int32)E1;
+                            Pourcentage = (FluxSegment.Position) * 100;
+                            Pourcentage = Pourcentage / Math.Max(FluxSegment.Length, 1); // an empty segment shows 0
+                            barreavancement.progressBar2.Value = (Int32)Pourcentage;
                         }
-                        while (NomFichier1.Position < NomFichier1.Length);
-                        if (F1 != null)
+                        while (FluxSegment.Position < FluxSegment.Length);
+                        if (LecteurSegment != null)
                         {
-                            F1.Close();
+                            LecteurSegment.Close();
                         }
                         // Builds the next segment name by appending "0": x.rec, x.rec0, x.rec00.
                         NomBase += "0";
@@ -400,11 +394,11 @@ namespace VIEW
 
                 } while (FinDuFichier != 0);
 
-                NomFichiersorti.Close();
+                FichierSortie.Close();
 
-                if (F1 != null)
+                if (LecteurSegment != null)
                 {
-                    F1.Close();
+                    LecteurSegment.Close();
                 }
 
                 NomBase = NomFichier;
@@ -427,13 +421,13 @@ namespace VIEW
                 // The files and the progress window are released even when copying or deleting
                 // throws. The rename runs only once the first segment is gone, so an error before
                 // the deletes is the one that is reported.
-                if (NomFichiersorti != null)
+                if (FichierSortie != null)
                 {
-                    NomFichiersorti.Close();
+                    FichierSortie.Close();
                 }
-                if (F1 != null)
+                if (LecteurSegment != null)
                 {
-                    F1.Close();
+                    LecteurSegment.Close();
                 }
                 barreavancement.Close();
                 if (!File.Exists(NomFichier))
@@ -449,10 +443,9 @@ namespace VIEW
             // NomFichier c'est pour le premier fichier
 
             // c'est la concatenation des fichiers à parir du premier fichier ...
-            bool tempo = true;
             // The prompt appears only when both the first file and the "0" segment exist. A single
             // unsplit file is opened as it is.
-            if (File.Exists(NomFichier) == tempo && File.Exists(NomFichier + "0") == tempo)
+            if (File.Exists(NomFichier) && File.Exists(NomFichier + "0"))
             {
 
 
