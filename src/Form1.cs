@@ -650,8 +650,8 @@ namespace VIEW
 
             // Setup[0] is the window origin and Setup[1] its duration, both fractions of the
             // recording. They are saved here so the view can be restored after printing.
-            SaveOrigine_Fenetre = *((double*)Module1.Setup);
-            SaveDuree_Fenetre = *((double*)Module1.Setup + 1); // ready to restore
+            SaveOrigine_Fenetre = *Module1.Setup;
+            SaveDuree_Fenetre = *(Module1.Setup + 1); // ready to restore
 
 
 
@@ -761,17 +761,17 @@ namespace VIEW
             double Ori;
             double Dur;
 
-            Ori = *((double*)Module1.Setup);
-            Dur = *((double*)Module1.Setup + 1);
+            Ori = *Module1.Setup;
+            Dur = *(Module1.Setup + 1);
 
             // The cursors are fractions of the current window. Example: origin 0.2, duration 0.5
             // and cursors at 0.3 and 0.6 give an origin of 0.35 and a duration of 0.15.
-            Ori = Ori + V1 * (*((double*)Module1.Setup + 1));
+            Ori = Ori + V1 * (*(Module1.Setup + 1));
             Dur = Dur * (V2 - V1);
             if (ZOOM_POSSIBLE(Dur) != 0)
             {
-                *((double*)Module1.Setup) = Ori;
-                *((double*)Module1.Setup + 1) = Dur;
+                *Module1.Setup = Ori;
+                *(Module1.Setup + 1) = Dur;
 
                 Module1.COHER_SETUP();
 
@@ -783,17 +783,17 @@ namespace VIEW
 
         public unsafe void ZOOM_PLEINE_PAGE()
         {
-            double Z0;
+            double Duree;
 
 
 
-            Z0 = *((double*)Module1.Setup + 1);
+            Duree = *(Module1.Setup + 1);
             // Only acts when zoomed in. A duration of 1.0 from origin 0 already shows the whole
             // recording.
-            if (Z0 < 1.0) // Le Zoom est forcément plus grand 
+            if (Duree < 1.0) // Le Zoom est forcément plus grand 
             {
-                *((double*)Module1.Setup) = 0.0;
-                *((double*)Module1.Setup + 1) = 1.0;
+                *Module1.Setup = 0.0;
+                *(Module1.Setup + 1) = 1.0;
                 RECALCUL_FORM();
             }
 
@@ -803,24 +803,24 @@ namespace VIEW
 
         public unsafe void ZOOM_MOINS()
         {
-            double Z;
+            double Centre;
 
             // The window doubles around its centre and is then pushed back inside [0, 1]. Example:
             // origin 0.8 and duration 0.2 give centre 0.9 and duration 0.4. The origin becomes
             // 0.7, which ends at 1.1, so it is moved to 0.6.
-            Z = *((double*)Module1.Setup) + *((double*)Module1.Setup + 1) / 2.0;
+            Centre = *Module1.Setup + *(Module1.Setup + 1) / 2.0;
 
 
-            *((double*)Module1.Setup + 1) = *((double*)Module1.Setup + 1) * 2.0;
-            *((double*)Module1.Setup) = Z - *((double*)Module1.Setup + 1) / 2.0;
+            *(Module1.Setup + 1) = *(Module1.Setup + 1) * 2.0;
+            *Module1.Setup = Centre - *(Module1.Setup + 1) / 2.0;
 
-            if (*((double*)Module1.Setup) + *((double*)Module1.Setup + 1) > 1.0)
+            if (*Module1.Setup + *(Module1.Setup + 1) > 1.0)
             {
-                *((double*)Module1.Setup) = (1.0 - *((double*)Module1.Setup + 1));
+                *Module1.Setup = (1.0 - *(Module1.Setup + 1));
             }
-            if (*((double*)Module1.Setup) < 0)
+            if (*Module1.Setup < 0)
             {
-                *((double*)Module1.Setup) = 0;
+                *Module1.Setup = 0;
             }
             RECALCUL_FORM();
         }
@@ -828,17 +828,17 @@ namespace VIEW
 
         public unsafe void ZOOM_PLUS()
         {
-            double Z, D;
+            double Centre, Duree;
 
             // The window halves around its centre. Example: origin 0.2 and duration 0.4 give
             // duration 0.2 and origin 0.3.
-            Z = *((double*)Module1.Setup) + *((double*)Module1.Setup + 1) / 2.0;
+            Centre = *Module1.Setup + *(Module1.Setup + 1) / 2.0;
 
-            if (ZOOM_POSSIBLE(*((double*)Module1.Setup + 1) / 2.0) != 0)
+            if (ZOOM_POSSIBLE(*(Module1.Setup + 1) / 2.0) != 0)
             {
-                D = *((double*)Module1.Setup + 1) / 2.0;
-                *((double*)Module1.Setup + 1) = D;
-                *((double*)Module1.Setup) = Z - D / 2.0;
+                Duree = *(Module1.Setup + 1) / 2.0;
+                *(Module1.Setup + 1) = Duree;
+                *Module1.Setup = Centre - Duree / 2.0;
 
 
                 RECALCUL_FORM();
@@ -858,20 +858,20 @@ namespace VIEW
             if (ModScrollEnCours == 1) return;
 
             double Origine;     // Origine d'affichage de la courbe
-            double W1;
+            double Fin;
             double Duree;
 
             // The scroll value runs from 0 to Maximum (10,000,000) and maps to a fraction.
             // Example: 9,000,000 with duration 0.2 gives 0.9, which would end at 1.1, so the
             // origin becomes 0.8.
             Origine = (float)hScrollBarFT.Value;
-            Duree = *((double*)Module1.Setup + 1);
+            Duree = *(Module1.Setup + 1);
 
             Origine = Origine / hScrollBarFT.Maximum;
 
 
-            W1 = Origine + Duree;
-            if (W1 >= 1.0)
+            Fin = Origine + Duree;
+            if (Fin >= 1.0)
             {
                 Origine = 1.0 - Duree;
             }
@@ -882,8 +882,8 @@ namespace VIEW
 
             // on recoit la valeur du scroll de Form1
 
-            *((double*)Module1.Setup) = Origine;
-            *((double*)Module1.Setup + 1) = Duree;
+            *Module1.Setup = Origine;
+            *(Module1.Setup + 1) = Duree;
 
             RECALCUL_FORM();
         }
