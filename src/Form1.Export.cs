@@ -6,17 +6,17 @@ namespace VIEW
     {
         /// <summary>Excel 0, text 1, CSV 2: the file is chosen in saveFileDialog1, then the Export window
         /// offers Total or one sample out of n, and the annotations.</summary>
-        public void EXPORT(byte A)
+        public void EXPORT(byte TypeFichier)
         {
             if (FichierOuvert != 0)
-                grapheft.EXPORT(this, saveFileDialog1, NomFichier, A);
+                grapheft.EXPORT(this, saveFileDialog1, NomFichier, TypeFichier);
         }
 
         /// <summary>Proposes the recording's folder and name with the extension of the export:
         /// Excel 0 (.xls), text 1 (.txt), CSV 2 (.csv), bitmap 3 (.bmp).</summary>
-        public void CALCUL_NOM_EXPORT(byte A)
+        public void CALCUL_NOM_EXPORT(byte TypeFichier)
         {
-            grapheft.NOM_EXPORT(saveFileDialog1, NomFichier, A);
+            grapheft.NOM_EXPORT(saveFileDialog1, NomFichier, TypeFichier);
         }
 
         /// <summary>The graph with its cursors as shown, saved as a bitmap file.</summary>

@@ -48,7 +48,7 @@ namespace VIEW
 
             // The SEF_MEM folder under the temp path is removed recursively at startup. A missing
             // or locked folder throws, and the empty catch lets startup continue.
-            DataPath += (string)"SEF_MEM";
+            DataPath += "SEF_MEM";
 
             try
             {
@@ -87,20 +87,20 @@ namespace VIEW
             // A window that would run past the primary screen is moved to the origin and given the
             // screen size on that axis. Example: X 1500 and width 800 on a 1920 screen gives 2300
             // > 1920, so X becomes 0 and width 1920.
-            if (Module1.PosGraX + (int)Module1.LargeurGra > LargeurEcran)
+            if (Module1.PosGraX + Module1.LargeurGra > LargeurEcran)
             {
                 Module1.PosGraX = 0;
                 Module1.LargeurGra = (ushort)LargeurEcran;
             }
 
-            if (Module1.PosGraY + (int)Module1.HauteurGra > HauteurEcran)
+            if (Module1.PosGraY + Module1.HauteurGra > HauteurEcran)
             {
                 Module1.PosGraY = 0;
                 Module1.HauteurGra = (ushort)HauteurEcran;
             }
 
-            this.Location = new System.Drawing.Point((int)(Module1.PosGraX), (int)(Module1.PosGraY));
-            this.Size = new System.Drawing.Size((int)(Module1.LargeurGra), (int)(Module1.HauteurGra));
+            this.Location = new System.Drawing.Point(Module1.PosGraX, Module1.PosGraY);
+            this.Size = new System.Drawing.Size(Module1.LargeurGra, Module1.HauteurGra);
 
             // Cursor positions are fractions of the visible window, not sample indices.
             // ZOOM_ENTRE_CURSEUR reads them that way.
@@ -618,11 +618,11 @@ namespace VIEW
             ModScrollEnCours = 0;
         }
 
-        public void Auto_EXPORT(byte A, string pathname)
+        public void Auto_EXPORT(byte TypeFichier, string pathname)
         {
             Export MonExport = null;
 
-            CALCUL_NOM_EXPORT(A);
+            CALCUL_NOM_EXPORT(TypeFichier);
 
 
             MonExport = new Export();
@@ -632,7 +632,7 @@ namespace VIEW
             // CALCUL_NOM_EXPORT.
             MonExport.FichierExport += pathname + ".csv";
 
-            MonExport.TypeFichier = A;
+            MonExport.TypeFichier = TypeFichier;
             MonExport.TypeInterface = 0;
             MonExport.INIT();
             MonExport.LANCE_CALCUL();
@@ -673,8 +673,6 @@ namespace VIEW
 
             printDialog1.Document = printDocument1;
             printDocument1.DefaultPageSettings.Landscape = true; // paysage ...
-            System.Byte ret;
-            ret = 0;
             // Errors from the dialog or from printing are caught and shown to the user.
             try
             {
@@ -685,7 +683,6 @@ namespace VIEW
             }
             catch (Exception Erreur)
             {
-                ret = 1;
                 MessageBox.Show(Erreur.Message, "VIEW", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -952,7 +949,7 @@ namespace VIEW
             // Multiplies the window fraction by the 64-bit value at byte offset 24 of the header.
             // A zoom is allowed only when the product exceeds 10. Example: a value of 1000 with a
             // fraction of 0.005 gives 5, so the zoom is refused.
-            double C = ZoomPossible * (*(Int64*)((byte*)EnteteFichier + 24));
+            double C = ZoomPossible * EnteteFichier->NombreEchantillon;
 
             if (C > 10)
                 return 1;
@@ -961,32 +958,32 @@ namespace VIEW
 
         }
 
-        public void LANCER_EXPORT_CONSOLE(byte A)
+        public void LANCER_EXPORT_CONSOLE(byte TypeFichier)
         {
             Export MonExport = null;
 
-            CALCUL_NOM_EXPORT(A);
+            CALCUL_NOM_EXPORT(TypeFichier);
 
             MonExport = new Export();
             MonExport.Owner = this;
 
             MonExport.FichierExport = saveFileDialog1.InitialDirectory + @"\";
 
-            int Temp = MonExport.FichierExport.Length;
+            int Longueur = MonExport.FichierExport.Length;
 
             // An InitialDirectory that already ends in a backslash, such as "C:\", gives "C:\\".
             // The last backslash is then dropped, giving "C:\"; a share "\\server\share" keeps
             // its leading "\\".
             if (MonExport.FichierExport.EndsWith(@"\\"))
             {
-                MonExport.FichierExport = MonExport.FichierExport.Remove(Temp - 1);
+                MonExport.FichierExport = MonExport.FichierExport.Remove(Longueur - 1);
             }
 
             MonExport.FichierExport += saveFileDialog1.FileName;
 
 
 
-            MonExport.TypeFichier = A;
+            MonExport.TypeFichier = TypeFichier;
             MonExport.TypeInterface = 0;
             MonExport.INIT();
             MonExport.LANCE_CALCUL();
