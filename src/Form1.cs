@@ -946,7 +946,7 @@ namespace VIEW
 
         public unsafe byte ZOOM_POSSIBLE(double ZoomPossible)
         {
-            // Multiplies the window fraction by the 64-bit value at byte offset 24 of the header.
+            // Multiplies the window fraction by the header's sample count NombreEchantillon.
             // A zoom is allowed only when the product exceeds 10. Example: a value of 1000 with a
             // fraction of 0.005 gives 5, so the zoom is refused.
             double C = ZoomPossible * EnteteFichier->NombreEchantillon;

@@ -582,14 +582,14 @@ namespace VIEW
         /// EXPORT: Excel 0, text 1, CSV 2 of the recording NomFichier to a file chosen in D, then the
         /// Export window (its Owner the main window) offers Total or one sample out of n, and the annotations.
         /// </summary>
-        public static void EXPORT(Form Proprio, SaveFileDialog D, string NomFichier, byte A)
+        public static void EXPORT(Form Proprio, SaveFileDialog D, string NomFichier, byte TypeFichier)
         {
-            NOM_EXPORT(D, NomFichier, A);
+            NOM_EXPORT(D, NomFichier, TypeFichier);
             if (D.ShowDialog() != DialogResult.OK) return;
             Export MonExport = new Export();
             MonExport.Owner = Proprio;
             MonExport.FichierExport = D.FileName;
-            MonExport.TypeFichier = A;
+            MonExport.TypeFichier = TypeFichier;
             MonExport.TypeInterface = 1;
             MonExport.INIT();
             MonExport.ShowDialog();
@@ -598,16 +598,16 @@ namespace VIEW
 
         /// <summary>CALCUL_NOM_EXPORT: D proposes the recording's folder and name with the extension of the
         /// export: Excel 0 (.xls), text 1 (.txt), CSV 2 (.csv), bitmap 3 (.bmp).</summary>
-        public static void NOM_EXPORT(SaveFileDialog D, string NomFichier, byte A)
+        public static void NOM_EXPORT(SaveFileDialog D, string NomFichier, byte TypeFichier)
         {
             string[] Filtres = { "Excel (*.xls)|*.xls", "Texte (*.txt)|*.txt", "CSV (*.csv)|*.csv",
                 "Bitmap (*.bmp)|*.bmp" };
             string[] Extensions = { "xls", "txt", "csv", "bmp" };
-            D.Filter = Filtres[A];
+            D.Filter = Filtres[TypeFichier];
             D.FilterIndex = 1;
-            D.DefaultExt = Extensions[A];
+            D.DefaultExt = Extensions[TypeFichier];
             D.InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(NomFichier));
-            D.FileName = Path.GetFileNameWithoutExtension(NomFichier) + "." + Extensions[A];
+            D.FileName = Path.GetFileNameWithoutExtension(NomFichier) + "." + Extensions[TypeFichier];
         }
 
         // FAIRE_BITMAP: the graph with its cursor layers as shown (Taille), saved as a bitmap file chosen in D
