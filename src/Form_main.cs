@@ -312,18 +312,17 @@ namespace VIEW
                 GC.KeepAlive(this);
                 return;
             }
-            FormCurseurY formCurseurY = new FormCurseurY();
-            Form_CurseurY = formCurseurY;
-            formCurseurY.Owner = this;
+            Form_CurseurY = new FormCurseurY();
+            Form_CurseurY.Owner = this;
             FormCurseurYOuvert = 1;
             int posAnnotX = Module1.PosAnnotX;
             int posAnnotY = Module1.PosAnnotY;
-            int num = Screen.PrimaryScreen.Bounds.Height;
-            int num2 = Screen.PrimaryScreen.Bounds.Width;
+            int HauteurEcran = Screen.PrimaryScreen.Bounds.Height;
+            int LargeurEcran = Screen.PrimaryScreen.Bounds.Width;
             // A saved position within 30 px of the primary screen's right or bottom edge is reset
             // to 0, so the window stays reachable.
-            posAnnotX = ((posAnnotX <= num2 - 30) ? posAnnotX : 0);
-            posAnnotY = ((posAnnotY <= num - 30) ? posAnnotY : 0);
+            posAnnotX = ((posAnnotX <= LargeurEcran - 30) ? posAnnotX : 0);
+            posAnnotY = ((posAnnotY <= HauteurEcran - 30) ? posAnnotY : 0);
             Form_CurseurY.Location = new Point(posAnnotX, posAnnotY);
             OnEstEnModifCurseurY = 1;
             Form_CurseurY.Init_CurseurY();
@@ -507,9 +506,8 @@ namespace VIEW
 
         public void ouvre_OptionCSV()
         {
-            CSVOption optionCSV = new CSVOption();
-            OptionCSV = optionCSV;
-            optionCSV.Init();
+            OptionCSV = new CSVOption();
+            OptionCSV.Init();
             OptionCSV.ShowDialog();
             GC.KeepAlive(this);
         }
@@ -537,19 +535,19 @@ namespace VIEW
             {
                 Module1.HauteurGra = 600;
             }
-            int num = Screen.PrimaryScreen.Bounds.Height;
-            int num2 = Screen.PrimaryScreen.Bounds.Width;
+            int HauteurEcran = Screen.PrimaryScreen.Bounds.Height;
+            int LargeurEcran = Screen.PrimaryScreen.Bounds.Width;
             // If the saved window would overflow the primary screen, it is moved to 0 and sized to
             // the screen on that axis.
-            if (Module1.LargeurGra + Module1.PosGraX > num2)
+            if (Module1.LargeurGra + Module1.PosGraX > LargeurEcran)
             {
                 Module1.PosGraX = 0;
-                Module1.LargeurGra = (ushort)num2;
+                Module1.LargeurGra = (ushort)LargeurEcran;
             }
-            if (Module1.HauteurGra + Module1.PosGraY > num)
+            if (Module1.HauteurGra + Module1.PosGraY > HauteurEcran)
             {
                 Module1.PosGraY = 0;
-                Module1.HauteurGra = (ushort)num;
+                Module1.HauteurGra = (ushort)HauteurEcran;
             }
             Location = new Point(Module1.PosGraX, Module1.PosGraY);
             Size = new Size(Module1.LargeurGra, Module1.HauteurGra);
@@ -590,16 +588,15 @@ namespace VIEW
                 GC.KeepAlive(this);
                 return;
             }
-            Ajout_Annotation ajout_Annotation = new Ajout_Annotation();
-            FormAnnot = ajout_Annotation;
-            ajout_Annotation.Owner = this;
+            FormAnnot = new Ajout_Annotation();
+            FormAnnot.Owner = this;
             FormAnnotOuvert = 1;
             int posAnnotX = Module1.PosAnnotX;
             int posAnnotY = Module1.PosAnnotY;
-            int num = Screen.PrimaryScreen.Bounds.Height;
-            int width = Screen.PrimaryScreen.Bounds.Width;
-            posAnnotX = ((posAnnotX <= width - 30) ? posAnnotX : 0);
-            posAnnotY = ((posAnnotY <= num - 30) ? posAnnotY : 0);
+            int HauteurEcran = Screen.PrimaryScreen.Bounds.Height;
+            int LargeurEcran = Screen.PrimaryScreen.Bounds.Width;
+            posAnnotX = ((posAnnotX <= LargeurEcran - 30) ? posAnnotX : 0);
+            posAnnotY = ((posAnnotY <= HauteurEcran - 30) ? posAnnotY : 0);
             FormAnnot.Location = new Point(posAnnotX, posAnnotY);
             FormAnnot.Init_Annot();
             FormAnnot.Show();
@@ -996,22 +993,21 @@ namespace VIEW
         /// </summary>
         public unsafe Form_main()
         {
-            bool flag = false;
+            bool InitReussie = false;
             try
             {
                 InitializeComponent();
                 Init_New();
                 Init_Form();
                 PremiereInit();
-                OuvreREC ouvrirRecord = new OuvreREC();
-                OuvrirRecord = ouvrirRecord;
-                ouvrirRecord.EnteteFichier = EnteteFichier;
+                OuvrirRecord = new OuvreREC();
+                OuvrirRecord.EnteteFichier = EnteteFichier;
                 *(int*)((byte*)EnteteFichier + 4) = 0;
-                flag = true;
+                InitReussie = true;
             }
             finally
             {
-                if (!flag)
+                if (!InitReussie)
                 {
                     base.Dispose(true);
                 }
@@ -1021,13 +1017,12 @@ namespace VIEW
         /// <summary>
         /// Saves window geometry before the components are disposed.
         /// </summary>
-        private void dit()
+        private void Liberer()
         {
             ARRET_Form();
-            IContainer container = components;
-            if (container != null)
+            if (components != null)
             {
-                container.Dispose();
+                components.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -1897,7 +1892,7 @@ namespace VIEW
                 // base.Dispose runs even if saving the geometry or disposing components throws.
                 try
                 {
-                    dit();
+                    Liberer();
                     return;
                 }
                 finally
