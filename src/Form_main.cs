@@ -355,12 +355,12 @@ namespace VIEW
         /// </summary>
         public void Concatener(string NomFichier)
         {
-            string filename = NomFichier + "Temp000";
-            string text = NomFichier;
+            string NomConcat = NomFichier + "Temp000";
+            string NomPartie = NomFichier;
             FileStream fileStream = null;
             BinaryWriter writer = null;
             // Counts the parts read. Being a byte, it wraps after 255 parts.
-            byte b = 0;
+            byte NombreParties = 0;
             bargraphe bargraphe = new bargraphe();
             bargraphe.label1.Text = NomFichier;
             bargraphe.Show();
@@ -371,61 +371,58 @@ namespace VIEW
             {
                 // A leftover temp file from an earlier run is removed first, because File.Create
                 // would otherwise truncate it anyway but the delete makes the intent explicit.
-                if (File.Exists(filename))
+                if (File.Exists(NomConcat))
                 {
-                    File.Delete(filename);
+                    File.Delete(NomConcat);
                 }
-                writer = new BinaryWriter(File.Create(filename));
-                while (File.Exists(text))
+                writer = new BinaryWriter(File.Create(NomConcat));
+                while (File.Exists(NomPartie))
                 {
-                    bargraphe.label1.Text = text;
-                    FileStream fileStream2 = File.Open(text, FileMode.Open, FileAccess.Read, FileShare.Read);
-                    fileStream = fileStream2;
-                    BinaryReader binaryReader;
-                    BinaryReader binaryReader2 = binaryReader = new BinaryReader(fileStream2);
+                    bargraphe.label1.Text = NomPartie;
+                    fileStream = File.Open(NomPartie, FileMode.Open, FileAccess.Read, FileShare.Read);
+                    BinaryReader binaryReader = new BinaryReader(fileStream);
                     try
                     {
                         do
                         {
                             // Copies in 10000-byte blocks. For an empty part the single pass
                             // writes nothing and exits, since Position 0 >= Length 0.
-                            byte[] array2 = binaryReader.ReadBytes(10000);
-                            writer.Write(array2);
+                            writer.Write(binaryReader.ReadBytes(10000));
                             // Percent of the current part. For example, 25000 bytes read of 100000
                             // gives 25.
-                            double num = fileStream.Position * 100.0;
-                            num /= Math.Max(fileStream.Length, 1); // an empty part shows 0
-                            bargraphe.progressBar2.Value = (int)num;
+                            double Pourcentage = fileStream.Position * 100.0;
+                            Pourcentage /= Math.Max(fileStream.Length, 1); // an empty part shows 0
+                            bargraphe.progressBar2.Value = (int)Pourcentage;
                         }
-                        while (!(fileStream.Position >= (long)fileStream.Length));
+                        while (fileStream.Position < fileStream.Length);
                     }
                     finally
                     {
-                        if (binaryReader2 != null)
+                        if (binaryReader != null)
                         {
-                            ((IDisposable)binaryReader2).Dispose();
+                            binaryReader.Dispose();
                         }
                     }
                     // Next part name, for example "run.rec" becomes "run.rec0", then "run.rec00".
-                    text += "0";
-                    b = (byte)(b + 1);
+                    NomPartie += "0";
+                    NombreParties++;
                 }
                 writer.Close();
                 if (fileStream != null)
                 {
                     fileStream.Close();
                 }
-                string text2 = NomFichier;
-                // Deletes exactly b names, starting from the first. Adding 255 to a byte subtracts
-                // 1 modulo 256, so the loop ends when b reaches 0. With b = 0 on entry it would
+                string NomEfface = NomFichier;
+                // Deletes exactly NombreParties names, starting from the first. The byte count goes
+                // down modulo 256, and the loop ends when it reaches 0. With 0 on entry it would
                 // run 256 times. Concat only calls this after confirming at least two parts exist.
                 do
                 {
-                    File.Delete(text2);
-                    text2 += "0";
-                    b = (byte)(b + 255);
+                    File.Delete(NomEfface);
+                    NomEfface += "0";
+                    NombreParties--;
                 }
-                while (b > 0);
+                while (NombreParties > 0);
             }
             finally
             {
@@ -439,7 +436,7 @@ namespace VIEW
                 bargraphe.Close();
                 if (!File.Exists(NomFichier))
                 {
-                    File.Move(filename, NomFichier);
+                    File.Move(NomConcat, NomFichier);
                 }
             }
             GC.KeepAlive(this);
@@ -474,16 +471,14 @@ namespace VIEW
             }
             Conc.init_texte();
             Conc.ShowDialog();
-            concatene conc = Conc;
-            if (conc.ValiditeFic != 1)
+            if (Conc.ValiditeFic != 1)
             {
                 return;
             }
-            grapheFT.Scripts = conc.OuvrirConcat.Scripts;
-            concatene conc2 = Conc;
+            grapheFT.Scripts = Conc.OuvrirConcat.Scripts;
             // Opens the merged result. The first argument is the display name and the second is
             // the temp file actually read.
-            APPEL_FICHIER(conc2.PremierNomFichier, conc2.FichierTemp, 0);
+            APPEL_FICHIER(Conc.PremierNomFichier, Conc.FichierTemp, 0);
         }
 
         public void SAUVE_NOM_FICHIER(string Fic)
@@ -618,9 +613,9 @@ namespace VIEW
             FormCurseurYOuvert = 0;
         }
 
-        public void CHANGE_LANGUE(byte A_0)
+        public void CHANGE_LANGUE(byte NumLangue)
         {
-            Module1.Langue = A_0;
+            Module1.Langue = NumLangue;
             Init_Form();
         }
 
@@ -633,12 +628,12 @@ namespace VIEW
             if (dialogResult == DialogResult.OK && !string.IsNullOrEmpty(folderBrowserDialog1.SelectedPath))
             {
                 ProcessDirectory(folderBrowserDialog1.SelectedPath);
-                int num = 1;
+                int Indice = 1;
                 if (1 < fileList.GetLength(0))
                 {
                     do
                     {
-                        NomFichier = fileList.GetValue(num).ToString();
+                        NomFichier = fileList.GetValue(Indice).ToString();
                         OuvrirRecord.Reset();
                         OuvrirRecord.NomFichier = NomFichier;
                         OuvrirRecord.VraiNomFichier = NomFichier;
@@ -650,14 +645,13 @@ namespace VIEW
                         // Strips the last four characters, the ".rec" extension, before ".csv" is
                         // appended. "D:\a\x.rec" exports to "D:\a\x.csv". A file that did not
                         // open is not exported.
-                        int num2 = NomFichier.Length - 4;
                         if (ret == 0)
                         {
-                            Auto_EXPORT(2, NomFichier.Substring(0, num2));
+                            Auto_EXPORT(2, NomFichier.Substring(0, NomFichier.Length - 4));
                         }
-                        num++;
+                        Indice++;
                     }
-                    while (num < fileList.GetLength(0));
+                    while (Indice < fileList.GetLength(0));
                 }
                 // Shown even when no .rec file was found.
                 MessageBox.Show("CSV folder export finish", "CSV Export", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -907,14 +901,13 @@ namespace VIEW
             {
                 do
                 {
-                    string value = (string)enumerator.Current;
-                    if (!string.Equals(Path.GetExtension(value), ".rec", StringComparison.OrdinalIgnoreCase))
+                    string fileName = (string)enumerator.Current;
+                    if (!string.Equals(Path.GetExtension(fileName), ".rec", StringComparison.OrdinalIgnoreCase))
                     {
                         continue;
                     }
                     Array.Resize(ref fileList, fileList.GetLength(0) + 1);
-                    int upperBound = fileList.GetLength(0) - 1;
-                    fileList.SetValue(value, upperBound);
+                    fileList.SetValue(fileName, fileList.GetLength(0) - 1);
                 }
                 while (enumerator.MoveNext());
             }
@@ -926,8 +919,7 @@ namespace VIEW
             }
             do
             {
-                string targetDirectory2 = (string)enumerator.Current;
-                ProcessDirectory(targetDirectory2);
+                ProcessDirectory((string)enumerator.Current);
             }
             while (enumerator.MoveNext());
         }
@@ -945,25 +937,20 @@ namespace VIEW
             return 1;
         }
 
-        public void LANCER_EXPORT_CONSOLE(byte A_0)
+        public void LANCER_EXPORT_CONSOLE(byte A)
         {
-            CALCUL_NOM_EXPORT(A_0);
+            CALCUL_NOM_EXPORT(A);
             Export export = new Export();
             export.Owner = this;
-            string initialDirectory = saveFileDialog1.InitialDirectory;
-            string text = initialDirectory;
-            string str = "\\";
-            string text2 = text + str;
-            export.FichierExport = text2;
+            export.FichierExport = saveFileDialog1.InitialDirectory + "\\";
             // A root folder already ends in "\", so appending one gives "C:\\". Dropping the
             // last one restores "C:\"; a share "\\server\share" keeps its leading "\\".
             if (export.FichierExport.EndsWith("\\\\"))
             {
                 export.FichierExport = export.FichierExport.Remove(export.FichierExport.Length - 1);
             }
-            string text3 = export.FichierExport;
-            export.FichierExport = text3 + saveFileDialog1.FileName;
-            export.TypeFichier = A_0;
+            export.FichierExport += saveFileDialog1.FileName;
+            export.TypeFichier = A;
             export.TypeInterface = 0;
             export.INIT();
             export.LANCE_CALCUL();
@@ -1885,9 +1872,9 @@ namespace VIEW
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // base.Dispose runs even if saving the geometry or disposing components throws.
                 try
