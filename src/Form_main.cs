@@ -771,17 +771,17 @@ namespace VIEW
             // Cursors may be in either order, so the smaller one becomes the left edge.
             if (cursSouris2 < cursSouris)
             {
-                double num = cursSouris2;
+                double Tempo = cursSouris2;
                 cursSouris2 = cursSouris;
-                cursSouris = num;
+                cursSouris = Tempo;
             }
-            double num2 = *(double*)((byte*)Module1.Setup + 8);
-            double num3 = num2 * cursSouris + *(double*)Module1.Setup;
-            double num4 = (cursSouris2 - cursSouris) * num2;
-            if (ZOOM_POSSIBLE(num4) != 0)
+            double Duree = *(double*)((byte*)Module1.Setup + 8);
+            double NouvelleOrigine = Duree * cursSouris + *(double*)Module1.Setup;
+            double NouvelleDuree = (cursSouris2 - cursSouris) * Duree;
+            if (ZOOM_POSSIBLE(NouvelleDuree) != 0)
             {
-                *(double*)Module1.Setup = num3;
-                *(double*)((byte*)Module1.Setup + 8) = num4;
+                *(double*)Module1.Setup = NouvelleOrigine;
+                *(double*)((byte*)Module1.Setup + 8) = NouvelleDuree;
                 Module1.COHER_SETUP();
                 RECALCUL_FORM();
             }
@@ -804,18 +804,17 @@ namespace VIEW
         /// </summary>
         public unsafe void ZOOM_MOINS()
         {
-            double num = *(double*)((byte*)Module1.Setup + 8);
-            double num2 = *(double*)Module1.Setup + num * 0.5;
-            double value = num * 2.0;
-            *(double*)((byte*)Module1.Setup + 8) = value;
-            double value2 = num2 - value * 0.5;
-            *(double*)Module1.Setup = value2;
-            num = *(double*)((byte*)Module1.Setup + 8);
+            double Duree = *(double*)((byte*)Module1.Setup + 8);
+            double Centre = *(double*)Module1.Setup + Duree * 0.5;
+            double NouvelleDuree = Duree * 2.0;
+            *(double*)((byte*)Module1.Setup + 8) = NouvelleDuree;
+            *(double*)Module1.Setup = Centre - NouvelleDuree * 0.5;
+            Duree = *(double*)((byte*)Module1.Setup + 8);
             // The right edge is pulled back first and the left edge clamped to 0 last, so 0 wins
             // when the window is wider than the recording.
-            if (*(double*)Module1.Setup + num > 1.0)
+            if (*(double*)Module1.Setup + Duree > 1.0)
             {
-                *(double*)Module1.Setup = 1.0 - num;
+                *(double*)Module1.Setup = 1.0 - Duree;
             }
             if (*(double*)Module1.Setup < 0.0)
             {
@@ -831,14 +830,13 @@ namespace VIEW
         /// </summary>
         public unsafe void ZOOM_PLUS()
         {
-            double num = *(double*)((byte*)Module1.Setup + 8) * 0.5;
-            double num2 = num + *(double*)Module1.Setup;
-            if (ZOOM_POSSIBLE(num) != 0)
+            double DemiDuree = *(double*)((byte*)Module1.Setup + 8) * 0.5;
+            double Centre = DemiDuree + *(double*)Module1.Setup;
+            if (ZOOM_POSSIBLE(DemiDuree) != 0)
             {
-                double num3 = *(double*)((byte*)Module1.Setup + 8) * 0.5;
-                *(double*)((byte*)Module1.Setup + 8) = num3;
-                double value = num2 - num3 * 0.5;
-                *(double*)Module1.Setup = value;
+                double NouvelleDuree = *(double*)((byte*)Module1.Setup + 8) * 0.5;
+                *(double*)((byte*)Module1.Setup + 8) = NouvelleDuree;
+                *(double*)Module1.Setup = Centre - NouvelleDuree * 0.5;
                 RECALCUL_FORM();
             }
         }
@@ -856,16 +854,16 @@ namespace VIEW
             }
             // Scroll value over Maximum gives the origin fraction. For example, 2,500,000 out of
             // 10,000,000 gives 0.25. It is then capped so origin plus duration stays within 1.
-            double num = hScrollBarFT.Value;
-            double num2 = *(double*)((byte*)Module1.Setup + 8);
-            num /= (double)hScrollBarFT.Maximum;
-            if (num2 + num >= 1.0)
+            double Origine = hScrollBarFT.Value;
+            double Duree = *(double*)((byte*)Module1.Setup + 8);
+            Origine /= hScrollBarFT.Maximum;
+            if (Duree + Origine >= 1.0)
             {
-                num = 1.0 - num2;
+                Origine = 1.0 - Duree;
             }
             ModScrollEnCours = 1;
-            *(double*)Module1.Setup = num;
-            *(double*)((byte*)Module1.Setup + 8) = num2;
+            *(double*)Module1.Setup = Origine;
+            *(double*)((byte*)Module1.Setup + 8) = Duree;
             RECALCUL_FORM();
         }
 
@@ -876,13 +874,13 @@ namespace VIEW
             // Asks a running calculation to stop. The loop then waits while CalculTerminer is 1,
             // up to 5000 sleeps of at least 2 ms, before requesting a new pass.
             grapheFT.ArretDemander = 1;
-            int num = 0;
+            int Compteur = 0;
             do
             {
                 System.Threading.Thread.Sleep(2);
-                num++;
+                Compteur++;
             }
-            while (grapheFT.CalculTerminer == 1 && num < 5000);
+            while (grapheFT.CalculTerminer == 1 && Compteur < 5000);
             grapheFT.PointeurCyclique = 0;
             // Picked up by CALCUL_BACKGROUND within about 10 ms.
             DemandeCalcul = 1;
