@@ -168,10 +168,10 @@ namespace VIEW
             grapheFT.ECRIRE_CONF(this, null);
         }
 
-        public void EXPORT(byte A)
+        public void EXPORT(byte TypeFichier)
         {
             if (FichierOuvert != 0)
-                grapheft.EXPORT(this, saveFileDialog1, NomFichier, A);
+                grapheft.EXPORT(this, saveFileDialog1, NomFichier, TypeFichier);
         }
 
         public unsafe void APPEL_RETICULE(byte Page, byte Voie)
@@ -207,9 +207,9 @@ namespace VIEW
             RESIZE_FORM();
         }
 
-        public void CALCUL_NOM_EXPORT(byte A)
+        public void CALCUL_NOM_EXPORT(byte TypeFichier)
         {
-            grapheft.NOM_EXPORT(saveFileDialog1, NomFichier, A);
+            grapheft.NOM_EXPORT(saveFileDialog1, NomFichier, TypeFichier);
         }
     }
 }

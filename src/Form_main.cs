@@ -669,13 +669,13 @@ namespace VIEW
             }
         }
 
-        public void Auto_EXPORT(byte A, string pathname)
+        public void Auto_EXPORT(byte TypeFichier, string pathname)
         {
-            CALCUL_NOM_EXPORT(A);
+            CALCUL_NOM_EXPORT(TypeFichier);
             Export export = new Export();
             export.Owner = this;
             export.FichierExport += pathname + ".csv";
-            export.TypeFichier = A;
+            export.TypeFichier = TypeFichier;
             export.TypeInterface = 0;
             export.INIT();
             export.LANCE_CALCUL();
@@ -935,9 +935,9 @@ namespace VIEW
             return 1;
         }
 
-        public void LANCER_EXPORT_CONSOLE(byte A)
+        public void LANCER_EXPORT_CONSOLE(byte TypeFichier)
         {
-            CALCUL_NOM_EXPORT(A);
+            CALCUL_NOM_EXPORT(TypeFichier);
             Export export = new Export();
             export.Owner = this;
             export.FichierExport = saveFileDialog1.InitialDirectory + "\\";
@@ -948,7 +948,7 @@ namespace VIEW
                 export.FichierExport = export.FichierExport.Remove(export.FichierExport.Length - 1);
             }
             export.FichierExport += saveFileDialog1.FileName;
-            export.TypeFichier = A;
+            export.TypeFichier = TypeFichier;
             export.TypeInterface = 0;
             export.INIT();
             export.LANCE_CALCUL();
