@@ -309,7 +309,6 @@ namespace VIEW
             if (FormCurseurYOuvert == 1)
             {
                 Form_CurseurY.Close();
-                GC.KeepAlive(this);
                 return;
             }
             Form_CurseurY = new FormCurseurY();
@@ -328,7 +327,6 @@ namespace VIEW
             Form_CurseurY.Init_CurseurY();
             Form_CurseurY.Show();
             pictureBoxCurs.Cursor = Cursors.Hand;
-            GC.KeepAlive(this);
         }
 
         public void CHANGE_SCROLL_CURSEUR()
@@ -439,7 +437,6 @@ namespace VIEW
                     File.Move(NomConcat, NomFichier);
                 }
             }
-            GC.KeepAlive(this);
         }
 
         public void Concat(string NomFichier)
@@ -451,7 +448,6 @@ namespace VIEW
                 Concatener(NomFichier);
                 Cursor = Cursors.Default;
             }
-            GC.KeepAlive(this);
         }
 
         public unsafe void CONCATENATION()
@@ -496,7 +492,6 @@ namespace VIEW
                 Module1.SAUVE_CLE("V3", Fichier3);
                 Module1.SAUVE_CLE("V4", Fichier4);
             }
-            GC.KeepAlive(this);
         }
 
         public void ouvre_OptionCSV()
@@ -504,7 +499,6 @@ namespace VIEW
             OptionCSV = new CSVOption();
             OptionCSV.Init();
             OptionCSV.ShowDialog();
-            GC.KeepAlive(this);
         }
 
         public unsafe void PremiereInit()
@@ -564,7 +558,6 @@ namespace VIEW
             Module1.LargeurGra = (ushort)Size.Width;
             Module1.HauteurGra = (ushort)Size.Height;
             Module1.SAUVE_GEOMETRIE();
-            GC.KeepAlive(this);
         }
 
         public void APPEL_HELP()
@@ -572,7 +565,6 @@ namespace VIEW
             HelpForm helpForm = new HelpForm();
             helpForm.ShowDialog();
             helpForm.Dispose();
-            GC.KeepAlive(this);
         }
 
         public void APPEL_ANNOT()
@@ -580,7 +572,6 @@ namespace VIEW
             if (FormAnnotOuvert == 1)
             {
                 FormAnnot.Close();
-                GC.KeepAlive(this);
                 return;
             }
             FormAnnot = new Ajout_Annotation();
@@ -596,7 +587,6 @@ namespace VIEW
             FormAnnot.Init_Annot();
             FormAnnot.Show();
             pictureBoxCurs.Cursor = Cursors.Cross;
-            GC.KeepAlive(this);
         }
 
         public void FIN_ANNOT()
@@ -656,7 +646,6 @@ namespace VIEW
                 // Shown even when no .rec file was found.
                 MessageBox.Show("CSV folder export finish", "CSV Export", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
-            GC.KeepAlive(this);
         }
 
         public void PAINT_GRAPHIQUE(PaintEventArgs e)
@@ -679,7 +668,6 @@ namespace VIEW
             export.TypeInterface = 0;
             export.INIT();
             export.LANCE_CALCUL();
-            GC.KeepAlive(this);
         }
 
         public void CHANGER_FONT_FICHIER()
@@ -717,7 +705,6 @@ namespace VIEW
             {
                 MessageBox.Show(ex.Message, "VIEW", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -952,7 +939,6 @@ namespace VIEW
             export.TypeInterface = 0;
             export.INIT();
             export.LANCE_CALCUL();
-            GC.KeepAlive(this);
         }
 
         public void MODIF_NOMBRE_DE_PAGE()
@@ -1009,7 +995,6 @@ namespace VIEW
             {
                 components.Dispose();
             }
-            GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -1676,7 +1661,6 @@ namespace VIEW
                 // once a file is open.
                 e.Graphics.DrawImage(BitmapCurseur, 0, 0, pictureBoxCurs.Width, pictureBoxCurs.Height);
                 e.Graphics.DrawImage(BitmapCurseury, 0, 0, pictureBoxCurs.Width, pictureBoxCurs.Height);
-                GC.KeepAlive(this);
             }
         }
 
