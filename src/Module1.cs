@@ -167,9 +167,9 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref AllDomains_Count) == 0;
+			bool last = Interlocked.Decrement(ref AllDomains_Count) == 0;
 			LanguageSupport_UninitializeAppDomain();
-			if (flag)
+			if (last)
 			{
 				DefaultDomain_UninitializeIfNeeded();
 			}
@@ -193,7 +193,7 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal unsafe static void LanguageSupport_Initialize(CrtImplementationDetails.LanguageSupport* support)
 	{
-		bool flag = false;
+		bool counted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -205,13 +205,13 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref AllDomains_Count);
-				flag = true;
+				counted = true;
 			}
 			LanguageSupport_InitializeModule(support);
 		}
 		catch (Exception ex)
 		{
-			if (flag)
+			if (counted)
 			{
 				LanguageSupport_Cleanup(support, ex);
 			}
@@ -219,7 +219,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (counted)
 			{
 				LanguageSupport_Cleanup(support, null);
 			}
@@ -1129,11 +1129,11 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void MathScript_ReplaceAlias(VIEW.MathScript* script, byte* instructions_preprocesse, byte* token, byte* surnom, byte* voie)
 	{
-		byte* ptr = (byte*)malloc(2400u);
-		strcpy(ptr, voie);
-		strcat(ptr, token + strlen(surnom));
-		strcpy(token, ptr);
-		free(ptr);
+		byte* tampon = (byte*)malloc(2400u);
+		strcpy(tampon, voie);
+		strcat(tampon, token + strlen(surnom));
+		strcpy(token, tampon);
+		free(tampon);
 	}
 
 	internal static float fabsf(float _X)
@@ -1155,9 +1155,9 @@ internal partial class Module1
 	internal unsafe static void COHER_RETIC_(tReticEcran* TabReticEcran)
 	{
 		byte* nombre = (byte*)TabReticEcran;
-		byte* ptr;
-		byte* ptr2;
-		short num;
+		byte* debut;
+		byte* fin;
+		short borne;
 		byte i;
 		if (*nombre == 0)
 		{
@@ -1167,8 +1167,8 @@ internal partial class Module1
 		{
 			*nombre = 244;
 		}
-		ptr = nombre + 1;
-		ptr2 = nombre + 245;
+		debut = nombre + 1;
+		fin = nombre + 245;
 		// Forward pass: caps starts and ends at 200, makes each end at least its start plus 2, and
 		// pushes the next start up to the current end so entries never overlap.
 		for (i = 0; i < *nombre; i++)
@@ -1177,58 +1177,58 @@ internal partial class Module1
 			{
 				nombre[489 + i] = 10;
 			}
-			if (*ptr2 > 200)
+			if (*fin > 200)
 			{
-				*ptr2 = 200;
+				*fin = 200;
 			}
-			if (*ptr > 200)
+			if (*debut > 200)
 			{
-				*ptr = 200;
+				*debut = 200;
 			}
-			if (*ptr2 < *ptr + 2)
+			if (*fin < *debut + 2)
 			{
-				num = (short)(*ptr + 2);
-				if (num > 200)
+				borne = (short)(*debut + 2);
+				if (borne > 200)
 				{
-					num = 200;
+					borne = 200;
 				}
-				*ptr2 = (byte)num;
+				*fin = (byte)borne;
 			}
 			if (i < *nombre - 1)
 			{
-				ptr++;
-				if (*ptr < *ptr2)
+				debut++;
+				if (*debut < *fin)
 				{
-					*ptr = *ptr2;
+					*debut = *fin;
 				}
 			}
-			ptr2++;
+			fin++;
 		}
 		// Backward pass from the last entry: pulls each start down to at most its end minus 2
 		// (never below 0), then pulls the previous end down to this start. This undoes overlaps
 		// that the 200 cap left behind.
-		ptr = nombre + 1 + (*nombre - 1);
-		ptr2 = nombre + 245 + (*nombre - 1);
+		debut = nombre + 1 + (*nombre - 1);
+		fin = nombre + 245 + (*nombre - 1);
 		for (i = *nombre; i > 0; i--)
 		{
-			if (*ptr > *ptr2 - 2)
+			if (*debut > *fin - 2)
 			{
-				num = (short)(*ptr2 - 2);
-				if (num < 0)
+				borne = (short)(*fin - 2);
+				if (borne < 0)
 				{
-					num = 0;
+					borne = 0;
 				}
-				*ptr = (byte)num;
+				*debut = (byte)borne;
 			}
 			if (i > 1)
 			{
-				ptr2--;
-				if (*ptr2 > *ptr)
+				fin--;
+				if (*fin > *debut)
 				{
-					*ptr2 = *ptr;
+					*fin = *debut;
 				}
 			}
-			ptr--;
+			debut--;
 		}
 		// Runs over all 244 slots, not just the first count, so unused slots also end up in
 		// 1..count.
