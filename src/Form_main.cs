@@ -964,7 +964,7 @@ namespace VIEW
         /// </summary>
         public unsafe Form_main()
         {
-            bool InitReussie = false;
+            bool InitFaite = false;
             try
             {
                 InitializeComponent();
@@ -974,11 +974,11 @@ namespace VIEW
                 OuvrirRecord = new OuvreREC();
                 OuvrirRecord.EnteteFichier = EnteteFichier;
                 *(int*)((byte*)EnteteFichier + 4) = 0;
-                InitReussie = true;
+                InitFaite = true;
             }
             finally
             {
-                if (!InitReussie)
+                if (!InitFaite)
                 {
                     base.Dispose(true);
                 }

@@ -187,7 +187,8 @@ internal partial class Module1
 	/// <summary>
 	/// The counter increment and the flag are set inside a finally block of a constrained region,
 	/// so they happen together or not at all. Cleanup then runs only when the increment really
-	/// happened. The text stored in the root names the failing stage and is passed to ThrowModuleLoadException.
+	/// happened. The text stored in the root names the failing stage and is passed to
+	/// ThrowModuleLoadException.
 	/// </summary>
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -300,8 +301,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The first reference creates the lock object and resets the count, and GlobalLock_Free runs when the
-	/// count returns to zero.
+	/// The first reference creates the lock object and resets the count, and GlobalLock_Free runs
+	/// when the count returns to zero.
 	/// </summary>
 	[DebuggerStepThrough]
 	internal unsafe static void GlobalLock_AddRef()
